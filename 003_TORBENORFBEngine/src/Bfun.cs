@@ -438,7 +438,7 @@ namespace TORBENOR.FB.Engine
             {
                 JsonString.Append("[");
                 // One instance is created and reused for every row.
-                Model.JMCCkk jm = new Model.JMCCkk();
+                Model.PasswordCipher jm = new Model.PasswordCipher();
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     JsonString.Append("{");

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using SGLibrary.Extend;
 using SGLibrary.Framework.PropertyValueAnalysis;
 
@@ -8,7 +9,7 @@ namespace TORBENOR.FB.Model
     /// <summary>
     /// 属性挖掘过程中的一个属性，依赖自增型的信心机制
     /// </summary>
-    public class DtPropertyAnalysis
+    public class DtFBPropertyAnalysis
     {
         /// <summary>
         /// 列的序号:专家编辑过程中始终不能变化，尽管列的位置可能移动
@@ -101,9 +102,9 @@ namespace TORBENOR.FB.Model
         /// Shallow copy: the clone shares the same StateList instance, so changing the list through
         /// either object changes both.
         /// </summary>
-        public DtPropertyAnalysis Clone()
+        public DtFBPropertyAnalysis Clone()
         {
-            return MemberwiseClone() as DtPropertyAnalysis;
+            return MemberwiseClone() as DtFBPropertyAnalysis;
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace TORBENOR.FB.Model
     /// 发布表头文件的数据实体
     /// </summary>
     [OrmEntity(TableName = "fbmaster")]
-    public class EnFbMaster
+    public class EnFbmaster
     {
         /// <summary>
         /// Primary key of the fbmaster table; num and bexport are the only columns marked
@@ -39,6 +39,10 @@ namespace TORBENOR.FB.Model
         /// </summary>
         [OrmValue]
         public DateTime dexport { get; set; }
+
+        public bool ExIsCloudSln { get; set; }
+
+        public string DataStatusStr { get; set; }
     }
 
 }

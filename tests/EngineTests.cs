@@ -1,0 +1,91 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using TORBENOR.FB.Engine;
+using TORBENOR.FB.Model;
+using Xunit;
+
+namespace TORBENOR.FB.Tests
+{
+    public class EngineTests
+    {
+        /// <summary>
+        /// The StuAll table as the wizard hands it to the engine: 序号, 班级, 姓名, 性别, the subjects,
+        /// 总成绩, 编号, OthTotalSc, miscible, then FLAG and TOTALORDER (sorted by 总成绩, highest first).
+        /// </summary>
+        internal static DataTable BuildStuAll(ClassDivImpl div, int count)
+        {
+            var dt = new DataTable();
+            dt.Columns.Add("序号", typeof(int));
+            dt.Columns.Add("班级", typeof(int));
+            dt.Columns.Add("姓名", typeof(string));
+            dt.Columns.Add("性别", typeof(string));
+            dt.Columns.Add("语文", typeof(double));
+            dt.Columns.Add("数学", typeof(double));
+            dt.Columns.Add("总成绩", typeof(double));
+            dt.Columns.Add("编号", typeof(int));
+            dt.Columns.Add("OthTotalSc", typeof(double));
+            dt.Columns.Add("miscible", typeof(string));
+            var rnd = new Random(7);
+            double sum1 = 0, sum2 = 0;
+            for (int i = 1; i <= count; i++)
+            {
+                double s1 = 50 + rnd.Next(50), s2 = 40 + rnd.Next(60);
+                sum1 += s1; sum2 += s2;
+                dt.Rows.Add(i, DBNull.Value, "学生" + i, i % 2 == 0 ? "男" : "女", s1, s2, s1 + s2, i, 0d, "k" + i);
+            }
+            div.Config.SUBJECTNAME = "语文,数学";
+            div.Config.OTHSUBJECTNAME = "";
+            div.Config.OTHCOL = "";
+            div.Config.Sparts = 10;
+            div.WriteObj(new[]
+            {
+                new SubjectScore { ID = 0, SubjectName = "语文", TotalSc = sum1, AvgSc = Math.Round(sum1 / count, 2) },
+                new SubjectScore { ID = 1, SubjectName = "数学", TotalSc = sum2, AvgSc = Math.Round(sum2 / count, 2) }
+            }, "StSSToal");
+
+            dt.DefaultView.Sort = " miscible ";
+            dt = dt.DefaultView.ToTable();
+            div.HandleSamePY(ref dt);
+            dt.Columns.Add(new DataColumn("FLAG", typeof(int)));
+            dt.Columns.Add(new DataColumn("TOTALORDER", typeof(int)));
+            dt.DefaultView.Sort = " 总成绩 desc ";
+            dt = dt.DefaultView.ToTable();
+            for (int i = 0; i < dt.Rows.Count; i++) dt.Rows[i]["TOTALORDER"] = i + 1;
+            return dt;
+        }
+
+        internal static ClassDivImpl NewDivision(string dir, int masterId)
+        {
+            return new ClassDivImpl(new EnFbmaster { id = masterId, sname = "测试" }) { Config = new ClassDivConfig { dataPath = dir } };
+        }
+
+        [Fact]
+        public void DivisionPutsEveryStudentInOneBalancedClass()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "fbtest" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                var div = NewDivision(dir, 1);
+                var dt = BuildStuAll(div, 40);
+                div.doClassDiv(dt, 1.6, 3, 1);
+
+                var classes = (ClassScore[])div.ReadObj("ListCLS");
+                Assert.Equal(3, classes.Length);
+                var ids = classes.SelectMany(c => c.Students.Select(s => s.ID)).ToList();
+                Assert.Equal(40, ids.Count);
+                Assert.Equal(Enumerable.Range(1, 40), ids.OrderBy(x => x));
+                foreach (var c in classes)
+                {
+                    Assert.InRange(c.Students.Count, 13, 14);
+                    Assert.InRange(c.Students.Count(s => s.Sex == "男"), 6, 7);
+                    Assert.InRange(c.Students.Count(s => s.Sex == "女"), 6, 7);
+                    Assert.Equal(c.Students.Count(s => s.Sex == "男"), c.MNum);
+                }
+            }
+            finally { Directory.Delete(dir, true); }
+        }
+    }
+}
