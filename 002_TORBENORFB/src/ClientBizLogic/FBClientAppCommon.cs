@@ -58,10 +58,15 @@ namespace TORBENOR.FB.ClientBizLogic
         /// </summary>
         public static bool IsLocalhost { get; set; }
 
+        private static string _AppName;
+        public static bool IsJALVEZAVer { get; set; }
+
         public static string AppName
         {
+            set { _AppName = value; }
             get
             {
+                if (_AppName != null) return _AppName;
                 string sName;
                 if (RalrovanInfo == null)
                     sName = "EaseOK超级分班";
