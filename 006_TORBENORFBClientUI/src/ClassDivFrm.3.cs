@@ -849,10 +849,11 @@ namespace TORBENOR.FB.ClientUI
         //班级交换辅助过程
         protected HisStudent StudentToHis(Student st, bool IsAuto)
         {
-            // Wraps a student in a history record stamped with the current time. The record notes
+            // Wraps a copy of the student, taken before the move, in a history record stamped with
+            // the current time, so undo finds the class the student came from. The record notes
             // whether the move was automatic.
             HisStudent hsT = new HisStudent();
-            hsT._student = st;
+            hsT._student = new Student { ID = st.ID, Name = st.Name, Sex = st.Sex, ClassIndex = st.ClassIndex, TotalScore = st.TotalScore, AvgScore = st.AvgScore, Subjects = st.Subjects, OthSubjects = st.OthSubjects, OthColsn = st.OthColsn, Flag = st.Flag, SamePYCol = st.SamePYCol, TotalOrder = st.TotalOrder };
             hsT.IsAutoChanged = IsAuto;
             hsT.ChangeDate = DateTime.Now;
             return hsT;

@@ -257,7 +257,7 @@ namespace TORBENOR.FB.ClientUI
             ExportData eexpd = new ExportData();
             DataTable advscores = ClassDiv.ReadXML("dtAdvScores");
             DataTable dtBefChg = null;
-            var parallExams = ClassDiv.CLSToTable(classScores);
+            var parallExams = ClassDiv.CLSToTable(classScores, 0);
             eexpd.SquadCount = parallExams.Length;
 
             try

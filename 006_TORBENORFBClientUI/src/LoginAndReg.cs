@@ -58,7 +58,7 @@ namespace TORBENOR.FB.ClientUI
                 String[] subkeyNames = RegBoot.GetSubKeyNames();  //取得所有子节点的名称
                 foreach (string keyName in subkeyNames)
                 {
-                    if (keyName == ItemName) //如果存在此子键
+                    if (string.Equals(keyName, ItemName, StringComparison.OrdinalIgnoreCase)) //如果存在此子键（注册表键名不分大小写）
                     {
                         return true;
                     }
@@ -179,7 +179,7 @@ namespace TORBENOR.FB.ClientUI
         /// <param name="u"></param>
         /// <param name="p"></param>
         /// <returns></returns>
-        static bool SaveCook(string u, string p)
+        internal static bool SaveCook(string u, string p)
         {
             try
             {

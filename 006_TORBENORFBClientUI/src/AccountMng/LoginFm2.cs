@@ -301,12 +301,14 @@ namespace TORBENOR.FB.ClientUI.AccountMng
             var bOK = LoginAndReg.Login(null, null, null, false, false);
             if (bOK)
             {
+                this.DialogResult = DialogResult.OK;
                 this.Close();
             }
             else
             {
                 var frm = new LoginFm_Binding();
                 frm.ShowDialog();
+                if (frm.DialogResult == DialogResult.OK) this.DialogResult = DialogResult.OK;
                 this.Close();
             }
         }
@@ -335,6 +337,7 @@ namespace TORBENOR.FB.ClientUI.AccountMng
                     bool bWindowClose = LoginAndReg.Login(userNo, pwd, null, this.cbCookPwd.Checked, false);
                     if (bWindowClose)
                     {
+                        this.DialogResult = DialogResult.OK;
                         this.Close();
                     }
                     else
@@ -365,6 +368,7 @@ namespace TORBENOR.FB.ClientUI.AccountMng
 
             if (bWindowClose)
             {
+                this.DialogResult = DialogResult.OK;
                 this.Close();
             }
             else

@@ -914,14 +914,4 @@ namespace TORBENOR.FB.ClientUI.Business
             return null;
         }
     }
-
-    #region　辅助类
-    internal class ConvertToFBSolutionResult
-    {
-        public string ErrInfo;
-        public DtTSFBSolution Value;
-
-        public bool HasRegisterId;
-    }
-    #endregion
 }

@@ -1,0 +1,34 @@
+namespace TORBENOR.FB.ClientUI
+{
+    /// <summary>
+    /// How ClassDivFrm is opened. Names that mean the same option share a value, and the order
+    /// matters: options above New reload the saved solution, Edit up to (not including) TORBENOR
+    /// read the local student package, and options up to ExchangeClassSubmit (or EditExportDef)
+    /// offer clearing and the pinyin definitions on the import step.
+    /// </summary>
+    public enum FBOptions
+    {
+        /// <summary>新建分班 (a new master, nothing saved yet)</summary>
+        New = 0,
+        CreateNewFBSln = New,
+        新建分班 = New,
+        CreateRandom = New,
+
+        /// <summary>重新分班 (reopen a saved division)</summary>
+        Edit = 1,
+        RedivideFBSln = Edit,
+        修改分班 = Edit,
+
+        /// <summary>导出分班结果 (review and export only)</summary>
+        EditReDiv = 2,
+        ResultExport = EditReDiv,
+        导出结果 = EditReDiv,
+
+        ExchangeClassSubmit = 3,
+        ExchangeClassShow = 4,
+        EditExportDef = 5,
+
+        /// <summary>a solution already on the server, rank-based division</summary>
+        TORBENOR = 6,
+    }
+}
