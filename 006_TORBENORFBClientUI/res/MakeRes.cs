@@ -45,7 +45,8 @@ static class MakeRes
             w.AddResource("divHelpimage", Blank(900, 300));
             w.AddResource("loading", Blank(32, 32));
             w.AddResource("divok", Blank(32, 32));
-            w.AddResource("loginfrm_login", Blank(61, 24));
+            // the login button is this picture alone, so it gets a plain fill to be seen
+            w.AddResource("loginfrm_login", Plain(61, 24, Color.FromArgb(204, 229, 255)));
         }
 
         using (var w = new ResourceWriter(Path.Combine(dir, "TORBENOR.FB.ClientUI.MainFm.resources")))

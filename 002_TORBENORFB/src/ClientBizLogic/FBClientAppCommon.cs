@@ -346,7 +346,7 @@ namespace TORBENOR.FB.ClientBizLogic
 
         public static void OnThreadException(object sender, ThreadExceptionEventArgs e)
         {
-            Thread currentThead = (Thread)sender;
+            Thread currentThead = (Thread)sender ?? Thread.CurrentThread;
             Exception currentException = e.Exception;
             string sMsg = "应用程序出现意外异常，请访问http://www.vendor.example 获取在线帮助！\r\n";
             sMsg += "错误线程：" + currentThead.ManagedThreadId.ToString() + "\r\n";

@@ -941,7 +941,7 @@ namespace TORBENOR.FB.ClientUI.AccountMng
             this.labｍsgPwd.AutoSize = true;
             this.labｍsgPwd.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
             this.labｍsgPwd.Location = new System.Drawing.Point(112, 391);
-            this.labｍsgPwd.Name = "labｍsgPwd";
+            this.labｍsgPwd.Name = "labmsgPwd";
             this.labｍsgPwd.Size = new System.Drawing.Size(245, 12);
             this.labｍsgPwd.TabIndex = 79;
             this.labｍsgPwd.Text = "6-16位字符，可有英文、数字和特殊符号组成";
