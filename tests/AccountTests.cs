@@ -57,6 +57,15 @@ namespace TORBENOR.FB.Tests
             }
         }
 
+        [Fact]
+        public void UnhandledErrorIsReportedWithoutAThread()
+        {
+            // Mono raises Application.ThreadException with no sender.
+            var boxes = Dialogs.Answer(DialogResult.OK, () =>
+                FBClientAppCommon.OnThreadException(null, new System.Threading.ThreadExceptionEventArgs(new System.Exception("网络中断"))));
+            Assert.Contains("网络中断", Assert.Single(boxes));
+        }
+
         internal static T Field<T>(object o, string name)
         {
             var type = o.GetType();

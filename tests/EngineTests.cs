@@ -87,5 +87,35 @@ namespace TORBENOR.FB.Tests
             }
             finally { Directory.Delete(dir, true); }
         }
+
+        [Fact]
+        public void ExportTablesUseTheStartNumberAndReopenedScoreBandsCountEveryone()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "fbtest" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                var div = NewDivision(dir, 2);
+                div.doClassDiv(BuildStuAll(div, 40), 1.6, 3, 7);
+                div.WriteObj("clsnum=3;clsbeginno=7;rankdivflag=0;miscflag=0;onlyFirstName=0;sparts=10", "lastDivConfig");
+                var classes = (ClassScore[])div.ReadObj("ListCLS");
+
+                foreach (DataTable table in div.CLSToTable(classes, 0))
+                {
+                    var average = table.Rows.Cast<DataRow>().SingleOrDefault(r => r["姓名"].ToString() == "平均分");
+                    if (average == null) continue;
+                    var student = table.Rows.Cast<DataRow>().First(r => r["姓名"].ToString() != "平均分");
+                    Assert.InRange(Convert.ToInt32(average["班级"]), 7, 9);
+                    Assert.Equal(student["班级"].ToString(), average["班级"].ToString());
+                }
+
+                // A division opened again in a new session has no score range from the division run.
+                var reopened = NewDivision(dir, 2);
+                var bands = new ScoreParts[0];
+                reopened.ScoreParts(classes, ref bands, 10);
+                Assert.Equal(40, bands.Sum(b => b.ANum));
+            }
+            finally { Directory.Delete(dir, true); }
+        }
     }
 }

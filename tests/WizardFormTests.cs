@@ -60,7 +60,7 @@ namespace TORBENOR.FB.Tests
         }
 
         [Fact]
-        public void ExportWorkbookHoldsEveryStudentOnceAndTheSummarySheets()
+        public void MovedStudentReturnsOnUndoAndExportHoldsEveryStudentOnce()
         {
             var sheet = new DataTable("2026级");
             foreach (var c in new[] { "姓名", "性别", "语文", "数学" }) sheet.Columns.Add(c);
@@ -84,6 +84,15 @@ namespace TORBENOR.FB.Tests
                     frm.Call("btnClassDiv_Click", null, EventArgs.Empty);
                 });
                 Assert.Empty(boxes);
+
+                // A student moved by hand from class 1 to class 3 and the move undone: back in class 1.
+                var classes = AccountTests.Field<ClassScore[]>(frm, "classScores");
+                int id = classes[0].Students[0].ID;
+                frm.Call("CpStudent", classes, 0, 2, id);
+                Assert.Contains(classes[2].Students, st => st.ID == id);
+                var his = frm.historyStudents.Single(h => h._student.ID == id);
+                frm.Call("BackStudent", id, his._student.ClassIndex);
+                Assert.Contains(classes[0].Students, st => st.ID == id);
 
                 var data = (ExportData)frm.Call("GetExportData");
                 Assert.Null(data.ErrInfo);

@@ -2518,7 +2518,9 @@ namespace TORBENOR.FB.Engine
         public void ScoreParts(ClassScore[] Cls, ref ScoreParts[] Sp, double Sparts)
         {
             //统计成绩的范围分布情况
-            double MaxScSc = Config.MaxGradeScore;
+            // The students' own top total covers a division reopened in a new session, where
+            // ClassAssign has not set the range.
+            double MaxScSc = Math.Max(Config.MaxGradeScore, Cls.SelectMany(c => c.Students).Select(st => st.TotalScore).DefaultIfEmpty(0).Max());
             double MinScSc = Config.MinGradeScore;
             // The top band edge is rounded up to a multiple of the band width plus headroom. With
             // a max of 587 and width 50, temp is 37 and max is 587 - 37 + 100 = 650.
@@ -3370,7 +3372,7 @@ namespace TORBENOR.FB.Engine
                         }
                         DataRow newrow2 = dt.NewRow();
                         newrow2["姓名"] = "平均分";
-                        newrow2["班级"] = Cls.ID;
+                        newrow2["班级"] = Cls.ID + bginNo - 1;
                         newrow2["总成绩"] = Cls.AvgSc;
                         for (int j = 0; j < Cls.Subjects.Length; j++)
                         {

@@ -280,10 +280,11 @@ namespace TORBENOR.FB.ClientUI
                         historyStudents.Remove(his);
                     }
                 }
-                // The trimmed history is saved and the averages recalculated so the stored data
-                // matches the moved students.
+                // The trimmed history is saved, the averages recalculated and the shown class
+                // redrawn so the stored data and the list match the moved students.
                 ClassDiv.WriteObj(historyStudents, "STChgHis");
                 CaleAvgHandle();
+                BindPage(cbxClasses.SelectedIndex);
             }
             finally
             {
@@ -801,7 +802,7 @@ namespace TORBENOR.FB.ClientUI
 
             // The suggested class count assumes about 50 students per class, rounded up; e.g. 523
             // students gives 11 classes.
-            txtClassnum.Text = CConvert.ToString(Math.Ceiling(Convert.ToDouble(CurrentData_TORBENOR.Values.Rows.Count / 50.0)));
+            txtClassnum.Value = Convert.ToDecimal(Math.Ceiling(Convert.ToDouble(CurrentData_TORBENOR.Values.Rows.Count / 50.0)));
         }
 
 

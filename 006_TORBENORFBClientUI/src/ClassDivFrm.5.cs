@@ -161,7 +161,7 @@ namespace TORBENOR.FB.ClientUI
                     for (var i = 0; i < dtaverg.Columns.Count; i++)
                     {
                         var vcol = dtaverg.Columns[i];
-                        var vcol2 = new EnTableColumn() { SolutionId = CurrentData.Solution.ID, ColumnIndex = i, ColumnName = vcol.ColumnName, ColumnKind = vcol.DataType.ToString() };
+                        var vcol2 = new EnTableColumn() { SolutionId = CurrentData.Solution.ID, ColumnIndex = i, ColumnName = vcol.ColumnName, ColumnKind = vcol.DataType.Name };
                         vcolss.Add(vcol2);
                     }
                     for (var i = 0; i < dtaverg.Rows.Count; i++)
