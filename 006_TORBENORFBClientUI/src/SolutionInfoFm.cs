@@ -1,19 +1,23 @@
 using System;
 using System.Text;
-using System.Windows.Forms;
 using TORBENOR.FB.ClientBizLogic;
 using TORBENOR.FB.Model;
 
 namespace TORBENOR.FB.ClientUI
 {
     /// <summary>
-    /// 分班方案属性
+    /// 分班方案属性，显示在服务器信息窗口的文本框中
     /// </summary>
-    public partial class SolutionInfoFm : Form
+    public class SolutionInfoFm : loginFrm_ServiceInfo
     {
         public SolutionInfoFm()
         {
-            InitializeComponent();
+            this.Text = "属性";
+            // the same box, 220 pixels taller
+            this.txtInfo.Height += 220;
+            this.btnClose.Top += 220;
+            this.Height += 220;
+            this.Load += new EventHandler(this.SolutionInfoFm_Load);
         }
 
         public EnFBSolution Sln { private get; set; }
@@ -41,8 +45,7 @@ namespace TORBENOR.FB.ClientUI
             sb.AppendLine("访问人数：" + sln.UniqueVisitor);
             sb.AppendLine("状态：" + sln.DataStatusStr);
             sb.AppendLine("数据列：" + sln.EnabledProperties);
-            this.txtInfo.Text = sb.ToString();
-            this.txtInfo.Select(0, 0);
+            this.ServiceInfo = sb.ToString();
         }
     }
 }

@@ -1,18 +1,21 @@
 using System.Text;
-using System.Windows.Forms;
 using SGLibrary.Extend;
 using TORBENOR.FB.ClientBizLogic;
 
 namespace TORBENOR.FB.ClientUI
 {
     /// <summary>
-    /// 系统信息
+    /// 系统信息，显示在服务器信息窗口的文本框中
     /// </summary>
-    public partial class SystemInfoFm : Form
+    public class SystemInfoFm : loginFrm_ServiceInfo
     {
         public SystemInfoFm()
         {
-            InitializeComponent();
+            this.Text = "系统信息";
+            // the same box, 220 pixels taller
+            this.txtInfo.Height += 220;
+            this.btnClose.Top += 220;
+            this.Height += 220;
 
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("软件：" + FBClientAppCommon.AppName);
@@ -28,8 +31,7 @@ namespace TORBENOR.FB.ClientUI
             sb.AppendLine("学校：" + FBClientAppCommon.UserInfo.SchoolName);
             sb.AppendLine("数据目录：" + FBClientAppCommon.AppConfig.DivDataPath);
             sb.AppendLine("程序目录：" + FBClientAppCommon.ResourceDir_Run);
-            this.txtInfo.Text = sb.ToString();
-            this.txtInfo.Select(0, 0);
+            this.ServiceInfo = sb.ToString();
         }
     }
 }

@@ -63,7 +63,7 @@ namespace TORBENOR.FB.ClientUI
 
         #endregion
 
-        private System.Windows.Forms.TextBox txtInfo;
-        private System.Windows.Forms.Button btnClose;
+        protected System.Windows.Forms.TextBox txtInfo;
+        protected System.Windows.Forms.Button btnClose;
     }
 }
