@@ -16,8 +16,7 @@ namespace TORBENOR.FB.Tests
         public AccountTests(ServerFixture server)
         {
             this.server = server;
-            FBClientAppCommon.ClientAppInfo = new DtClientAppInfo { ClientAppId = "FB_TORBENOR_2018", ClientAppVersion = "1.0.0.0", ClientHostName = "host1" };
-            FBClientAppCommon.WSAdapter = server.Adapter();
+            server.ConnectClient();
         }
 
         [Fact]

@@ -19,10 +19,7 @@ namespace TORBENOR.FB.Tests
         public MainWindowTests(ServerFixture server)
         {
             this.server = server;
-            FBClientAppCommon.ClientAppInfo = new DtClientAppInfo { ClientAppId = "FB_TORBENOR_2018", ClientAppVersion = "1.0.0.0", ClientHostName = "host1" };
-            FBClientAppCommon.WSAdapter = server.Adapter();
-            FBClientAppCommon.RalrovanInfo = null;
-            FBClientAppCommon.SubSchoolName = null;
+            server.ConnectClient();
         }
 
         private EnFBSolution Save(string user, string name, string host, bool cloud)

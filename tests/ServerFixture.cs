@@ -5,6 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using ObnoTixWebSrvStub;
+using TORBENOR.FB.ClientBizLogic;
 using TORBENOR.FB.Model;
 using TORBENOR.FB.WSAdapter;
 
@@ -35,6 +36,15 @@ namespace TORBENOR.FB.Tests
         }
 
         public ObnoTixWebSrvAdapter Adapter() => new ObnoTixWebSrvAdapter(Url);
+
+        /// <summary>The client's state after its start, as the programs set it, talking to this server.</summary>
+        public void ConnectClient()
+        {
+            FBClientAppCommon.ClientAppInfo = new DtClientAppInfo { ClientAppId = "FB_TORBENOR_2018", ClientAppVersion = "1.0.0.0", ClientHostName = "host1" };
+            FBClientAppCommon.WSAdapter = Adapter();
+            FBClientAppCommon.RalrovanInfo = null;
+            FBClientAppCommon.SubSchoolName = null;
+        }
 
         /// <summary>Registers an account the way the registration form does, with the SMS code the server issued.</summary>
         public void Register(string userNo, string password)

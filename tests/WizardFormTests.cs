@@ -26,9 +26,7 @@ namespace TORBENOR.FB.Tests
         {
             this.server = server;
             Directory.CreateDirectory(dataPath);
-            FBClientAppCommon.ClientAppInfo = new DtClientAppInfo { ClientAppId = "FB_TORBENOR_2018", ClientAppVersion = "1.0.0.0", ClientHostName = "host1" };
-            FBClientAppCommon.WSAdapter = server.Adapter();
-            FBClientAppCommon.RalrovanInfo = null;
+            server.ConnectClient();
             FBClientAppCommon.UserInfo = new DtUserInfo { UserNo = "qian07" };
             FBClientAppCommon.AppConfig.DivDataPath = dataPath;
         }
