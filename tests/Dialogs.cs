@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using TORBENOR.FB.ClientUI;
 
 namespace TORBENOR.FB.Tests
 {
@@ -19,7 +20,9 @@ namespace TORBENOR.FB.Tests
                 {
                     foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                     {
-                        box.DialogResult = answer;
+                        // The column-kind form is confirmed with its own button, which builds its data.
+                        if (box is ClassDivColumnsKindSetFrm kinds) kinds.btnOK.PerformClick();
+                        else box.DialogResult = answer;
                         answered.Add(box.Text + ": " + string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text))
                             + " " + (box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(box)));
                     }

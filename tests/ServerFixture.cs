@@ -40,6 +40,7 @@ namespace TORBENOR.FB.Tests
         /// <summary>The client's state after its start, as the programs set it, talking to this server.</summary>
         public void ConnectClient()
         {
+            if (FBClientAppCommon.AppLog == null) FBClientAppCommon.AppLogInit();
             FBClientAppCommon.ClientAppInfo = new DtClientAppInfo { ClientAppId = "FB_TORBENOR_2018", ClientAppVersion = "1.0.0.0", ClientHostName = "host1" };
             FBClientAppCommon.WSAdapter = Adapter();
             FBClientAppCommon.RalrovanInfo = null;

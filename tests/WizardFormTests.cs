@@ -33,7 +33,7 @@ namespace TORBENOR.FB.Tests
 
         public void Dispose() { Directory.Delete(dataPath, true); }
 
-        private class Wizard : ClassDivFrm
+        internal class Wizard : ClassDivFrm
         {
             public string PinyinKey(string name) => getpinyin(name);
             public object Call(string method, params object[] args) =>
@@ -57,13 +57,62 @@ namespace TORBENOR.FB.Tests
             }
         }
 
+        internal static DataTable Students(string name, int count)
+        {
+            var sheet = new DataTable(name);
+            foreach (var c in new[] { "姓名", "性别", "语文", "数学" }) sheet.Columns.Add(c);
+            var rnd = new Random(3);
+            for (int i = 1; i <= count; i++) sheet.Rows.Add("学生" + i, i % 3 == 0 ? "女" : "男", 50 + rnd.Next(50), 40 + rnd.Next(60));
+            return sheet;
+        }
+
+        /// <summary>Imports the sheet from an .xls file on the wizard's first page, confirming the column kinds.</summary>
+        internal List<string> Import(Wizard frm, DataTable sheet)
+        {
+            string file = Path.Combine(dataPath, sheet.TableName + ".xls");
+            Assert.True(new DataTableExcelConvertImpl_Aspose().DataSetToExcel(new DataSet { Tables = { sheet } }, FileFormat.Excel97to2003, file).Key);
+            AccountTests.Field<RadioButton>(frm, "rbExcel").Checked = true;
+            AccountTests.Field<TextBox>(frm, "txtFilename").Text = file;
+            var table = AccountTests.Field<ComboBox>(frm, "cbxTable");
+            table.SelectedIndex = table.Items.Add(sheet.TableName);
+            return Dialogs.Answer(DialogResult.OK, () => frm.Call("btnImport_Click", null, EventArgs.Empty));
+        }
+
+        private static void Divide(Wizard frm, int classes)
+        {
+            AccountTests.Field<TabControl>(frm, "tabControl1").SelectedIndex = 1;
+            AccountTests.Field<NumericUpDown>(frm, "txtClassnum").Value = classes;
+            frm.Call("btnClassDiv_Click", null, EventArgs.Empty);
+        }
+
+        private static IEnumerable<string> ShownClasses(Wizard frm) =>
+            ((DataTable)AccountTests.Field<DataGridView>(frm, "dgvResult").DataSource).Rows.Cast<DataRow>().Select(r => r["班级"].ToString());
+
+        [Fact]
+        public void RandomDivisionMenuOptionDividesAtRandom()
+        {
+            FBClientAppCommon.UserInfo.LeaveNum = 100;
+            var master = server.Adapter().AddFBMasterEx("qian07", new EnFbmaster { sname = "随机" }).Key;
+            using (var frm = new Wizard { FBMaster = master, Option = FBOptions.CreateRandom })
+            {
+                Dialogs.Answer(DialogResult.OK, () => frm.Call("ClassDivFrm_Load", null, EventArgs.Empty));
+                Assert.Contains("成功导入 40条记录", Import(frm, Students("随机", 40)).Last());
+                Assert.True(AccountTests.Field<CheckBox>(frm, "cbRankDiv").Checked);
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Divide(frm, 3)));
+                // Divided on random totals: no student has a score position.
+                Assert.All(AccountTests.Field<ClassScore[]>(frm, "classScores").SelectMany(c => c.Students), st => Assert.Equal(0, st.TotalOrder));
+
+                // 微调 can be clicked above the averages, and says it does not apply.
+                var panel = AccountTests.Field<Panel>(frm, "pnlAvge2");
+                Assert.Same(panel, panel.Parent.GetChildAtPoint(panel.Location + new System.Drawing.Size(5, 5)));
+                Assert.Contains("随机分班不能使用此功能！", Assert.Single(Dialogs.Answer(DialogResult.OK, () => frm.Call("btnAdjust_Click", null, EventArgs.Empty))));
+            }
+        }
+
         [Fact]
         public void MovedStudentReturnsOnUndoAndExportHoldsEveryStudentOnce()
         {
-            var sheet = new DataTable("2026级");
-            foreach (var c in new[] { "姓名", "性别", "语文", "数学" }) sheet.Columns.Add(c);
-            var rnd = new Random(3);
-            for (int i = 1; i <= 40; i++) sheet.Rows.Add("学生" + i, i % 3 == 0 ? "女" : "男", 50 + rnd.Next(50), 40 + rnd.Next(60));
+            var sheet = Students("2026级", 40);
             var sln = FBDataConverter.ConvertToDtTSFBSolution(FBDataImporter.BuildDtExcelLoad(sheet, FBDataImporter.BuildPropertyAnalysis(sheet)));
             var master = server.Adapter().AddFBMasterEx("qian07", new EnFbmaster { sname = "2026级" }).Key;
             sln.Solution.UserNo = "qian07";
@@ -77,9 +126,8 @@ namespace TORBENOR.FB.Tests
                 var boxes = Dialogs.Answer(DialogResult.OK, () =>
                 {
                     frm.Call("ClassDivFrm_Load", null, EventArgs.Empty);
-                    AccountTests.Field<TabControl>(frm, "tabControl1").SelectedIndex = 1;
-                    AccountTests.Field<NumericUpDown>(frm, "txtClassnum").Value = 3;
-                    frm.Call("btnClassDiv_Click", null, EventArgs.Empty);
+                    AccountTests.Field<NumericUpDown>(frm, "txtBeginClsNo").Value = 5;
+                    Divide(frm, 3);
                 });
                 Assert.Empty(boxes);
 
@@ -91,10 +139,25 @@ namespace TORBENOR.FB.Tests
                 var his = frm.historyStudents.Single(h => h._student.ID == id);
                 frm.Call("BackStudent", id, his._student.ClassIndex);
                 Assert.Contains(classes[0].Students, st => st.ID == id);
+                int kept = classes[0].Students[1].ID;
+                frm.Call("CpStudent", classes, 0, 1, kept);
+
+                // 微调 swaps students: the score bands are recounted, and the averages show each
+                // class under its number from the start number, also when shown again.
+                Dialogs.Answer(DialogResult.OK, () => frm.Call("btnAdjust_Click", null, EventArgs.Empty));
+                var recount = new ScoreParts[0];
+                frm.ClassDiv.ScoreParts(classes, ref recount, 10);
+                Assert.Equal(recount.SelectMany(b => b.SPC.Select(c => c.ANum)), ((ScoreParts[])frm.ClassDiv.ReadObj("ListSps")).SelectMany(b => b.SPC.Select(c => c.ANum)));
+                Assert.Equal(new[] { "5", "6", "7" }, ShownClasses(frm).Take(3));
+                frm.Call("BindDataAvge", null, null, null, 0, false);
+                Assert.Equal(new[] { "5", "6", "7" }, ShownClasses(frm).Take(3));
 
                 var data = (ExportData)frm.Call("GetExportData");
                 Assert.Null(data.ErrInfo);
                 Assert.Equal(3, data.SquadCount);
+                Assert.Equal(new[] { "E", "F", "G" }, data.Values.Single(t => t.TableName == "平均分").Rows.Cast<DataRow>().Take(3).Select(r => r["班级"].ToString()));
+                var moved = data.Values.Single(t => t.TableName == "调整记录").Rows.Cast<DataRow>().Single(r => (int)r["编号"] == kept);
+                Assert.Equal("F", moved["调整后班级"]);
                 var set = (DataSet)frm.Call("ConvertToDataSet", data.Values, true);
                 string file = Path.Combine(dataPath, "result.xls");
                 Assert.True(new DataTableExcelConvertImpl_Aspose().DataSetToExcel(set, FileFormat.Excel97to2003, file).Key);
@@ -104,7 +167,7 @@ namespace TORBENOR.FB.Tests
                 Assert.Equal("全年级", sheets[0]);
                 Assert.Contains("平均分", sheets);
                 Assert.Contains("同名同音", sheets);
-                Assert.Equal(3, sheets.Count(x => x.EndsWith("班")));
+                Assert.Equal(new[] { "E班", "F班", "G班" }, sheets.Where(x => x.EndsWith("班")));
                 var all = excel.TryLoadExcelData_StringCell(file, "全年级", true).Key;
                 Assert.Equal(Enumerable.Range(1, 40).Select(i => "学生" + i).OrderBy(x => x), all.Rows.Cast<DataRow>().Select(r => r["姓名"].ToString()).OrderBy(x => x));
             }

@@ -441,14 +441,7 @@ namespace TORBENOR.FB.ClientUI
                 {
                     DataTable dtResult = new DataTable();
                     if (!IsReadAdv)
-                    {
                         dtResult = ClassDiv.ReadXML("dtAdvScores");
-                        // The class column is shifted by the starting number. The last two rows
-                        // (grade average and maximum gap) are labels, not numbers, so they are
-                        // skipped.
-                        for (int j = 0; j < dtResult.Rows.Count - 2; j++)
-                            dtResult.Rows[j]["班级"] = CConvert.ToInt32(dtResult.Rows[j]["班级"]) + this.txtBeginClsNo.Value - 1;
-                    }
 
                     // The table is rebuilt only when asked or when nothing cached was found.
                     // Columns are added only if missing, so a partly cached schema is reused.
@@ -504,7 +497,7 @@ namespace TORBENOR.FB.ClientUI
                         for (int i = 0; i < classScores.Length; i++)
                         {
                             DataRow drd = dtResult.NewRow();
-                            drd["班级"] = (classScores[i].ID + this.txtBeginClsNo.Value - 1).ToString();
+                            drd["班级"] = classScores[i].ID.ToString();
                             if (!this.cbRankDiv.Checked)
                                 drd["总成绩"] = classScores[i].AvgSc;
                             for (int j = 0; j < classScores[i].Subjects.Length; j++)
@@ -587,6 +580,11 @@ namespace TORBENOR.FB.ClientUI
                         // back from this cache.
                         ClassDiv.WriteXML(dtResult, "dtAdvScores");
                     }
+                    // The cache holds class IDs; the class column shown is shifted by the starting
+                    // number. The last two rows (grade average and maximum gap) are labels, not
+                    // numbers, so they are skipped.
+                    for (int j = 0; j < dtResult.Rows.Count - 2; j++)
+                        dtResult.Rows[j]["班级"] = CConvert.ToInt32(dtResult.Rows[j]["班级"]) + this.txtBeginClsNo.Value - 1;
                     // kind 0 also refills the class and subject comparison lists.
                     if (kind == 0)
                         BindClassSubjectL(classScores.Length, classScores[0].Subjects);
@@ -609,13 +607,7 @@ namespace TORBENOR.FB.ClientUI
                 {
                     DataTable dtResult = new DataTable();
                     if (!IsReadAdv)
-                    {
                         dtResult = ClassDiv.ReadXML("dtAdvScores");
-                        // Only one summary row ("总计") follows the class rows in this layout, so
-                        // only the last row is skipped when shifting.
-                        for (int j = 0; j < dtResult.Rows.Count - 1; j++)
-                            dtResult.Rows[j]["班级"] = CConvert.ToInt32(dtResult.Rows[j]["班级"]) + this.txtBeginClsNo.Value - 1;
-                    }
 
                     if (IsReadAdv || dtResult == null || !(dtResult.Rows.Count > 0))
                     {
@@ -648,7 +640,7 @@ namespace TORBENOR.FB.ClientUI
                         for (int i = 0; i < classScores.Length; i++)
                         {
                             DataRow drd = dtResult.NewRow();
-                            drd["班级"] = (classScores[i].ID + this.txtBeginClsNo.Value - 1).ToString();
+                            drd["班级"] = classScores[i].ID.ToString();
                             drd["总人数"] = classScores[i].ALLNum;
                             drd["男生数"] = classScores[i].MNum;
                             drd["女生数"] = classScores[i].FNum;
@@ -684,6 +676,10 @@ namespace TORBENOR.FB.ClientUI
                         #endregion 结束 全校最大、最小
                         ClassDiv.WriteXML(dtResult, "dtAdvScores");
                     }
+                    // Only one summary row ("总计") follows the class rows in this layout, so
+                    // only the last row is skipped when shifting.
+                    for (int j = 0; j < dtResult.Rows.Count - 1; j++)
+                        dtResult.Rows[j]["班级"] = CConvert.ToInt32(dtResult.Rows[j]["班级"]) + this.txtBeginClsNo.Value - 1;
                     if (kind == 0)
                         BindClassSubjectL(classScores.Length, classScores[0].Subjects);
                     dgvResult.DataSource = dtResult;

@@ -396,6 +396,10 @@ namespace TORBENOR.FB.ClientUI
                     ssMaxAvgBp[ssMaxAvgBp.Count - 1] = ssTemp3;
                 }
                 ClassDiv.WriteObj((object)ssMaxAvgBp, "ListMaxAvgBp");
+                // The score bands are recounted for the swapped students, as CaleAvgHandle does.
+                ScoreParts[] arSps = new ScoreParts[1];
+                ClassDiv.ScoreParts(classScores, ref arSps, CConvert.ToDouble(txtSparts.Value) > 0 ? CConvert.ToDouble(txtSparts.Value) : 10);
+                ClassDiv.WriteObj((object)arSps, "ListSps");
                 BindDataAvge(ssScore, ssScoreBp, ssMaxAvgBp, 1, true);
 
                 #region 班级算分

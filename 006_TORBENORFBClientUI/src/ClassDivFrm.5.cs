@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using TORBENOR.FB.Engine;
 using System.IO;
@@ -281,9 +282,10 @@ namespace TORBENOR.FB.ClientUI
                         newRow["编号"] = his._student.ID;
                         newRow["姓名"] = his._student.Name;
                         newRow["性别"] = his._student.Sex;
-                        // ClassIndex is one-based, so with a starting number of 5 a student in
-                        // ClassIndex 2 is written as class 6.
-                        var classidx = his._student.ClassIndex + (int)txtBeginClsNo.Value - 1;
+                        // The history holds the student as they were before the move, so the class
+                        // they are in now is looked up in classScores. ClassIndex is one-based, so
+                        // with a starting number of 5 a student in ClassIndex 2 is written as class 6.
+                        var classidx = classScores.SelectMany(c => c.Students).First(s => s.ID == his._student.ID).ClassIndex + (int)txtBeginClsNo.Value - 1;
                         newRow["调整后班级"] = CurrentData.Solution.SquadNameByCode ? FBDataCommon.GetSquadName(classidx, parallExams.Length) : classidx.ToString();
                         newRow["自动"] = his.IsAutoChanged;
                         dtBefChg.Rows.Add(newRow);

@@ -769,8 +769,8 @@ namespace TORBENOR.FB.ClientUI
             this.tabPage4.Controls.Add(this.panel5);
             this.tabPage4.Controls.Add(this.pnlStudent);
             this.tabPage4.Controls.Add(this.pnlAvge);
-            this.tabPage4.Controls.Add(this.dgvResult);
             this.tabPage4.Controls.Add(this.pnlAvge2);
+            this.tabPage4.Controls.Add(this.dgvResult);
             this.tabPage4.Controls.Add(this.dgvAvge);
             this.tabPage4.Location = new System.Drawing.Point(4, 5);
             this.tabPage4.Name = "tabPage4";

@@ -504,7 +504,7 @@ namespace TORBENOR.FB.ClientUI
                 { 
                     btnImport.Enabled = !export; 
                 }
-                pictureBox1.Visible = this.Option == FBOptions.New || this.Option == FBOptions.TORBENOR;
+                pictureBox1.Visible = this.Option <= FBOptions.New || this.Option == FBOptions.TORBENOR;
 
             }
             catch
@@ -670,8 +670,9 @@ namespace TORBENOR.FB.ClientUI
                 cnt = ImportFromExcel(tblname);
             }
 
-            // The TORBENOR option always uses rank-based division after an import.
-            if (Option == FBOptions.TORBENOR) cbRankDiv.Checked = true;
+            // The TORBENOR option always uses rank-based division after an import, and
+            // CreateRandom always divides at random.
+            if (Option == FBOptions.TORBENOR || Option == FBOptions.CreateRandom) cbRankDiv.Checked = true;
             if (pictureBox1.Visible)
             {
                 pictureBox1.Visible = false;

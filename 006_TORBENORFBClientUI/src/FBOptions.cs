@@ -4,15 +4,18 @@ namespace TORBENOR.FB.ClientUI
     /// How ClassDivFrm is opened. Names that mean the same option share a value, and the order
     /// matters: options above New reload the saved solution, Edit up to (not including) TORBENOR
     /// read the local student package, and options up to ExchangeClassSubmit (or EditExportDef)
-    /// offer clearing and the pinyin definitions on the import step.
+    /// offer clearing and the pinyin definitions on the import step. CreateRandom is a new
+    /// division like New, divided at random rather than balanced by score.
     /// </summary>
     public enum FBOptions
     {
+        /// <summary>随机分班 (a new master, divided at random)</summary>
+        CreateRandom = -1,
+
         /// <summary>新建分班 (a new master, nothing saved yet)</summary>
         New = 0,
         CreateNewFBSln = New,
         新建分班 = New,
-        CreateRandom = New,
 
         /// <summary>重新分班 (reopen a saved division)</summary>
         Edit = 1,

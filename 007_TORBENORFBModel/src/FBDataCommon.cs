@@ -55,14 +55,14 @@ namespace TORBENOR.FB.Model
         }
 
         /// <summary>
-        /// 按代号命名的班级名：1 为 A 班，26 为 Z 班，27 为 AA 班
+        /// 按代号命名的班级代号：1 为 A，26 为 Z，27 为 AA；调用方自行加“班”
         /// </summary>
         public static string GetSquadName(int squadNo, int squadCount)
         {
             string name = "";
             for (int n = squadNo; n > 0; n = (n - 1) / 26)
                 name = (char)('A' + (n - 1) % 26) + name;
-            return name + "班";
+            return name;
         }
     }
 }
