@@ -1,3 +1,4 @@
+using System;
 using System.Reflection;
 using System.Windows.Forms;
 using TORBENOR.FB.ClientBizLogic;
@@ -22,15 +23,69 @@ namespace TORBENOR.FB.Tests
         [Fact]
         public void LoginSetsTheUserAndRemembersTheCredentials()
         {
-            server.Register("zhao03", "secret88");
-            Assert.True(LoginAndReg.Login("zhao03", "secret88", null, true, false));
-            Assert.Equal("zhao03", FBClientAppCommon.UserInfo.UserNo);
+            ServerFixture.KeepingRememberedLogin(() =>
+            {
+                server.Register("zhao03", "secret88");
+                Assert.True(LoginAndReg.Login("zhao03", "secret88", null, true, false));
+                Assert.Equal("zhao03", FBClientAppCommon.UserInfo.UserNo);
 
-            string pwd;
-            string user = LoginAndReg.getCookPwd(out pwd);
-            Assert.Equal("zhao03", new PasswordCipher().Decrypto(user));
-            Assert.Equal("secret88", new PasswordCipher().Decrypto(pwd));
+                string pwd;
+                string user = LoginAndReg.getCookPwd(out pwd);
+                Assert.Equal("zhao03", new PasswordCipher().Decrypto(user));
+                Assert.Equal("secret88", new PasswordCipher().Decrypto(pwd));
+            });
         }
+
+        [Fact]
+        public void PasswordChangeNeedsTheOldPasswordAndThenLogsInWithTheNewOne()
+        {
+            server.Register("feng09", "first111");
+            Assert.True(LoginAndReg.Login("feng09", "first111", null, false, false));
+            using (var frm = new modifyPwdFrm())
+            {
+                Field<TextBox>(frm, "txtOldPwd").Text = "wrong111";
+                Field<TextBox>(frm, "txtNewPwd").Text = "second22";
+                Field<TextBox>(frm, "txtConfirmPwd").Text = "second22";
+                Assert.Contains("原密码错误！", Assert.Single(Dialogs.Answer(DialogResult.OK, () => Click(frm))));
+                Field<TextBox>(frm, "txtOldPwd").Text = "first111";
+                Assert.Contains("密码修改成功！", Assert.Single(Dialogs.Answer(DialogResult.OK, () => Click(frm))));
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            Assert.Contains("密码错误", Assert.Single(Dialogs.Answer(DialogResult.OK, () => Assert.False(LoginAndReg.Login("feng09", "first111", null, false, false)))));
+            Assert.True(LoginAndReg.Login("feng09", "second22", null, false, false));
+        }
+
+        [Fact]
+        public void WeChatUnbindingNeedsTheRightPassword()
+        {
+            server.Register("chen10", "bind1234");
+            var session = FBClientAppCommon.ClientAppInfo.Clone();
+            session.ClientId = Guid.NewGuid();
+            Assert.NotNull(server.Adapter().BindingWeiXin("chen10", new PasswordCipher().Encrypto("bind1234"), session).UserInfo);
+            Assert.True(LoginAndReg.Login("chen10", "bind1234", null, false, false));
+            Assert.NotEmpty(FBClientAppCommon.UserInfo.WeiXinnickname);
+            using (var frm = new UnbindingWeiXinFm())
+            {
+                Field<TextBox>(frm, "txtPwd").Text = "nope1234";
+                Assert.Contains("密码错误", Assert.Single(Dialogs.Answer(DialogResult.OK, () => Click(frm))));
+                Assert.NotEmpty(server.Adapter().GetMadfb("chen10").WeiXinnickname);
+                Field<TextBox>(frm, "txtPwd").Text = "bind1234";
+                Assert.Contains("解除微信绑定成功", Assert.Single(Dialogs.Answer(DialogResult.OK, () => Click(frm))));
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            Assert.Null(server.Adapter().GetMadfb("chen10").WeiXinnickname);
+            Assert.Null(FBClientAppCommon.UserInfo.WeiXinnickname);
+        }
+
+        /// <summary>Runs a form's event handler, declared on the form or a base form, as a click does.</summary>
+        internal static void Handle(Form frm, string handler, EventArgs e)
+        {
+            var type = frm.GetType();
+            while (type.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance) == null) type = type.BaseType;
+            type.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, e });
+        }
+
+        internal static void Click(Form frm) => Handle(frm, "btnOK_Click", EventArgs.Empty);
 
         [Fact]
         public void RegistrationStopsAtTheFirstInvalidField()

@@ -22,14 +22,14 @@ namespace TORBENOR.FB.Tests
             server.ConnectClient();
         }
 
-        private EnFBSolution Save(string user, string name, string host, bool cloud)
+        private EnFBSolution Save(string user, string name, string host, bool cloud, string published = null)
         {
             var ws = server.Adapter();
             var master = ws.AddFBMasterEx(user, new EnFbmaster { sname = name }).Key;
             Thread.Sleep(20);
             return ws.AddFBSolution(new DtTSFBSolution
             {
-                Solution = new EnFBSolution { UserNo = user, FbmasterId = master.id, SolutionName = name, ClientHostName = host, IsCloudSln = cloud, EnabledProperties = "" },
+                Solution = new EnFBSolution { UserNo = user, FbmasterId = master.id, SolutionName = name, ClientHostName = host, IsCloudSln = cloud, EnabledProperties = published ?? "", IsWXPublish = published != null },
                 SchemaList = new List<EnFBValueSchema>(), StudentList = new List<EnFBStudent>(), ValueList = new List<EnFBStudentValue>()
             }).Key;
         }
@@ -87,6 +87,44 @@ namespace TORBENOR.FB.Tests
                 Assert.Equal(2, boxes.Count);
                 Assert.Equal(new[] { "一" }, list.Items.Cast<ListViewItem>().Select(x => x.SubItems[1].Text));
             }
+        }
+
+        [Fact]
+        public void PublishSettingsAreSavedAndReadBackFromTheService()
+        {
+            var sln = Save("zheng11", "发布", "host1", false, "StudentName,Gender,RegisterId");
+            FBClientAppCommon.UserInfo = new DtUserInfo { UserNo = "zheng11" };
+            using (var frm = new ClassDivPublishSetupFm { Sln = sln })
+            {
+                AccountTests.Handle(frm, "ClassDivPublishSetupFm_Load", EventArgs.Empty);
+                var properties = AccountTests.Field<CheckedListBox>(frm, "clbProperties");
+                properties.SetItemChecked(0, true);
+                properties.SetItemChecked(2, true);
+                AccountTests.Field<CheckBox>(frm, "cbSquadNameByCode").Checked = true;
+                AccountTests.Field<TextBox>(frm, "txtSquadNameMapping").Text = "A=实验班";
+                AccountTests.Click(frm);
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            using (var frm = new ClassDivPublishSetupFm { Sln = sln })
+            {
+                AccountTests.Handle(frm, "ClassDivPublishSetupFm_Load", EventArgs.Empty);
+                Assert.Equal(new[] { "StudentName", "RegisterId" }, AccountTests.Field<CheckedListBox>(frm, "clbProperties").CheckedItems.Cast<string>());
+                Assert.True(AccountTests.Field<CheckBox>(frm, "cbSquadNameByCode").Checked);
+                Assert.Equal("A=实验班", AccountTests.Field<TextBox>(frm, "txtSquadNameMapping").Text);
+            }
+        }
+
+        [Fact]
+        public void FreeDivisionIsOnlyForAccountsTheServiceOpenedItFor()
+        {
+            server.Register("lin12", "free1234");
+            FBClientAppCommon.UserInfo = new DtUserInfo { UserNo = "lin12" };
+            using (var fm = new MainFm())
+            {
+                var boxes = Dialogs.Answer(DialogResult.OK, () => AccountTests.Handle(fm, "tsbtnNewItem_Free_Click", EventArgs.Empty));
+                Assert.StartsWith("免费分班: 您的帐号尚未开通免费分班功能。", Assert.Single(boxes));
+            }
+            Assert.Empty(server.Adapter().ListFBMaster("lin12"));
         }
     }
 }

@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using Microsoft.Win32;
 using ObnoTixWebSrvStub;
 using TORBENOR.FB.ClientBizLogic;
 using TORBENOR.FB.Model;
@@ -61,6 +63,27 @@ namespace TORBENOR.FB.Tests
                 psdlk = new PasswordCipher().Encrypto(password), tel = tel, telSms = code
             });
             if (!reg.Key) throw new InvalidOperationException(reg.Text);
+        }
+
+        /// <summary>
+        /// Runs a test that signs in through the client's forms, which remember the login in the
+        /// user's registry key, and puts back what that key held before.
+        /// </summary>
+        public static void KeepingRememberedLogin(Action test)
+        {
+            var root = Environment.OSVersion.Version.Major >= 6 ? Registry.CurrentUser : Registry.LocalMachine;
+            const string keyName = @"Software\ObnoTixClassDiv";
+            Dictionary<string, object> before = null;
+            using (var key = root.OpenSubKey(keyName))
+                if (key != null) before = key.GetValueNames().ToDictionary(n => n, n => key.GetValue(n));
+            try { test(); }
+            finally
+            {
+                root.DeleteSubKeyTree(keyName, false);
+                if (before != null)
+                    using (var key = root.CreateSubKey(keyName))
+                        foreach (var value in before) key.SetValue(value.Key, value.Value);
+            }
         }
 
         public void Dispose()

@@ -89,6 +89,52 @@ namespace TORBENOR.FB.Tests
             ((DataTable)AccountTests.Field<DataGridView>(frm, "dgvResult").DataSource).Rows.Cast<DataRow>().Select(r => r["班级"].ToString());
 
         [Fact]
+        public void PresetClassOptionIsKeptAndTheWizardReadsIt()
+        {
+            server.Register("he13", "opts1234");
+            Assert.True(LoginAndReg.Login("he13", "opts1234", null, false, false));
+            using (var frm = new OptionFrm())
+            {
+                var preset = AccountTests.Field<CheckBox>(frm, "cbYS");
+                Assert.True(preset.Checked);
+                preset.Checked = false;
+                AccountTests.Click(frm);
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            // The next session reads the option from the service, and the wizard leaves the preset
+            // classes out of the export.
+            Assert.True(LoginAndReg.Login("he13", "opts1234", null, false, false));
+            using (var frm = new Wizard())
+            {
+                frm.Call("ClassDivFrm_Shown", null, EventArgs.Empty);
+                Assert.False(AccountTests.Field<CheckBox>(frm, "cbYSExp").Checked);
+            }
+        }
+
+        [Fact]
+        public void ImportIsCutToTheTrialSizeWithoutQuotaAndRefusedPastTheQuota()
+        {
+            server.Register("song14", "quota123");
+            Assert.True(LoginAndReg.Login("song14", "quota123", null, false, false));
+            FBClientAppCommon.AppConfig.DivDataPath = dataPath;
+            var master = server.Adapter().AddFBMasterEx("song14", new EnFbmaster { sname = "配额" }).Key;
+            using (var frm = new Wizard { FBMaster = master, Option = FBOptions.New })
+            {
+                Dialogs.Answer(DialogResult.OK, () => frm.Call("ClassDivFrm_Load", null, EventArgs.Empty));
+                // Unpaid: at most 500 students, of which about 10% are dropped at random.
+                var boxes = Import(frm, Students("配额", 600));
+                Assert.Contains("你还不是会员或余额不足，最多只可排500个学生", boxes[1]);
+                Assert.Contains("成功导入 450条记录", boxes.Last());
+
+                server.Store.SetLeaveNum("song14", 30);
+                Assert.True(LoginAndReg.Login("song14", "quota123", null, false, false));
+                boxes = Import(frm, Students("配额", 40));
+                Assert.Contains("您导入的人数已经超出你本年度可再分的人员额度限制", boxes.Last());
+                Assert.Null(frm.CurrentData);
+            }
+        }
+
+        [Fact]
         public void RandomDivisionMenuOptionDividesAtRandom()
         {
             FBClientAppCommon.UserInfo.LeaveNum = 100;

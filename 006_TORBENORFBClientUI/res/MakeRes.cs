@@ -67,9 +67,10 @@ static class MakeRes
 
         using (var w = new ResourceWriter(Path.Combine(dir, "TORBENOR.FB.ClientUI.loginFrm_JALVEZA2024.resources")))
         {
-            w.AddResource("CloseBtn.Image", Blank(24, 24));
-            w.AddResource("pictureButtonA1.Image", Blank(148, 54));
-            w.AddResource("btnLogin.Image", Blank(148, 54));
+            // the buttons are these pictures alone, so they get the login button's plain fill
+            w.AddResource("CloseBtn.Image", Plain(24, 24, Color.FromArgb(204, 229, 255)));
+            w.AddResource("pictureButtonA1.Image", Plain(148, 54, Color.FromArgb(204, 229, 255)));
+            w.AddResource("btnLogin.Image", Plain(148, 54, Color.FromArgb(204, 229, 255)));
             w.AddResource("$this.BackgroundImage", Blank(501, 493));
         }
 

@@ -38,6 +38,10 @@ namespace ObnoTixWebSrvStub
 
         public KeyTextOfString GetAuthIntegrationKey(DtClientAppInfo clientAppInfo, string username, string password, string schoolname)
         {
+            // A key only for a registered user with the right password, as LoginCheck decides.
+            var user = Store.FindUser(Users(), username);
+            if (user == null) return new KeyTextOfString { Text = "用户不存在" };
+            if (user.Madfb.psdlk != (password ?? "")) return new KeyTextOfString { Text = "密码错误" };
             return new KeyTextOfString { Key = Guid.NewGuid().ToString("N") };
         }
 
