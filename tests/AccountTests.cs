@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using TORBENOR.FB.ClientBizLogic;
@@ -108,6 +109,26 @@ namespace TORBENOR.FB.Tests
                 Assert.Equal("", userErr.Text);
                 Assert.Equal("注册邮箱不能为空！", mailErr.Text);
                 Assert.False(server.Adapter().userHasReg("sun04"));
+            }
+        }
+
+        [Fact]
+        public void RegistrationRegionsFollowTheProvinceAndAFailedLoadIsReported()
+        {
+            using (var reg = new UCSchoolReg())
+            {
+                ComboBox province = Field<ComboBox>(reg, "cbProvince"), city = Field<ComboBox>(reg, "cbCity"), district = Field<ComboBox>(reg, "cbDistrict");
+                typeof(UCSchoolReg).GetMethod("InitProvinceList", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(reg, null);
+                province.SelectedItem = "北京市";
+                city.SelectedIndex = 1;
+                district.SelectedItem = "海淀区";
+                province.SelectedItem = "广东省";
+                Assert.Equal(0, city.SelectedIndex);
+                Assert.DoesNotContain("海淀区", district.Items.Cast<object>());
+
+                // The service can't be reached: the selection reports it instead of throwing.
+                FBClientAppCommon.WSAdapter = new WSAdapter.ObnoTixWebSrvAdapter("http://127.0.0.1:1/FB_2024/WS");
+                Assert.Contains("数据读取失败", Assert.Single(Dialogs.Answer(DialogResult.OK, () => province.SelectedItem = "上海市")));
             }
         }
 

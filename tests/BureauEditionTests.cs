@@ -73,5 +73,25 @@ namespace TORBENOR.FB.Tests
                 Assert.False(AccountTests.Field<ToolStripMenuItem>(fm, "DeleteDivMItem").Enabled);
             }
         }
+
+        [Fact]
+        public void BureauLoginWithoutItsAccountOrItsServerIsStoppedWithAMessage()
+        {
+            FBClientAppCommon.RalrovanInfo = null;
+            FBClientAppCommon.AppConfig.WSUrl = null;
+            FBClientAppCommon.GetWSAdapter = () => new ObnoTixWebSrvAdapter(FBClientAppCommon.AppConfig.WSUrl.Url);
+            ServerFixture.KeepingRememberedLogin(() =>
+            {
+                using (var login = new loginFrm_JALVEZA2024 { AppArgs = new[] { server.Url } })
+                {
+                    Run(login, "loginFrm_Shown", EventArgs.Empty);
+                    Assert.False(AccountTests.Field<Control>(login, "btnLogin").Enabled);
+
+                    FBClientAppCommon.WSAdapter = new ObnoTixWebSrvAdapter("http://127.0.0.1:1/FB_2024/WS");
+                    AccountTests.Field<TextBox>(login, "ContacterTelephoneTb").Text = "13900002222";
+                    Assert.Contains("短信验证码发送失败", Assert.Single(Run(login, "linkLabel1_LinkClicked", null)));
+                }
+            });
+        }
     }
 }

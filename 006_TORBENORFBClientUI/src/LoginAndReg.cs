@@ -80,7 +80,8 @@ namespace TORBENOR.FB.ClientUI
                         newSubKeys += "\\";
                 }
                 //递归调用，继续查找后面的键部分是否存在
-                return IsRegeditItemExist(regSubKey, newSubKeys);
+                using (regSubKey)
+                    return IsRegeditItemExist(regSubKey, newSubKeys);
             }
         }
 

@@ -614,6 +614,7 @@ namespace TORBENOR.FB.ClientUI
         {
             UnbindingWeiXinFm frm = new UnbindingWeiXinFm();
             frm.ShowDialog();
+            frm.Dispose();
 
             // Rebuilds the account label after unbinding, adding the WeChat nickname only when one
             // is still present.
@@ -659,6 +660,7 @@ namespace TORBENOR.FB.ClientUI
             ClassDivPublishSetupFm frm = new ClassDivPublishSetupFm();
             frm.Sln = item;
             frm.ShowDialog();
+            frm.Dispose();
             this.InitFBHistory();
         }
 
@@ -674,6 +676,7 @@ namespace TORBENOR.FB.ClientUI
             SolutionInfoFm frm = new SolutionInfoFm();
             frm.Sln = item;
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void tsslVersion_DoubleClick(object sender, EventArgs e)

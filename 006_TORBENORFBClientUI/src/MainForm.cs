@@ -340,6 +340,7 @@ namespace TORBENOR.FB.ClientUI
 
             var fm = new ClassDivPublishSetupFm() { Sln = sln };
             fm.ShowDialog();
+            fm.Dispose();
 
             InitFBHistory();
         }
@@ -354,6 +355,7 @@ namespace TORBENOR.FB.ClientUI
             }
             SolutionInfoFm fm = new SolutionInfoFm() { Sln = sln };
             fm.ShowDialog();
+            fm.Dispose();
         }
 
         private void tsslVersion_Click(object sender, EventArgs e)

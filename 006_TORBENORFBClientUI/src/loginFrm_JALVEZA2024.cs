@@ -36,9 +36,13 @@ namespace TORBENOR.FB.ClientUI
 
             this.Load_provate();
 
-            // Without bureau account info there is nothing to list, so the school box stays empty.
+            // Without bureau account info there is nothing to list, so the school box stays empty
+            // and login is disabled.
             if (FBClientAppCommon.RalrovanInfo == null)
+            {
+                btnLogin.Enabled = false;
                 return;
+            }
 
             try
             {
@@ -307,7 +311,8 @@ namespace TORBENOR.FB.ClientUI
                         newItemName += "\\";
                     }
                 }
-                return IsRegeditItemExist(newRegBoot, newItemName);
+                using (newRegBoot)
+                    return IsRegeditItemExist(newRegBoot, newItemName);
             }
             else
             {
@@ -570,7 +575,15 @@ namespace TORBENOR.FB.ClientUI
                 return;
             }
 
-            var sendRet = FBClientAppCommon.WSAdapter.SendSMS4Reg(telephone);
+            KeyText<bool> sendRet;
+            try
+            {
+                sendRet = FBClientAppCommon.WSAdapter.SendSMS4Reg(telephone);
+            }
+            catch (Exception exp)
+            {
+                sendRet = new KeyText<bool>(false, exp.Message);
+            }
             if (sendRet.Key)
                 ExUI.ShowInfo("短信验证码已发送到手机: " + this.ContacterTelephoneTb.Text + ", 请注意查收");
             else

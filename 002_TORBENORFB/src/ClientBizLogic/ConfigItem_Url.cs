@@ -36,7 +36,8 @@ namespace TORBENOR.FB.ClientBizLogic
 
         public override string ToString()
         {
-            return Key + (IsLoaded ? " IsLoaded " : " Default ") + Value;
+            string value = Value;
+            return Key + (IsLoaded ? " IsLoaded " : " Default ") + value;
         }
     }
 }

@@ -28,11 +28,7 @@ namespace TORBENOR.FB.ClientBizLogic
             this.FlatAppearance.BorderColor = crBorderDefault;
         }
 
-        /// <summary>
-        /// Painting happens only in OnPrint, so the rounded drawing shows when the control is
-        /// printed or rendered through a print call, not on a normal paint.
-        /// </summary>
-        protected override void OnPrint(PaintEventArgs e)
+        protected override void OnPaint(PaintEventArgs e)
         {
             Color backColor = Color.Black;
 

@@ -126,7 +126,7 @@ namespace TORBENOR.FB.ClientUI.AccountMng
                 this.txtPwd.Visible = false;
                 this.cbCookPwd.Text = "记住学校";
                 this.cbCookPwd.Checked = true;
-                this.btnLogin.Left = (this.Width - this.btnLogin.Width) / 2;
+                this.btnLogin.Left = (this.btnLogin.Parent.Width - this.btnLogin.Width) / 2;
             }
             else
             {
@@ -191,11 +191,15 @@ namespace TORBENOR.FB.ClientUI.AccountMng
                 System.Collections.Generic.IList<string> schools = null;
                 try
                 {
-                    // Any failure of the lookup is swallowed and treated like an empty list, which
-                    // disables the login button.
                     schools = FBClientAppCommon.WSAdapter.ListUserSchools(this.txtUserNo.Text);
                 }
-                catch { }
+                catch (Exception exp)
+                {
+                    FBClientAppCommon.AppLog.Error(exp.Message);
+                    MessageBox.Show(this, "连接失败，请联系供应商", "分班软件-->错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    this.btnLogin.Enabled = false;
+                    return;
+                }
                 if (schools == null || schools.Count == 0)
                 {
                     MessageBox.Show(this, "当前教育局无下属学校，请联系供应商！", "分班软件-->错误", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -330,8 +330,8 @@ namespace TORBENOR.FB.ClientUI.AccountMng
             // 为空
             if (tbUser.Text.Trim().Equals(""))
                 labErrMsgUser.Text = "用户名不能为空！";
-            // 长度小于4
-            else if (tbUser.Text.Trim().Length < 4)
+            // 长度不在4-16之间
+            else if (tbUser.Text.Trim().Length < 4 || tbUser.Text.Trim().Length > 16)
                 labErrMsgUser.Text = "用户名长度必须为4-16！";
             // 无效字符
             else if (!Regex.IsMatch(tbUser.Text, @"^[\w-\.]+$"))
@@ -512,15 +512,31 @@ namespace TORBENOR.FB.ClientUI.AccountMng
 
         private void cbProvince_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (cbProvince.SelectedIndex > 0)
-                InitCityList(provinces[cbProvince.SelectedIndex]);
+            try
+            {
+                if (cbProvince.SelectedIndex > 0)
+                    InitCityList(provinces[cbProvince.SelectedIndex]);
+            }
+            catch
+            {
+                MessageBox.Show("对不起，数据读取失败，请确认网络是否连接！");
+            }
         }
 
         private void cbCity_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (cbCity.SelectedIndex > 0)
-                InitDistrict(provinces[cbProvince.SelectedIndex],
-                    citys[cbCity.SelectedIndex]);
+            try
+            {
+                if (cbCity.SelectedIndex > 0)
+                    InitDistrict(provinces[cbProvince.SelectedIndex],
+                        citys[cbCity.SelectedIndex]);
+                else
+                    cbDistrict.Items.Clear();
+            }
+            catch
+            {
+                MessageBox.Show("对不起，数据读取失败，请确认网络是否连接！");
+            }
         }
 
         private void cbCity_Enter(object sender, EventArgs e)
@@ -677,7 +693,15 @@ namespace TORBENOR.FB.ClientUI.AccountMng
             }
             // The result's Key reports success, and Text carries the server message shown on
             // failure.
-            KeyText<bool> result = FBClientAppCommon.WSAdapter.SendSMS4Reg(telephone);
+            KeyText<bool> result;
+            try
+            {
+                result = FBClientAppCommon.WSAdapter.SendSMS4Reg(telephone);
+            }
+            catch (Exception exp)
+            {
+                result = new KeyText<bool>(false, exp.Message);
+            }
             if(!result.Key)
 				ExUI.ShowErrInfo("短信验证码发送失败, 信息: " + result.Text);
             else
