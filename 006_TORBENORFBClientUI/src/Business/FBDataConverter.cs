@@ -118,10 +118,11 @@ namespace TORBENOR.FB.ClientUI.Business
                 rowOrder++;
 
                 //对EnFBStudent的属性赋值
+                int iSchema = 0;
                 foreach (var map in mapping)
                 {
-                    // The schema is looked up by PropertyName with First. If two value columns
-                    // share a name, both rows point to the first schema.
+                    // Value columns take the schemas in SchemaList order, which they were added in,
+                    // so two value columns of one name keep a schema each.
                     if (map.V2.PropertyKind == FBPropertyKind.ScoreValue ||
                         map.V2.PropertyKind == FBPropertyKind.StateValue ||
                         map.V2.PropertyKind == FBPropertyKind.TextValue)
@@ -130,7 +131,7 @@ namespace TORBENOR.FB.ClientUI.Business
                         var value = new EnFBStudentValue
                         {
                             StudentId = student.ID,
-                            ValueSchemaId = ret.SchemaList.First(x => x.PropertyName == map.V2.PropertyName).ID
+                            ValueSchemaId = ret.SchemaList[iSchema++].ID
                         };
 
                         //赋值
