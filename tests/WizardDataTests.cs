@@ -60,5 +60,28 @@ namespace TORBENOR.FB.Tests
             Assert.Equal(1, table.SubjectScoreList.Single(x => x.SubjectName == "数学").ID);
             Assert.Equal(245d, table.SubjectScoreList.Single(x => x.SubjectName == "数学").TotalSc);
         }
+
+        [Fact]
+        public void PresetClassBeforeTheScoresLandsInItsOwnColumn()
+        {
+            var source = Sheet();
+            source.Columns["预设班级"].SetOrdinal(1);
+            var table = FBDataConverter.ConvertToDtYKYFBSolution(FBDataImporter.BuildDtExcelLoad(source, FBDataImporter.BuildPropertyAnalysis(source)));
+            Assert.Equal("A", table.Values.Rows[0]["easefx预设班级"]);
+            Assert.Equal(88d, table.Values.Rows[0]["语文"]);
+        }
+
+        [Fact]
+        public void TotalTakenAsScoreAndATextColumnOfItsNameKeepTheirOwnValues()
+        {
+            var source = Sheet();
+            source.Columns["语文"].ColumnName = "总分";
+            source.Columns["数学"].ColumnName = "成绩值";
+            var kinds = FBDataImporter.BuildPropertyAnalysis(source);
+            kinds[4].PropertyKind = FBPropertyKind.TextValue;   // as set in the column-kind dialog
+            var sln = FBDataConverter.ConvertToDtTSFBSolution(FBDataImporter.BuildDtExcelLoad(source, kinds));
+            Assert.Equal(2, sln.SchemaList.Count);
+            Assert.All(sln.SchemaList, s => Assert.Equal(4, sln.ValueList.Count(v => v.ValueSchemaId == s.ID)));
+        }
     }
 }

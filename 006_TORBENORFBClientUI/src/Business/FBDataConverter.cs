@@ -313,9 +313,8 @@ namespace TORBENOR.FB.ClientUI.Business
             int n = 1;
             DataColumn rowOrderClm = ret.Values.Columns["编号"];
 
-            // The fill loop walks dtExcelSln.Properties by position. It writes preset class and
-            // register id in source order, not after the other columns as laid out above, so their
-            // cells land on whichever column comes next.
+            // The fill loop walks dtExcelSln.Properties with preset class and register id moved last
+            // (OrderBy keeps the source order otherwise), matching the layout above.
             foreach (DataRow row in dtExcelSln.Values.Rows)
             {
                 DataRow yykRow = ret.Values.NewRow();
@@ -336,7 +335,7 @@ namespace TORBENOR.FB.ClientUI.Business
                 int iSubjSc = 0;
                 int iStateSc = 0;
 
-                foreach (var map in dtExcelSln.Properties)
+                foreach (var map in dtExcelSln.Properties.OrderBy(x => x.PropertyKind == FBPropertyKind.AppointSquad || x.PropertyKind == FBPropertyKind.RegisterId))
                 {
                     if (map == nameMap) continue;   //固定列名
                     if (map == genderMap) continue;   //固定列名
