@@ -118,10 +118,11 @@ namespace TORBENOR.FB.ClientUI.Business
                 rowOrder++;
 
                 //对EnFBStudent的属性赋值
+                int iSchema = 0;
                 foreach (var map in mapping)
                 {
-                    // The schema is looked up by PropertyName with First. If two value columns
-                    // share a name, both rows point to the first schema.
+                    // Value columns take the schemas in SchemaList order, which they were added in,
+                    // so two value columns of one name keep a schema each.
                     if (map.V2.PropertyKind == FBPropertyKind.ScoreValue ||
                         map.V2.PropertyKind == FBPropertyKind.StateValue ||
                         map.V2.PropertyKind == FBPropertyKind.TextValue)
@@ -130,7 +131,7 @@ namespace TORBENOR.FB.ClientUI.Business
                         var value = new EnFBStudentValue
                         {
                             StudentId = student.ID,
-                            ValueSchemaId = ret.SchemaList.First(x => x.PropertyName == map.V2.PropertyName).ID
+                            ValueSchemaId = ret.SchemaList[iSchema++].ID
                         };
 
                         //赋值
@@ -312,9 +313,8 @@ namespace TORBENOR.FB.ClientUI.Business
             int n = 1;
             DataColumn rowOrderClm = ret.Values.Columns["编号"];
 
-            // The fill loop walks dtExcelSln.Properties by position. It writes preset class and
-            // register id in source order, not after the other columns as laid out above, so their
-            // cells land on whichever column comes next.
+            // The fill loop walks dtExcelSln.Properties with preset class and register id moved last
+            // (OrderBy keeps the source order otherwise), matching the layout above.
             foreach (DataRow row in dtExcelSln.Values.Rows)
             {
                 DataRow yykRow = ret.Values.NewRow();
@@ -335,7 +335,7 @@ namespace TORBENOR.FB.ClientUI.Business
                 int iSubjSc = 0;
                 int iStateSc = 0;
 
-                foreach (var map in dtExcelSln.Properties)
+                foreach (var map in dtExcelSln.Properties.OrderBy(x => x.PropertyKind == FBPropertyKind.AppointSquad || x.PropertyKind == FBPropertyKind.RegisterId))
                 {
                     if (map == nameMap) continue;   //固定列名
                     if (map == genderMap) continue;   //固定列名
