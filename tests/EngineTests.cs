@@ -117,5 +117,101 @@ namespace TORBENOR.FB.Tests
             }
             finally { Directory.Delete(dir, true); }
         }
+
+        [Fact]
+        public void AdjustClassSwapsOnlyAnAllowedPairAndMovesItsSameSoundCount()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "fbtest" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                var div = NewDivision(dir, 3);
+                div.doClassDiv(BuildStuAll(div, 40), 1.6, 2, 1);
+                var classes = (ClassScore[])div.ReadObj("ListCLS");
+                var totals = (SubjectScore[])div.ReadObj("ListSSToal");
+                var bp = new SubjectScore();
+                div.ClassSubjectAvg(ref classes, ref totals, ref bp);
+                foreach (var st in classes.SelectMany(c => c.Students)) st.Flag = true;
+
+                // Every student fixed: no pair is allowed, so nobody moves.
+                var before = classes.Select(c => string.Join(",", c.Students.Select(st => st.ID))).ToList();
+                div.AdjustClass(ref classes, ref totals, ref bp);
+                Assert.Equal(before, classes.Select(c => string.Join(",", c.Students.Select(st => st.ID))));
+
+                // One boy free in each class, the one in class 2 with a same-sound key: the pair
+                // is swapped and the key's count goes with him.
+                Student x = classes[0].Students.First(st => st.Sex == "男"), y = classes[1].Students.First(st => st.Sex == "男");
+                x.Flag = y.Flag = false;
+                y.SamePYCol = ",1,2,";
+                classes[1].htClass[y.SamePYCol] = 1;
+                div.AdjustClass(ref classes, ref totals, ref bp);
+                Assert.Contains(y, classes[0].Students);
+                Assert.Equal(1, classes[0].htClass[y.SamePYCol]);
+                Assert.False(classes[1].htClass.Contains(y.SamePYCol));
+            }
+            finally { Directory.Delete(dir, true); }
+        }
+
+        [Fact]
+        public void DivisionWithoutRanksLeavesStudentsFree()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "fbtest" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                // 随机分班 hands the engine no TOTALORDER column.
+                var div = NewDivision(dir, 4);
+                var dt = BuildStuAll(div, 40);
+                dt.Columns.Remove("TOTALORDER");
+                div.doClassDiv(dt, 1.6, 3, 1);
+                var classes = (ClassScore[])div.ReadObj("ListCLS");
+                Assert.Equal(40, classes.Sum(c => c.Students.Count));
+                Assert.DoesNotContain(classes.SelectMany(c => c.Students), st => st.Flag);
+            }
+            finally { Directory.Delete(dir, true); }
+        }
+
+        [Fact]
+        public void StatisticSubjectsDivideWithoutTheirCacheAndScaleByTheFactor()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "fbtest" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                var div = NewDivision(dir, 5);
+                var dt = BuildStuAll(div, 40);
+                foreach (DataRow r in dt.Rows) r["OthTotalSc"] = r["语文"];
+                div.Config.OTHSUBJECTNAME = "OthTotalSc";
+                div.doClassDiv(dt.Copy(), 1.6, 3, 1);
+                Assert.Equal(40, ((ClassScore[])div.ReadObj("ListCLS")).Sum(c => c.Students.Count));
+
+                var scaled = NewDivision(dir, 6);
+                BuildStuAll(scaled, 40);
+                scaled.Config.OTHSUBJECTNAME = "OthTotalSc";
+                double sum = dt.Rows.Cast<DataRow>().Sum(r => (double)r["OthTotalSc"]);
+                scaled.WriteObj(new[] { new SubjectScore { ID = 0, SubjectName = "OthTotalSc", TotalSc = sum, AvgSc = Math.Round(sum / 40, 2) } }, "OthStSSToal");
+                scaled.doClassDiv(dt.Copy(), 2, 3, 1);
+                foreach (var st in ((ClassScore[])scaled.ReadObj("ListCLS")).SelectMany(c => c.Students))
+                    Assert.Equal(2 * (double)dt.Select("序号=" + st.ID)[0]["OthTotalSc"], st.OthSubjects[0].ScNum);
+            }
+            finally { Directory.Delete(dir, true); }
+        }
+
+        [Fact]
+        public void HelpersGiveValidJsonFullInitialsAndOverlaps()
+        {
+            var dt = new DataTable();
+            dt.Columns.Add("v", typeof(string));
+            dt.Columns.Add("b", typeof(bool));
+            dt.Rows.Add("a\"b\\c\nd", DBNull.Value);
+            Assert.Equal("[{\"V\":\"a\\\"b\\\\c\\nd\",\"B\":\"\"}]", Bfun.DataTableToJSON(dt));
+            Assert.Equal("[{\"v\":\"a\\\"b\\\\c\\nd\",\"b\":null}]", Bfun.DataTableToJSON2(dt));
+
+            // 选 and 迅 are read with x, 笋 and 所 with s.
+            Assert.Equal("xxss", ChineseConvertor2.Convert("选迅笋所"));
+
+            var overlap = Bfun.AandB(new[] { new[] { "1", "甲", "2024-01-01" }, new[] { "1", "甲", "2024-01-10" } }, "2024-01-05", "2024-01-20");
+            Assert.Equal(new[] { "2024-01-05", "2024-01-10" }, overlap.Select(r => r[2]));
+        }
     }
 }

@@ -270,7 +270,7 @@ namespace TORBENOR.FB.Engine
         /// <summary>
         /// Returns an empty string, not "[]", for a null or empty table. Keys are upper-cased
         /// column names. Every value, including numbers and DBNull, is written as a quoted string
-        /// from ToString().
+        /// from ToString(), with quotes, backslashes and control characters escaped.
         /// </summary>
         public static string DataTableToJSON(DataTable dt)
         {
@@ -288,7 +288,7 @@ namespace TORBENOR.FB.Engine
                     for (int j = 0; j < dt.Columns.Count; j++)
                     {
 
-                        JsonString.Append("\"" + dt.Columns[j].ColumnName.ToUpper() + "\":\"" + dt.Rows[i][j].ToString() + "\",");
+                        JsonString.Append("\"" + dt.Columns[j].ColumnName.ToUpper() + "\":\"" + HttpUtility.JavaScriptStringEncode(dt.Rows[i][j].ToString()) + "\",");
                     }
                     // Drops the trailing comma after the last field before closing the object.
                     JsonString.Remove(JsonString.Length - 1, 1);
@@ -323,11 +323,11 @@ namespace TORBENOR.FB.Engine
                     {
                         if (dt.Columns[j].ColumnName.ToUpper() == fieldname.ToUpper())
                         {
-                            JsonString.Append("\"" + fieldname.ToUpper() + "\":\"" + dt.Rows[i][j].ToString().Replace(rplstrf, rplstrt) + "\",");
+                            JsonString.Append("\"" + fieldname.ToUpper() + "\":\"" + HttpUtility.JavaScriptStringEncode(dt.Rows[i][j].ToString().Replace(rplstrf, rplstrt)) + "\",");
                         }
                         else
                         {
-                            JsonString.Append("\"" + dt.Columns[j].ColumnName.ToUpper() + "\":\"" + dt.Rows[i][j].ToString() + "\",");
+                            JsonString.Append("\"" + dt.Columns[j].ColumnName.ToUpper() + "\":\"" + HttpUtility.JavaScriptStringEncode(dt.Rows[i][j].ToString()) + "\",");
                         }
                     }
                     JsonString.Remove(JsonString.Length - 1, 1);
@@ -342,7 +342,8 @@ namespace TORBENOR.FB.Engine
 
         /// <summary>
         /// Keeps the original column-name case. An empty table yields "[]". Boolean values are
-        /// written unquoted in lower case ("true"/"false"), and all other values are quoted.
+        /// written unquoted in lower case ("true"/"false", or null when empty), and all other values
+        /// are quoted.
         /// </summary>
         public static string DataTableToJSON2(DataTable table)
         {
@@ -363,11 +364,11 @@ namespace TORBENOR.FB.Engine
                     }
                     else if (dataType == "Boolean")
                     {
-                        JsonString.AppendFormat("\"{0}\":{1}", key, row.IsNull(key) ? "" : (row[key].ToString().ToLower()));
+                        JsonString.AppendFormat("\"{0}\":{1}", key, row.IsNull(key) ? "null" : (row[key].ToString().ToLower()));
                     }
                     else
                     {
-                        JsonString.AppendFormat("\"{0}\":\"{1}\"", key, row[key]);
+                        JsonString.AppendFormat("\"{0}\":\"{1}\"", key, HttpUtility.JavaScriptStringEncode(row[key].ToString()));
                     }
                     if (j < table.Columns.Count - 1)
                         JsonString.Append(",");
@@ -404,12 +405,12 @@ namespace TORBENOR.FB.Engine
 
                         if (dt.Columns[j].ColumnName.ToUpper() == k1.ToUpper())
                         {
-                            JsonString.Append("\"" + v1.ToUpper() + "\":\"" + dt.Rows[i][j].ToString() + "\",");
+                            JsonString.Append("\"" + v1.ToUpper() + "\":\"" + HttpUtility.JavaScriptStringEncode(dt.Rows[i][j].ToString()) + "\",");
                             tf1 = true;
                         }
                         else if (dt.Columns[j].ColumnName.ToUpper() == k2.ToUpper())
                         {
-                            JsonString.Append("\"" + v2.ToUpper() + "\":\"" + dt.Rows[i][j].ToString() + "\",");
+                            JsonString.Append("\"" + v2.ToUpper() + "\":\"" + HttpUtility.JavaScriptStringEncode(dt.Rows[i][j].ToString()) + "\",");
                             tf2 = true;
                         }
                         // Stops scanning columns once both have been written. Because the flags
@@ -447,10 +448,10 @@ namespace TORBENOR.FB.Engine
                         JsonString.Append("\"" + dt.Columns[j].ColumnName.ToUpper() + "\":\"");
                         if (dt.Columns[j].ColumnName.ToUpper() == field.ToUpper())
                         {
-                            JsonString.Append( jm.Decrypto(dt.Rows[i][j].ToString()) );
+                            JsonString.Append( HttpUtility.JavaScriptStringEncode(jm.Decrypto(dt.Rows[i][j].ToString())) );
                         }
                         else
-                            JsonString.Append( dt.Rows[i][j].ToString());
+                            JsonString.Append( HttpUtility.JavaScriptStringEncode(dt.Rows[i][j].ToString()));
                         JsonString.Append("\",");
                     }
                     JsonString.Remove(JsonString.Length - 1, 1);
@@ -577,9 +578,10 @@ namespace TORBENOR.FB.Engine
         {
             if (a == null) return null;
             string[][] retArray;
+            // The bounds sit at element 2, the element the rows of a are compared on.
             string[][] b = {
-                           new string[]{ strs},
-                           new string[]{ stre}
+                           new string[]{ "", "", strs},
+                           new string[]{ "", "", stre}
                             };
             retArray = new string[a.Length][];
             int jj = 0;

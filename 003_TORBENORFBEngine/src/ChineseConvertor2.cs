@@ -10,7 +10,7 @@ namespace TORBENOR.FB.Engine
     /// <remarks>
     /// GB2312汉字编码检索表
     /// code  a    b      c     d    e     f    g   h    j    k    l      m    n   o    p    q    r    s    t    w   x    y     z
-    /// value 45217 45253 45761 46318 46826 47009 47297 47614 48119 49062 49324 49896 50371 50614 50622 50906 51387 51446 52218 52698 52980 53640 53689 54481
+    /// value 45217 45253 45761 46318 46826 47009 47297 47614 48119 49062 49324 49896 50371 50614 50622 50906 51387 51446 52218 52698 52980 53689 54481
     /// </remarks>
     public class ChineseConvertor2
     {
@@ -73,7 +73,7 @@ namespace TORBENOR.FB.Engine
                 return ' ';
             }
             // Ranges are checked in order and no range exists for i, u or v. Values outside every
-            // range, including gaps such as 52209–52217, return '\0'.
+            // range, such as codes past 55289, return '\0'.
             return
                 In(45217, 45252, cn) ? 'a' :
                 In(45253, 45760, cn) ? 'b' :
@@ -92,10 +92,10 @@ namespace TORBENOR.FB.Engine
                 In(50622, 50905, cn) ? 'p' :
                 In(50906, 51386, cn) ? 'q' :
                 In(51387, 51445, cn) ? 'r' :
-                In(51446, 52208, cn) ? 's' :
+                In(51446, 52217, cn) ? 's' :
                 In(52218, 52697, cn) ? 't' :
                 In(52698, 52979, cn) ? 'w' :
-                In(52980, 53640, cn) ? 'x' :
+                In(52980, 53688, cn) ? 'x' :
                 In(53689, 54480, cn) ? 'y' :
                 In(54481, 55289, cn) ? 'z' :
                 '\0';

@@ -424,9 +424,9 @@ namespace TORBENOR.FB.Engine
                         {
                             for (int i1rg2 = 0; i1rg2 < dtM.Columns.Count; i1rg2++)
                             {
-                                // A column is scaled only when its lowercased name contains
-                                // ",<whole OTHSUBJECTNAME>," at an index above 0.
-                                if (dtM.Columns[i1rg2].ColumnName.ToLower().IndexOf("," + Config.OTHSUBJECTNAME + ",") > 0)
+                                // A column is scaled when its name, ignoring case, is one of the
+                                // comma-separated names in OTHSUBJECTNAME.
+                                if (("," + Config.OTHSUBJECTNAME + ",").ToLower().IndexOf("," + dtM.Columns[i1rg2].ColumnName.ToLower() + ",") >= 0)
                                 {
                                     dtM.Rows[i1rg1][i1rg2] = CConvert.ToDouble(dtM.Rows[i1rg1][i1rg2]) * easeokv;
                                 }
@@ -436,7 +436,7 @@ namespace TORBENOR.FB.Engine
                         {
                             for (int i1rg2 = 0; i1rg2 < dtF.Columns.Count; i1rg2++)
                             {
-                                if (dtF.Columns[i1rg2].ColumnName.ToLower().IndexOf("," + Config.OTHSUBJECTNAME + ",") > 0)
+                                if (("," + Config.OTHSUBJECTNAME + ",").ToLower().IndexOf("," + dtF.Columns[i1rg2].ColumnName.ToLower() + ",") >= 0)
                                 {
                                     dtF.Rows[i1rg1][i1rg2] = CConvert.ToDouble(dtF.Rows[i1rg1][i1rg2]) * easeokv;
                                 }
@@ -568,7 +568,8 @@ namespace TORBENOR.FB.Engine
                 WriteObj(ListCLS, "ListCLS");
                 WriteObj(ListSSToal, "ListSSToal");
                 WriteObj(ListSSGradeAvgBp, "ListSSGradeAvgBp");
-                WriteObj(OthListSSToal, "OthListSSToal");
+                if (OthListSSToal != null)
+                    WriteObj(OthListSSToal, "OthListSSToal");
                 WriteObj(OthListSSGradeAvgBp, "OthListSSGradeAvgBp");
                 WriteObj(ListSps, "ListSps");
 
@@ -1081,14 +1082,14 @@ namespace TORBENOR.FB.Engine
                     return null;
                 StreamReader sr = new StreamReader(FFile, Encoding.GetEncoding("GB2312"));
                 string sStr = sr.ReadToEnd();
+                // The reader is closed once the text is in memory, so the file is released even
+                // when the text below is not Base64.
+                sr.Close();
                 // Content that is not Base64 throws FormatException. Only the cache readers in
                 // doClassDiv wrap this in try/catch.
                 byte[] binaryData2 = Convert.FromBase64String(sStr.ToString());
                 Stream mem2 = new MemoryStream(binaryData2);
                 IFormatter iform2 = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                // The reader is closed before deserializing. The bytes are already in memory, so
-                // the file is released first.
-                sr.Close();
                 if (iform2 != null && mem2 != null)
                     return iform2.Deserialize(mem2);
                 else
@@ -1158,23 +1159,29 @@ namespace TORBENOR.FB.Engine
             // Every deletion is appended to Datalog.txt in the cache root. The file is opened even
             // when nothing is old enough to delete.
             StreamWriter sw = new StreamWriter(Config.dataPath + "\\Datalog.txt", true, Encoding.GetEncoding("GB2312"));
-            foreach (string mFile in mArr)
+            try
             {
-                // With minutes = 0, any file written before now qualifies, which amounts to
-                // clearing everything.
-                if ((System.DateTime.Now - System.IO.File.GetLastWriteTime(mFile)).TotalMinutes > minutes)
+                foreach (string mFile in mArr)
                 {
-                    sw.WriteLine("<%--");
-                    sw.WriteLine(mFile);
-                    sw.WriteLine(System.IO.File.GetLastWriteTime(mFile).ToString());
-                    sw.WriteLine("--%>");
-                    sw.WriteLine("");
-                    // Path and timestamp are logged before the delete, so the log still records a
-                    // file whose delete then throws.
-                    File.Delete(mFile);
+                    // With minutes = 0, any file written before now qualifies, which amounts to
+                    // clearing everything.
+                    if ((System.DateTime.Now - System.IO.File.GetLastWriteTime(mFile)).TotalMinutes > minutes)
+                    {
+                        sw.WriteLine("<%--");
+                        sw.WriteLine(mFile);
+                        sw.WriteLine(System.IO.File.GetLastWriteTime(mFile).ToString());
+                        sw.WriteLine("--%>");
+                        sw.WriteLine("");
+                        // Path and timestamp are logged before the delete, so the log still records a
+                        // file whose delete then throws.
+                        File.Delete(mFile);
+                    }
                 }
             }
-            sw.Close();
+            finally
+            {
+                sw.Close();
+            }
         }
 
         /// <summary>
@@ -1469,6 +1476,11 @@ namespace TORBENOR.FB.Engine
                                     }
                                 }
                             }
+                        }
+                        else//交换重音名后要返回指标
+                        {
+                            n--;
+                            continue;
                         }
                     }
                 }
@@ -2304,15 +2316,17 @@ namespace TORBENOR.FB.Engine
             }
             int tmpindex2 = 0;
             double maxb2 = 0;
-            // OthSSToal must not be null here. This overload needs the statistic cache.
-            for (int i1rg2 = 0; i1rg2 < OthSSToal.Length; i1rg2++)
-            {
-                if (maxb2 < OthSSToal[i1rg2].BP)
+            // OthSSToal is null when the statistic cache is absent; then only the statistic total
+            // can win below.
+            if (OthSSToal != null)
+                for (int i1rg2 = 0; i1rg2 < OthSSToal.Length; i1rg2++)
                 {
-                    maxb2 = OthSSToal[i1rg2].BP;
-                    tmpindex2 = i1rg2;
+                    if (maxb2 < OthSSToal[i1rg2].BP)
+                    {
+                        maxb2 = OthSSToal[i1rg2].BP;
+                        tmpindex2 = i1rg2;
+                    }
                 }
-            }
             if (maxb2 < OthSSGradeAvgBp.BP)
             {
                 maxb2 = OthSSGradeAvgBp.BP;
@@ -2336,7 +2350,7 @@ namespace TORBENOR.FB.Engine
             }
             else
             {
-                if (OthSSToal[tmpindex2].BP > maxb)
+                if (OthSSToal != null && OthSSToal[tmpindex2].BP > maxb)
                 {
                     kind = 2;
                     SubjIndex = tmpindex2;
@@ -2596,9 +2610,9 @@ namespace TORBENOR.FB.Engine
                 CLS[i1rg1].LastOrds[0].Title = "后" + CLS.Length.ToString() + "人";
                 for (int n = 0; n < CLS[i1rg1].Students.Count; n++)
                 {
-                    // Students without a rank (TotalOrder 0) count toward the top group, since 0
-                    // <= Id.
-                    if (CLS[i1rg1].Students[n].TotalOrder <= CLS[i1rg1].FirstOrds[0].Id)
+                    // Students without a rank (TotalOrder 0, no TOTALORDER column) count toward
+                    // neither group.
+                    if (CLS[i1rg1].Students[n].TotalOrder > 0 && CLS[i1rg1].Students[n].TotalOrder <= CLS[i1rg1].FirstOrds[0].Id)
                         CLS[i1rg1].FirstOrds[0].Num++;
                     if (CLS[i1rg1].Students[n].TotalOrder >= CLS[i1rg1].LastOrds[0].Id)
                         CLS[i1rg1].LastOrds[0].Num++;
@@ -2769,7 +2783,7 @@ namespace TORBENOR.FB.Engine
                 CLS[i2].LastOrds[0].Num = 0;//某班的后ClassNum个数
                 for (int n = 0; n < CLS[i2].Students.Count; n++)
                 {
-                    if (CLS[i2].Students[n].TotalOrder <= CLS[i2].FirstOrds[0].Id)
+                    if (CLS[i2].Students[n].TotalOrder > 0 && CLS[i2].Students[n].TotalOrder <= CLS[i2].FirstOrds[0].Id)
                     {
                         CLS[i2].FirstOrds[0].Num++;
                         Student stn = CLS[i2].Students[n];
@@ -2875,8 +2889,7 @@ namespace TORBENOR.FB.Engine
             }
             //比较每次交换班级对年级均分差的影响
             BPPosition Minbp = new BPPosition();
-            // If no pair was allowed, m and n stay at 0, and the guard below still swaps the first
-            // students of both classes when both lists are non-empty.
+            // If no pair was allowed, bpIndex stays 0 and the guard below makes no swap.
             Minbp.value = 99999;
             double ddd = 0;
             for (int n = 0; n < bpArr.Length; n++)
@@ -2896,7 +2909,7 @@ namespace TORBENOR.FB.Engine
                     }
                 }
             }
-            if ((ClS[maxc].Students.Count > Minbp.m)
+            if (bpIndex > 0 && (ClS[maxc].Students.Count > Minbp.m)
                 && (ClS[minc].Students.Count > Minbp.n))
             {
                 Student stu2 = ClS[maxc].Students[Minbp.m];
@@ -2908,18 +2921,34 @@ namespace TORBENOR.FB.Engine
                 ClS[minc].Students[Minbp.n] = stu2;
                 if (!string.IsNullOrEmpty(ClS[maxc].Students[Minbp.m].SamePYCol))
                 {
-                    // Only the student moving into maxc has its same-sound count moved.
-                    if (ClS[maxc].htClass != null && ClS[maxc].htClass.Count > 0 && ClS[maxc].htClass.Contains(ClS[maxc].Students[Minbp.m].SamePYCol))
+                    // Each student's same-sound count moves with it: stu3's from minc to maxc here,
+                    // stu2's from maxc to minc below.
+                    if (ClS[minc].htClass != null && ClS[minc].htClass.Count > 0 && ClS[minc].htClass.Contains(ClS[maxc].Students[Minbp.m].SamePYCol))
                     {
-                        int ihtClass = CConvert.ToInt32(ClS[maxc].htClass[ClS[maxc].Students[Minbp.m].SamePYCol]) - 1;
+                        int ihtClass = CConvert.ToInt32(ClS[minc].htClass[ClS[maxc].Students[Minbp.m].SamePYCol]) - 1;
                         if (ihtClass > 0)
-                            ClS[maxc].htClass[ClS[maxc].Students[Minbp.m].SamePYCol] = ihtClass;
+                            ClS[minc].htClass[ClS[maxc].Students[Minbp.m].SamePYCol] = ihtClass;
                         else
-                            ClS[maxc].htClass.Remove(ClS[maxc].Students[Minbp.m].SamePYCol);//不存在的班级等于 0 
-                        if (!ClS[minc].htClass.Contains(ClS[maxc].Students[Minbp.m].SamePYCol))
-                            ClS[minc].htClass.Add(ClS[maxc].Students[Minbp.m].SamePYCol, 1);
+                            ClS[minc].htClass.Remove(ClS[maxc].Students[Minbp.m].SamePYCol);//不存在的班级等于 0 
+                        if (!ClS[maxc].htClass.Contains(ClS[maxc].Students[Minbp.m].SamePYCol))
+                            ClS[maxc].htClass.Add(ClS[maxc].Students[Minbp.m].SamePYCol, 1);
                         else
-                            ClS[minc].htClass[ClS[maxc].Students[Minbp.m].SamePYCol] = CConvert.ToInt32(ClS[minc].htClass[ClS[maxc].Students[Minbp.m].SamePYCol]) + 1;
+                            ClS[maxc].htClass[ClS[maxc].Students[Minbp.m].SamePYCol] = CConvert.ToInt32(ClS[maxc].htClass[ClS[maxc].Students[Minbp.m].SamePYCol]) + 1;
+                    }
+                }
+                if (!string.IsNullOrEmpty(ClS[minc].Students[Minbp.n].SamePYCol))
+                {
+                    if (ClS[maxc].htClass != null && ClS[maxc].htClass.Count > 0 && ClS[maxc].htClass.Contains(ClS[minc].Students[Minbp.n].SamePYCol))
+                    {
+                        int ihtClass = CConvert.ToInt32(ClS[maxc].htClass[ClS[minc].Students[Minbp.n].SamePYCol]) - 1;
+                        if (ihtClass > 0)
+                            ClS[maxc].htClass[ClS[minc].Students[Minbp.n].SamePYCol] = ihtClass;
+                        else
+                            ClS[maxc].htClass.Remove(ClS[minc].Students[Minbp.n].SamePYCol);//不存在的班级等于 0 
+                        if (!ClS[minc].htClass.Contains(ClS[minc].Students[Minbp.n].SamePYCol))
+                            ClS[minc].htClass.Add(ClS[minc].Students[Minbp.n].SamePYCol, 1);
+                        else
+                            ClS[minc].htClass[ClS[minc].Students[Minbp.n].SamePYCol] = CConvert.ToInt32(ClS[minc].htClass[ClS[minc].Students[Minbp.n].SamePYCol]) + 1;
                     }
                 }
             }
@@ -3041,7 +3070,7 @@ namespace TORBENOR.FB.Engine
                     }
                 }
             }
-            if ((ClS[maxc].Students.Count > Minbp.m)
+            if (bpIndex > 0 && (ClS[maxc].Students.Count > Minbp.m)
                 && (ClS[minc].Students.Count > Minbp.n))
             {
                 Student stu2 = ClS[maxc].Students[Minbp.m];
@@ -3052,17 +3081,32 @@ namespace TORBENOR.FB.Engine
                 ClS[minc].Students[Minbp.n] = stu2;
                 if (!string.IsNullOrEmpty(ClS[maxc].Students[Minbp.m].SamePYCol))
                 {
-                    if (ClS[maxc].htClass != null && ClS[maxc].htClass.Count > 0 && ClS[maxc].htClass.Contains(ClS[maxc].Students[Minbp.m].SamePYCol))
+                    if (ClS[minc].htClass != null && ClS[minc].htClass.Count > 0 && ClS[minc].htClass.Contains(ClS[maxc].Students[Minbp.m].SamePYCol))
                     {
-                        int ihtClass = CConvert.ToInt32(ClS[maxc].htClass[ClS[maxc].Students[Minbp.m].SamePYCol]) - 1;
+                        int ihtClass = CConvert.ToInt32(ClS[minc].htClass[ClS[maxc].Students[Minbp.m].SamePYCol]) - 1;
                         if (ihtClass > 0)
-                            ClS[maxc].htClass[ClS[maxc].Students[Minbp.m].SamePYCol] = ihtClass;
+                            ClS[minc].htClass[ClS[maxc].Students[Minbp.m].SamePYCol] = ihtClass;
                         else
-                            ClS[maxc].htClass.Remove(ClS[maxc].Students[Minbp.m].SamePYCol);//不存在的班级等于 0 
-                        if (!ClS[minc].htClass.Contains(ClS[maxc].Students[Minbp.m].SamePYCol))
-                            ClS[minc].htClass.Add(ClS[maxc].Students[Minbp.m].SamePYCol, 1);
+                            ClS[minc].htClass.Remove(ClS[maxc].Students[Minbp.m].SamePYCol);//不存在的班级等于 0 
+                        if (!ClS[maxc].htClass.Contains(ClS[maxc].Students[Minbp.m].SamePYCol))
+                            ClS[maxc].htClass.Add(ClS[maxc].Students[Minbp.m].SamePYCol, 1);
                         else
-                            ClS[minc].htClass[ClS[maxc].Students[Minbp.m].SamePYCol] = CConvert.ToInt32(ClS[minc].htClass[ClS[maxc].Students[Minbp.m].SamePYCol]) + 1;
+                            ClS[maxc].htClass[ClS[maxc].Students[Minbp.m].SamePYCol] = CConvert.ToInt32(ClS[maxc].htClass[ClS[maxc].Students[Minbp.m].SamePYCol]) + 1;
+                    }
+                }
+                if (!string.IsNullOrEmpty(ClS[minc].Students[Minbp.n].SamePYCol))
+                {
+                    if (ClS[maxc].htClass != null && ClS[maxc].htClass.Count > 0 && ClS[maxc].htClass.Contains(ClS[minc].Students[Minbp.n].SamePYCol))
+                    {
+                        int ihtClass = CConvert.ToInt32(ClS[maxc].htClass[ClS[minc].Students[Minbp.n].SamePYCol]) - 1;
+                        if (ihtClass > 0)
+                            ClS[maxc].htClass[ClS[minc].Students[Minbp.n].SamePYCol] = ihtClass;
+                        else
+                            ClS[maxc].htClass.Remove(ClS[minc].Students[Minbp.n].SamePYCol);//不存在的班级等于 0 
+                        if (!ClS[minc].htClass.Contains(ClS[minc].Students[Minbp.n].SamePYCol))
+                            ClS[minc].htClass.Add(ClS[minc].Students[Minbp.n].SamePYCol, 1);
+                        else
+                            ClS[minc].htClass[ClS[minc].Students[Minbp.n].SamePYCol] = CConvert.ToInt32(ClS[minc].htClass[ClS[minc].Students[Minbp.n].SamePYCol]) + 1;
                     }
                 }
             }
