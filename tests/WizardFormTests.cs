@@ -155,6 +155,30 @@ namespace TORBENOR.FB.Tests
             }
         }
 
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void AdjustSwapsNobodyWhenTheClassesHaveNoSameSexPair(bool boarders)
+        {
+            FBClientAppCommon.UserInfo.LeaveNum = 100;
+            var master = server.Adapter().AddFBMasterEx("qian07", new EnFbmaster { sname = "微调" }).Key;
+            using (var frm = new Wizard { FBMaster = master, Option = FBOptions.New })
+            {
+                Dialogs.Answer(DialogResult.OK, () => frm.Call("ClassDivFrm_Load", null, EventArgs.Empty));
+                // One boy and one girl in two classes; the 住校 column divides with an extra subject.
+                var sheet = Students("微调", 2);
+                sheet.Rows[1]["性别"] = "女";
+                if (boarders) { sheet.Columns.Add("住校"); foreach (DataRow r in sheet.Rows) r["住校"] = "是"; }
+                Assert.Contains("成功导入 2条记录", Import(frm, sheet).Last());
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Divide(frm, 2)));
+                var classes = AccountTests.Field<ClassScore[]>(frm, "classScores");
+                Assert.Equal(boarders, !string.IsNullOrEmpty(frm.ClassDiv.Config.OTHSUBJECTNAME));
+                var sexes = classes.Select(c => c.Students.Single().Sex).ToList();
+                Dialogs.Answer(DialogResult.OK, () => frm.Call("btnAdjust_Click", null, EventArgs.Empty));
+                Assert.Equal(sexes, classes.Select(c => c.Students.Single().Sex));
+            }
+        }
+
         [Fact]
         public void MovedStudentReturnsOnUndoAndExportHoldsEveryStudentOnce()
         {

@@ -138,26 +138,30 @@ namespace TORBENOR.FB.ClientUI
                     for (int i = 0; i < ind; i++)
                     {
                         vlu = arBp[i].value + arBp[i].AvgValue;
-                        // Costs of zero or less are ignored. If no candidate qualifies, m and n
-                        // stay 0 and the first student of each class is swapped.
+                        // Costs of zero or less are ignored. If no candidate qualifies, nothing
+                        // is recorded and no student is swapped.
                         if (vlu > 0 && vlu < bpPosition.value)
                         {
                             bpPosition.value = vlu;
                             bpPosition.m = arBp[i].m;
                             bpPosition.n = arBp[i].n;
+                            bpPosition.IsSet = true;
                         }
                     }
 
                     // Applies the chosen swap to the live classes and sets each moved student's
                     // ClassIndex to its new 1-based class number.
-                    stuTmp = this.classScores[k].Students[bpPosition.m];
-                    Student stuTmp2 = this.classScores[l].Students[bpPosition.n];
+                    if (bpPosition.IsSet)
+                    {
+                        stuTmp = this.classScores[k].Students[bpPosition.m];
+                        Student stuTmp2 = this.classScores[l].Students[bpPosition.n];
 
-                    stuTmp2.ClassIndex = k + 1; //班级序号
-                    this.classScores[k].Students[bpPosition.m] = stuTmp2;
+                        stuTmp2.ClassIndex = k + 1; //班级序号
+                        this.classScores[k].Students[bpPosition.m] = stuTmp2;
 
-                    stuTmp.ClassIndex = l + 1;//班级序号
-                    this.classScores[l].Students[bpPosition.n] = stuTmp;
+                        stuTmp.ClassIndex = l + 1;//班级序号
+                        this.classScores[l].Students[bpPosition.n] = stuTmp;
+                    }
 
                     ClassDiv.ClassSubjectAvg(ref this.classScores, ref ssScore, ref ssScoreBp);
 
@@ -295,17 +299,21 @@ namespace TORBENOR.FB.ClientUI
                             bpPosition.value = vlu;
                             bpPosition.m = arBp[i].m;
                             bpPosition.n = arBp[i].n;
+                            bpPosition.IsSet = true;
                         }
                     }
 
-                    stuTmp = this.classScores[k].Students[bpPosition.m];
-                    Student   stuTmp2 = this.classScores[l].Students[bpPosition.n];
+                    if (bpPosition.IsSet)
+                    {
+                        stuTmp = this.classScores[k].Students[bpPosition.m];
+                        Student   stuTmp2 = this.classScores[l].Students[bpPosition.n];
 
-                    stuTmp2.ClassIndex = k + 1; //班级序号
-                    this.classScores[k].Students[bpPosition.m] = stuTmp2;
+                        stuTmp2.ClassIndex = k + 1; //班级序号
+                        this.classScores[k].Students[bpPosition.m] = stuTmp2;
 
-                    stuTmp.ClassIndex = l + 1;//班级序号
-                    this.classScores[l].Students[bpPosition.n] = stuTmp;
+                        stuTmp.ClassIndex = l + 1;//班级序号
+                        this.classScores[l].Students[bpPosition.n] = stuTmp;
+                    }
 
 
 
