@@ -147,6 +147,10 @@ namespace TORBENOR.FB.Tests
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Divide(frm, 3)));
                 // Divided on random totals: no student has a score position.
                 Assert.All(AccountTests.Field<ClassScore[]>(frm, "classScores").SelectMany(c => c.Students), st => Assert.Equal(0, st.TotalOrder));
+                // Shown again once its cached table is gone, the averages view rebuilds it.
+                File.Delete(Path.Combine(dataPath, master.id.ToString(), "dtAdvScores"));
+                frm.Call("btnStudentlist_Click", AccountTests.Field<Button>(frm, "btnAvge"), EventArgs.Empty);
+                Assert.Equal(new[] { "1", "2", "3", "年级均分", "最大均差" }, ShownClasses(frm));
 
                 // 微调 can be clicked above the averages, and says it does not apply.
                 var panel = AccountTests.Field<Panel>(frm, "pnlAvge2");

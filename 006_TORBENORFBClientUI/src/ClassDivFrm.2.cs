@@ -441,7 +441,7 @@ namespace TORBENOR.FB.ClientUI
                 {
                     DataTable dtResult = new DataTable();
                     if (!IsReadAdv)
-                        dtResult = ClassDiv.ReadXML("dtAdvScores");
+                        dtResult = ClassDiv.ReadXML("dtAdvScores") ?? new DataTable();
 
                     // The table is rebuilt only when asked or when nothing cached was found.
                     // Columns are added only if missing, so a partly cached schema is reused.
@@ -566,11 +566,13 @@ namespace TORBENOR.FB.ClientUI
                             DataRow drd = dtResult.NewRow();
                             drd["班级"] = "最大均差";
                             // The last entry of the gap list holds the total-score gap. The loop
-                            // then also writes each entry under its own subject name.
+                            // then also writes each entry under its own subject name, where the
+                            // table has that column (no 总成绩 in a random division).
                             if (!this.cbRankDiv.Checked) drd["总成绩"] = ListMaxAvgBp[ListMaxAvgBp.Count - 1].BP;
                             for (int i = 0; i < ListMaxAvgBp.Count; i++)
                             {
-                                drd[ListMaxAvgBp[i].SubjectName] = ListMaxAvgBp[i].BP;
+                                if (dtResult.Columns.Contains(ListMaxAvgBp[i].SubjectName))
+                                    drd[ListMaxAvgBp[i].SubjectName] = ListMaxAvgBp[i].BP;
                             }
                             dtResult.Rows.Add(drd);
 
@@ -607,7 +609,7 @@ namespace TORBENOR.FB.ClientUI
                 {
                     DataTable dtResult = new DataTable();
                     if (!IsReadAdv)
-                        dtResult = ClassDiv.ReadXML("dtAdvScores");
+                        dtResult = ClassDiv.ReadXML("dtAdvScores") ?? new DataTable();
 
                     if (IsReadAdv || dtResult == null || !(dtResult.Rows.Count > 0))
                     {
