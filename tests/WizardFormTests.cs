@@ -184,6 +184,34 @@ namespace TORBENOR.FB.Tests
         }
 
         [Fact]
+        public void AdjustWeighsTheChosenSubjectGapBetweenTheChosenClasses()
+        {
+            FBClientAppCommon.UserInfo.LeaveNum = 100;
+            // The same division adjusted twice, for 语文 between classes 1 and 3: once unweighted, once
+            // with the highest weight on their 语文 gap.
+            var gaps = new[] { 0m, 10m }.Select(weight =>
+            {
+                var master = server.Adapter().AddFBMasterEx("qian07", new EnFbmaster { sname = "权重" + weight }).Key;
+                using (var frm = new Wizard { FBMaster = master, Option = FBOptions.New })
+                {
+                    Dialogs.Answer(DialogResult.OK, () => frm.Call("ClassDivFrm_Load", null, EventArgs.Empty));
+                    Import(frm, Students("权重", 40));
+                    Dialogs.Answer(DialogResult.OK, () => Divide(frm, 3));
+                    AccountTests.Field<CheckBox>(frm, "chbAuto").Checked = true;
+                    AccountTests.Field<ComboBox>(frm, "drlClass1").SelectedIndex = 0;
+                    AccountTests.Field<ComboBox>(frm, "drlClass2").SelectedIndex = 2;
+                    AccountTests.Field<ComboBox>(frm, "drlSubject").SelectedIndex = 1;
+                    AccountTests.Field<NumericUpDown>(frm, "txtSpe").Value = weight;
+                    Dialogs.Answer(DialogResult.OK, () => frm.Call("btnAdjust_Click", null, EventArgs.Empty));
+                    var classes = AccountTests.Field<ClassScore[]>(frm, "classScores");
+                    Assert.Equal("语文", classes[0].Subjects[0].SubjectName);
+                    return Math.Abs(classes[0].Subjects[0].AvgSc - classes[2].Subjects[0].AvgSc);
+                }
+            }).ToList();
+            Assert.True(gaps[1] < gaps[0], string.Join(" ", gaps));
+        }
+
+        [Fact]
         public void MovedStudentReturnsOnUndoAndExportHoldsEveryStudentOnce()
         {
             var sheet = Students("2026级", 40);

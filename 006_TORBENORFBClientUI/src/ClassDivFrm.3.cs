@@ -111,15 +111,15 @@ namespace TORBENOR.FB.ClientUI
                                         {
                                             arBp[ind].value += ssScore[t].BP; //求总成绩组合数
                                         }
-                                        // The penalty depends only on the live k/l average gap and
-                                        // the txtSpe factor, never on i or j. It is the same for
-                                        // every candidate and shifts all costs equally. Example: a
-                                        // gap of 3.456 rounds to 3.46; with a factor of 2 that
-                                        // gives 6.92, plus 0.1, so 7.02.
+                                        // The penalty is the k/l average gap after the trial swap
+                                        // times the txtSpe factor, so a swap that narrows the
+                                        // chosen gap costs less. Example: a gap of 3.456 rounds to
+                                        // 3.46; with a factor of 2 that gives 6.92, plus 0.1, so
+                                        // 7.02.
                                         if (n > -1)
-                                            arBp[ind].AvgValue = Math.Round(Math.Abs(Math.Round(this.classScores[k].Subjects[n].AvgSc-this.classScores[l].Subjects[n].AvgSc,2))*CConvert.ToDouble(txtSpe.Text),2)+0.1;
+                                            arBp[ind].AvgValue = Math.Round(Math.Abs(Math.Round(arCopy[k].Subjects[n].AvgSc-arCopy[l].Subjects[n].AvgSc,2))*CConvert.ToDouble(txtSpe.Text),2)+0.1;
                                         else if(n==-1)
-                                            arBp[ind].AvgValue = Math.Round(Math.Abs(Math.Round(this.classScores[k].AvgSc - this.classScores[l].AvgSc, 2)) * CConvert.ToDouble(txtSpe.Text), 2) + 0.1;
+                                            arBp[ind].AvgValue = Math.Round(Math.Abs(Math.Round(arCopy[k].AvgSc - arCopy[l].AvgSc, 2)) * CConvert.ToDouble(txtSpe.Text), 2) + 0.1;
                                         ind++;
 
                                         // Resets arCopy to the live classes before the next pair
@@ -264,18 +264,18 @@ namespace TORBENOR.FB.ClientUI
                                     {
 
                                         if (n > -1)
-                                            RanksY = Math.Round(Math.Abs(Math.Round(this.classScores[k].Subjects[n].AvgSc-this.classScores[l].Subjects[n].AvgSc,2))*CConvert.ToDouble(txtSpe.Text),2);//科目均分互换分数
+                                            RanksY = Math.Round(Math.Abs(Math.Round(arCopy[k].Subjects[n].AvgSc-arCopy[l].Subjects[n].AvgSc,2))*CConvert.ToDouble(txtSpe.Text),2);//科目均分互换分数
                                         else if(n==-1)
-                                            RanksY = Math.Round(Math.Abs(Math.Round(this.classScores[k].AvgSc - this.classScores[l].AvgSc, 2)) * CConvert.ToDouble(txtSpe.Text), 2);
+                                            RanksY = Math.Round(Math.Abs(Math.Round(arCopy[k].AvgSc - arCopy[l].AvgSc, 2)) * CConvert.ToDouble(txtSpe.Text), 2);
                                     }
                                     else
                                     {
                                         if (n > -1)
                                         {
-                                            RanksY = Math.Round(Math.Abs(Math.Round(this.classScores[k].OthSubjects[n].AvgSc - this.classScores[l].OthSubjects[n].AvgSc, 2))* CConvert.ToDouble(txtSpe.Text), 2);//科目均分互换分数
+                                            RanksY = Math.Round(Math.Abs(Math.Round(arCopy[k].OthSubjects[n].AvgSc - arCopy[l].OthSubjects[n].AvgSc, 2))* CConvert.ToDouble(txtSpe.Text), 2);//科目均分互换分数
                                         }
                                         else if (n == -1)
-                                            RanksY = Math.Round(Math.Abs(Math.Round(this.classScores[k].OthAvgSc - this.classScores[l].OthAvgSc,2)) * CConvert.ToDouble(txtSpe.Text),2);
+                                            RanksY = Math.Round(Math.Abs(Math.Round(arCopy[k].OthAvgSc - arCopy[l].OthAvgSc,2)) * CConvert.ToDouble(txtSpe.Text),2);
                                     }
                                     // Unlike the normal path, the 0.1 is added only when the gap
                                     // is non-zero, so a zero gap adds no penalty.
