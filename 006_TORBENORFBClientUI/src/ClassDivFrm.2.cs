@@ -337,8 +337,8 @@ namespace TORBENOR.FB.ClientUI
                     dgvResult.Columns.Remove(fixYSColumn);
 
                 // Every column except Select is made read-only, so only the selection checkbox can
-                // be edited. The loop stops before the last column.
-                for (int i = 0; i < dgvResult.Columns.Count - 1; i++)
+                // be edited.
+                for (int i = 0; i < dgvResult.Columns.Count; i++)
                 {
                     if (dgvResult.Columns[i].Name != "Select")
                         dgvResult.Columns[i].ReadOnly = true;

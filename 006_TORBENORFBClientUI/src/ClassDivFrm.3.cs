@@ -34,7 +34,7 @@ namespace TORBENOR.FB.ClientUI
                 
                 SubjectScore[] ssScore = (SubjectScore[])ClassDiv.ReadObj("ListSSToal");
                 //得到每位同学的总成绩
-                SubjectScore[] OthssScore = (SubjectScore[])ClassDiv.ReadObj("OthStSSToal");
+                SubjectScore[] OthssScore = (SubjectScore[])ClassDiv.ReadObj("OthListSSToal");
                 //得到每位其他科目同学的总成绩 使用于设置增补和降补分析
                 object oBp = ClassDiv.ReadObj("ListSSGradeAvgBp");
                 SubjectScore ssScoreBp = new SubjectScore();

@@ -261,7 +261,7 @@ namespace TORBENOR.FB.ClientUI
             ctFrm.firstClsNo = CConvert.ToInt32(this.txtBeginClsNo.Value);
             ctFrm.btnClose.BackgroundImage = this.btnNext.BackgroundImage;
             ctFrm.btnBack.BackgroundImage = this.btnNext.BackgroundImage;
-            if (ctFrm.ShowDialog() != DialogResult.OK) return;
+            if (ctFrm.ShowDialog() != DialogResult.OK) { ctFrm.Dispose(); return; }
 
             CheckFrm cf = new CheckFrm();
             cf.showMsg = "正在处理数据......";
@@ -289,6 +289,7 @@ namespace TORBENOR.FB.ClientUI
             finally
             {
                 cf.Close();
+                ctFrm.Dispose();
             }
         }
 
@@ -558,7 +559,9 @@ namespace TORBENOR.FB.ClientUI
             fm.SourceValues = values;
             fm.FBMaster = FBMaster;
 
-            if (fm.ShowDialog() != DialogResult.OK || fm.TargetData == null)
+            var fmResult = fm.ShowDialog();
+            fm.Dispose();
+            if (fmResult != DialogResult.OK || fm.TargetData == null)
                 return -1;
 
             var data = fm.TargetData;

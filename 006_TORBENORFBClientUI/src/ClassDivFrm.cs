@@ -435,9 +435,8 @@ namespace TORBENOR.FB.ClientUI
                     {
                         dgvResult.Columns.Remove(fixYSColumn);
                     }
-                    // The last column is left editable along with Select, so columns should not be
-                    // reordered without checking this loop.
-                    for (int i = 0; i < dgvResult.Columns.Count - 1; i++)
+                    // Every column except Select is made read-only.
+                    for (int i = 0; i < dgvResult.Columns.Count; i++)
                     {
                         if (dgvResult.Columns[i].Name != "Select")
                             dgvResult.Columns[i].ReadOnly = true;
@@ -800,12 +799,12 @@ namespace TORBENOR.FB.ClientUI
         }
 
         /// <summary>
-        /// Runs the division on the given table; the progress handler is attached with += on every
-        /// call, so calling this more than once on the same ClassDiv makes each later run raise the
-        /// callback once per attachment.
+        /// Runs the division on the given table; the progress handler is detached before it is
+        /// attached again, so each run raises the callback once however often it runs.
         /// </summary>
         public void doDiv(DataTable dt, double ease, int classnum,int bgnClass)
         {
+            ClassDiv.onDivProgress -= new ClassDivImpl.DivProgress(div_onDivProgress);
             ClassDiv.onDivProgress += new ClassDivImpl.DivProgress(div_onDivProgress);
             ClassDiv.doClassDiv(dt, ease, classnum,bgnClass);
         }
