@@ -147,12 +147,68 @@ namespace TORBENOR.FB.Tests
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Divide(frm, 3)));
                 // Divided on random totals: no student has a score position.
                 Assert.All(AccountTests.Field<ClassScore[]>(frm, "classScores").SelectMany(c => c.Students), st => Assert.Equal(0, st.TotalOrder));
+                // Shown again once its cached table is gone, the averages view rebuilds it.
+                File.Delete(Path.Combine(dataPath, master.id.ToString(), "dtAdvScores"));
+                frm.Call("btnStudentlist_Click", AccountTests.Field<Button>(frm, "btnAvge"), EventArgs.Empty);
+                Assert.Equal(new[] { "1", "2", "3", "年级均分", "最大均差" }, ShownClasses(frm));
 
                 // 微调 can be clicked above the averages, and says it does not apply.
                 var panel = AccountTests.Field<Panel>(frm, "pnlAvge2");
                 Assert.Same(panel, panel.Parent.GetChildAtPoint(panel.Location + new System.Drawing.Size(5, 5)));
                 Assert.Contains("随机分班不能使用此功能！", Assert.Single(Dialogs.Answer(DialogResult.OK, () => frm.Call("btnAdjust_Click", null, EventArgs.Empty))));
             }
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void AdjustSwapsNobodyWhenTheClassesHaveNoSameSexPair(bool boarders)
+        {
+            FBClientAppCommon.UserInfo.LeaveNum = 100;
+            var master = server.Adapter().AddFBMasterEx("qian07", new EnFbmaster { sname = "微调" }).Key;
+            using (var frm = new Wizard { FBMaster = master, Option = FBOptions.New })
+            {
+                Dialogs.Answer(DialogResult.OK, () => frm.Call("ClassDivFrm_Load", null, EventArgs.Empty));
+                // One boy and one girl in two classes; the 住校 column divides with an extra subject.
+                var sheet = Students("微调", 2);
+                sheet.Rows[1]["性别"] = "女";
+                if (boarders) { sheet.Columns.Add("住校"); foreach (DataRow r in sheet.Rows) r["住校"] = "是"; }
+                Assert.Contains("成功导入 2条记录", Import(frm, sheet).Last());
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Divide(frm, 2)));
+                var classes = AccountTests.Field<ClassScore[]>(frm, "classScores");
+                Assert.Equal(boarders, !string.IsNullOrEmpty(frm.ClassDiv.Config.OTHSUBJECTNAME));
+                var sexes = classes.Select(c => c.Students.Single().Sex).ToList();
+                Dialogs.Answer(DialogResult.OK, () => frm.Call("btnAdjust_Click", null, EventArgs.Empty));
+                Assert.Equal(sexes, classes.Select(c => c.Students.Single().Sex));
+            }
+        }
+
+        [Fact]
+        public void AdjustWeighsTheChosenSubjectGapBetweenTheChosenClasses()
+        {
+            FBClientAppCommon.UserInfo.LeaveNum = 100;
+            // The same division adjusted twice, for 语文 between classes 1 and 3: once unweighted, once
+            // with the highest weight on their 语文 gap.
+            var gaps = new[] { 0m, 10m }.Select(weight =>
+            {
+                var master = server.Adapter().AddFBMasterEx("qian07", new EnFbmaster { sname = "权重" + weight }).Key;
+                using (var frm = new Wizard { FBMaster = master, Option = FBOptions.New })
+                {
+                    Dialogs.Answer(DialogResult.OK, () => frm.Call("ClassDivFrm_Load", null, EventArgs.Empty));
+                    Import(frm, Students("权重", 40));
+                    Dialogs.Answer(DialogResult.OK, () => Divide(frm, 3));
+                    AccountTests.Field<CheckBox>(frm, "chbAuto").Checked = true;
+                    AccountTests.Field<ComboBox>(frm, "drlClass1").SelectedIndex = 0;
+                    AccountTests.Field<ComboBox>(frm, "drlClass2").SelectedIndex = 2;
+                    AccountTests.Field<ComboBox>(frm, "drlSubject").SelectedIndex = 1;
+                    AccountTests.Field<NumericUpDown>(frm, "txtSpe").Value = weight;
+                    Dialogs.Answer(DialogResult.OK, () => frm.Call("btnAdjust_Click", null, EventArgs.Empty));
+                    var classes = AccountTests.Field<ClassScore[]>(frm, "classScores");
+                    Assert.Equal("语文", classes[0].Subjects[0].SubjectName);
+                    return Math.Abs(classes[0].Subjects[0].AvgSc - classes[2].Subjects[0].AvgSc);
+                }
+            }).ToList();
+            Assert.True(gaps[1] < gaps[0], string.Join(" ", gaps));
         }
 
         [Fact]

@@ -34,7 +34,7 @@ namespace TORBENOR.FB.ClientUI
                 
                 SubjectScore[] ssScore = (SubjectScore[])ClassDiv.ReadObj("ListSSToal");
                 //得到每位同学的总成绩
-                SubjectScore[] OthssScore = (SubjectScore[])ClassDiv.ReadObj("OthStSSToal");
+                SubjectScore[] OthssScore = (SubjectScore[])ClassDiv.ReadObj("OthListSSToal");
                 //得到每位其他科目同学的总成绩 使用于设置增补和降补分析
                 object oBp = ClassDiv.ReadObj("ListSSGradeAvgBp");
                 SubjectScore ssScoreBp = new SubjectScore();
@@ -111,15 +111,15 @@ namespace TORBENOR.FB.ClientUI
                                         {
                                             arBp[ind].value += ssScore[t].BP; //求总成绩组合数
                                         }
-                                        // The penalty depends only on the live k/l average gap and
-                                        // the txtSpe factor, never on i or j. It is the same for
-                                        // every candidate and shifts all costs equally. Example: a
-                                        // gap of 3.456 rounds to 3.46; with a factor of 2 that
-                                        // gives 6.92, plus 0.1, so 7.02.
+                                        // The penalty is the k/l average gap after the trial swap
+                                        // times the txtSpe factor, so a swap that narrows the
+                                        // chosen gap costs less. Example: a gap of 3.456 rounds to
+                                        // 3.46; with a factor of 2 that gives 6.92, plus 0.1, so
+                                        // 7.02.
                                         if (n > -1)
-                                            arBp[ind].AvgValue = Math.Round(Math.Abs(Math.Round(this.classScores[k].Subjects[n].AvgSc-this.classScores[l].Subjects[n].AvgSc,2))*CConvert.ToDouble(txtSpe.Text),2)+0.1;
+                                            arBp[ind].AvgValue = Math.Round(Math.Abs(Math.Round(arCopy[k].Subjects[n].AvgSc-arCopy[l].Subjects[n].AvgSc,2))*CConvert.ToDouble(txtSpe.Text),2)+0.1;
                                         else if(n==-1)
-                                            arBp[ind].AvgValue = Math.Round(Math.Abs(Math.Round(this.classScores[k].AvgSc - this.classScores[l].AvgSc, 2)) * CConvert.ToDouble(txtSpe.Text), 2) + 0.1;
+                                            arBp[ind].AvgValue = Math.Round(Math.Abs(Math.Round(arCopy[k].AvgSc - arCopy[l].AvgSc, 2)) * CConvert.ToDouble(txtSpe.Text), 2) + 0.1;
                                         ind++;
 
                                         // Resets arCopy to the live classes before the next pair
@@ -138,26 +138,30 @@ namespace TORBENOR.FB.ClientUI
                     for (int i = 0; i < ind; i++)
                     {
                         vlu = arBp[i].value + arBp[i].AvgValue;
-                        // Costs of zero or less are ignored. If no candidate qualifies, m and n
-                        // stay 0 and the first student of each class is swapped.
+                        // Costs of zero or less are ignored. If no candidate qualifies, nothing
+                        // is recorded and no student is swapped.
                         if (vlu > 0 && vlu < bpPosition.value)
                         {
                             bpPosition.value = vlu;
                             bpPosition.m = arBp[i].m;
                             bpPosition.n = arBp[i].n;
+                            bpPosition.IsSet = true;
                         }
                     }
 
                     // Applies the chosen swap to the live classes and sets each moved student's
                     // ClassIndex to its new 1-based class number.
-                    stuTmp = this.classScores[k].Students[bpPosition.m];
-                    Student stuTmp2 = this.classScores[l].Students[bpPosition.n];
+                    if (bpPosition.IsSet)
+                    {
+                        stuTmp = this.classScores[k].Students[bpPosition.m];
+                        Student stuTmp2 = this.classScores[l].Students[bpPosition.n];
 
-                    stuTmp2.ClassIndex = k + 1; //班级序号
-                    this.classScores[k].Students[bpPosition.m] = stuTmp2;
+                        stuTmp2.ClassIndex = k + 1; //班级序号
+                        this.classScores[k].Students[bpPosition.m] = stuTmp2;
 
-                    stuTmp.ClassIndex = l + 1;//班级序号
-                    this.classScores[l].Students[bpPosition.n] = stuTmp;
+                        stuTmp.ClassIndex = l + 1;//班级序号
+                        this.classScores[l].Students[bpPosition.n] = stuTmp;
+                    }
 
                     ClassDiv.ClassSubjectAvg(ref this.classScores, ref ssScore, ref ssScoreBp);
 
@@ -260,18 +264,18 @@ namespace TORBENOR.FB.ClientUI
                                     {
 
                                         if (n > -1)
-                                            RanksY = Math.Round(Math.Abs(Math.Round(this.classScores[k].Subjects[n].AvgSc-this.classScores[l].Subjects[n].AvgSc,2))*CConvert.ToDouble(txtSpe.Text),2);//科目均分互换分数
+                                            RanksY = Math.Round(Math.Abs(Math.Round(arCopy[k].Subjects[n].AvgSc-arCopy[l].Subjects[n].AvgSc,2))*CConvert.ToDouble(txtSpe.Text),2);//科目均分互换分数
                                         else if(n==-1)
-                                            RanksY = Math.Round(Math.Abs(Math.Round(this.classScores[k].AvgSc - this.classScores[l].AvgSc, 2)) * CConvert.ToDouble(txtSpe.Text), 2);
+                                            RanksY = Math.Round(Math.Abs(Math.Round(arCopy[k].AvgSc - arCopy[l].AvgSc, 2)) * CConvert.ToDouble(txtSpe.Text), 2);
                                     }
                                     else
                                     {
                                         if (n > -1)
                                         {
-                                            RanksY = Math.Round(Math.Abs(Math.Round(this.classScores[k].OthSubjects[n].AvgSc - this.classScores[l].OthSubjects[n].AvgSc, 2))* CConvert.ToDouble(txtSpe.Text), 2);//科目均分互换分数
+                                            RanksY = Math.Round(Math.Abs(Math.Round(arCopy[k].OthSubjects[n].AvgSc - arCopy[l].OthSubjects[n].AvgSc, 2))* CConvert.ToDouble(txtSpe.Text), 2);//科目均分互换分数
                                         }
                                         else if (n == -1)
-                                            RanksY = Math.Round(Math.Abs(Math.Round(this.classScores[k].OthAvgSc - this.classScores[l].OthAvgSc,2)) * CConvert.ToDouble(txtSpe.Text),2);
+                                            RanksY = Math.Round(Math.Abs(Math.Round(arCopy[k].OthAvgSc - arCopy[l].OthAvgSc,2)) * CConvert.ToDouble(txtSpe.Text),2);
                                     }
                                     // Unlike the normal path, the 0.1 is added only when the gap
                                     // is non-zero, so a zero gap adds no penalty.
@@ -295,17 +299,21 @@ namespace TORBENOR.FB.ClientUI
                             bpPosition.value = vlu;
                             bpPosition.m = arBp[i].m;
                             bpPosition.n = arBp[i].n;
+                            bpPosition.IsSet = true;
                         }
                     }
 
-                    stuTmp = this.classScores[k].Students[bpPosition.m];
-                    Student   stuTmp2 = this.classScores[l].Students[bpPosition.n];
+                    if (bpPosition.IsSet)
+                    {
+                        stuTmp = this.classScores[k].Students[bpPosition.m];
+                        Student   stuTmp2 = this.classScores[l].Students[bpPosition.n];
 
-                    stuTmp2.ClassIndex = k + 1; //班级序号
-                    this.classScores[k].Students[bpPosition.m] = stuTmp2;
+                        stuTmp2.ClassIndex = k + 1; //班级序号
+                        this.classScores[k].Students[bpPosition.m] = stuTmp2;
 
-                    stuTmp.ClassIndex = l + 1;//班级序号
-                    this.classScores[l].Students[bpPosition.n] = stuTmp;
+                        stuTmp.ClassIndex = l + 1;//班级序号
+                        this.classScores[l].Students[bpPosition.n] = stuTmp;
+                    }
 
 
 
