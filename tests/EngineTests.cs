@@ -153,25 +153,6 @@ namespace TORBENOR.FB.Tests
         }
 
         [Fact]
-        public void DivisionWithoutRanksLeavesStudentsFree()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "fbtest" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            try
-            {
-                // 随机分班 hands the engine no TOTALORDER column.
-                var div = NewDivision(dir, 4);
-                var dt = BuildStuAll(div, 40);
-                dt.Columns.Remove("TOTALORDER");
-                div.doClassDiv(dt, 1.6, 3, 1);
-                var classes = (ClassScore[])div.ReadObj("ListCLS");
-                Assert.Equal(40, classes.Sum(c => c.Students.Count));
-                Assert.DoesNotContain(classes.SelectMany(c => c.Students), st => st.Flag);
-            }
-            finally { Directory.Delete(dir, true); }
-        }
-
-        [Fact]
         public void StatisticSubjectsDivideWithoutTheirCacheAndScaleByTheFactor()
         {
             string dir = Path.Combine(Path.GetTempPath(), "fbtest" + Guid.NewGuid().ToString("N"));

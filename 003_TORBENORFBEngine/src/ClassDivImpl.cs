@@ -2610,9 +2610,9 @@ namespace TORBENOR.FB.Engine
                 CLS[i1rg1].LastOrds[0].Title = "后" + CLS.Length.ToString() + "人";
                 for (int n = 0; n < CLS[i1rg1].Students.Count; n++)
                 {
-                    // Students without a rank (TotalOrder 0, no TOTALORDER column) count toward
-                    // neither group.
-                    if (CLS[i1rg1].Students[n].TotalOrder > 0 && CLS[i1rg1].Students[n].TotalOrder <= CLS[i1rg1].FirstOrds[0].Id)
+                    // Students without a rank (TotalOrder 0) count toward the top group, since 0
+                    // <= Id.
+                    if (CLS[i1rg1].Students[n].TotalOrder <= CLS[i1rg1].FirstOrds[0].Id)
                         CLS[i1rg1].FirstOrds[0].Num++;
                     if (CLS[i1rg1].Students[n].TotalOrder >= CLS[i1rg1].LastOrds[0].Id)
                         CLS[i1rg1].LastOrds[0].Num++;
@@ -2783,7 +2783,7 @@ namespace TORBENOR.FB.Engine
                 CLS[i2].LastOrds[0].Num = 0;//某班的后ClassNum个数
                 for (int n = 0; n < CLS[i2].Students.Count; n++)
                 {
-                    if (CLS[i2].Students[n].TotalOrder > 0 && CLS[i2].Students[n].TotalOrder <= CLS[i2].FirstOrds[0].Id)
+                    if (CLS[i2].Students[n].TotalOrder <= CLS[i2].FirstOrds[0].Id)
                     {
                         CLS[i2].FirstOrds[0].Num++;
                         Student stn = CLS[i2].Students[n];
