@@ -18,7 +18,7 @@ namespace TORBENOR.FB.ClientApp
         {
             // Registered before any form is created, so unhandled exceptions on the UI thread from
             // the login dialog onward reach the shared handler.
-            Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(FBClientAppCommon.OnThreadException);
+            Application.ThreadException += FBClientAppCommon.OnThreadException;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
@@ -51,9 +51,7 @@ namespace TORBENOR.FB.ClientApp
                 return new ObnoTixWebSrvAdapter(FBClientAppCommon.AppConfig.WSUrl.Url);
             };
 
-            loginFrm f;
-
-            f = new loginFrm();
+            loginFrm f = new loginFrm();
             f.AppArgs = args;
 
             // Closing or cancelling login ends the process without opening a main window.
