@@ -42,8 +42,7 @@ namespace TORBENOR.FB.WSAdapter
 
         public String HelloWorld()
         {
-            var result = this.FbWebService.HelloWorld();
-            return result;
+            return this.FbWebService.HelloWorld();
         }
 
         /// <summary>
@@ -66,14 +65,11 @@ namespace TORBENOR.FB.WSAdapter
 
             // The reply comes back as the generated KeyTextOfString and is mapped onto the local
             // generic KeyText so callers never see service types.
-            var convert_result = this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfString, KeyText<String>>(result);
-
-            return convert_result;
+            return this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfString, KeyText<String>>(result);
         }
         public Boolean userHasReg(String userno)
         {
-            var result = this.FbWebService.userHasReg(userno);
-            return result;
+            return this.FbWebService.userHasReg(userno);
         }
         public KeyText<EnFbmaster> AddFBMasterEx(String userno, EnFbmaster value)
         {
@@ -81,17 +77,14 @@ namespace TORBENOR.FB.WSAdapter
 
             var result = this.FbWebService.AddFBMasterEx(userno, convert_value);
 
-            var convert_result = this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfEnFbmaster, KeyText<EnFbmaster>>(result);
-
-            return convert_result;
+            return this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfEnFbmaster, KeyText<EnFbmaster>>(result);
         }
 
         public EnFbmaster GetFBMaster(String userno, Int32 id)
         {
             var result = this.FbWebService.GetFBMaster(userno, id);
 
-            var convert_result = this.ModelConverter.Convert<ObnoTixWebRef.EnFbmaster, EnFbmaster>(result);
-            return convert_result;
+            return this.ModelConverter.Convert<ObnoTixWebRef.EnFbmaster, EnFbmaster>(result);
         }
         public List<EnFbmaster> ListFBMaster(String userno)
         {
@@ -99,48 +92,39 @@ namespace TORBENOR.FB.WSAdapter
             var result = this.FbWebService.ListFBMaster(userno);
 
             // The service returns its own array type; ToList maps each element into a local list.
-            var convert_result = this.ModelConverter.ToList<ObnoTixWebRef.EnFbmaster, EnFbmaster>(result);
-
-            return convert_result;
+            return this.ModelConverter.ToList<ObnoTixWebRef.EnFbmaster, EnFbmaster>(result);
         }
 
         public EnPFConfig GetPFConfig(String configKey)
         {
             var result = this.FbWebService.GetPFConfig(configKey);
 
-            var convert_result = this.ModelConverter.Convert<ObnoTixWebRef.EnPFConfig, EnPFConfig>(result);
-
-            return convert_result;
+            return this.ModelConverter.Convert<ObnoTixWebRef.EnPFConfig, EnPFConfig>(result);
         }
 
         public EnMadfb GetMadfb(String userNo)
         {
             var result = this.FbWebService.GetMadfb(userNo);
 
-            var convert_result = this.ModelConverter.Convert<ObnoTixWebRef.EnMadfb, EnMadfb>(result);
-            return convert_result;
+            return this.ModelConverter.Convert<ObnoTixWebRef.EnMadfb, EnMadfb>(result);
         }
         public Boolean updateFBNum(Int32 fbind, Int32 num, String list)
         {
-            var result = this.FbWebService.updateFBNum(fbind, num, list);
-            return result;
+            return this.FbWebService.updateFBNum(fbind, num, list);
         }
         public String getParamValue(String skey)
         {
-            var result = this.FbWebService.getParamValue(skey);
-            return result;
+            return this.FbWebService.getParamValue(skey);
         }
         public Boolean hasMatchList(Int32 mid, String userno, String list)
         {
-            var result = this.FbWebService.hasMatchList(mid, userno, list);
-            return result;
+            return this.FbWebService.hasMatchList(mid, userno, list);
         }
         #region 登录
         public IList<String> ListUserSchools(String userNo)
         {
             // The service's string result is returned as is, with no mapping step.
-            var result = this.FbWebService.ListUserSchools(userNo);
-            return result;
+            return this.FbWebService.ListUserSchools(userNo);
         }
         public IList<EnUserschools> ListUserSchoolInfo(String userno)
         {
@@ -148,8 +132,7 @@ namespace TORBENOR.FB.WSAdapter
             var result = this.FbWebService.ListUserSchoolInfo(userno);
             // Elements are mapped one by one into local EnUserschools objects, unlike
             // ListUserSchools, which returns its strings as received.
-            var convert_result = this.ModelConverter.ToList<ObnoTixWebRef.EnUserschools, EnUserschools>(result);
-            return convert_result;
+            return this.ModelConverter.ToList<ObnoTixWebRef.EnUserschools, EnUserschools>(result);
         }
         public DtLoginResult LoginCheck(DtClientAppInfo clientAppInfo, String userNo, String subSchool, String pwd)
         {
@@ -157,8 +140,7 @@ namespace TORBENOR.FB.WSAdapter
 
             var result = this.FbWebService.LoginCheck(convert_clientAppInfo, userNo, subSchool, pwd);
 
-            var convert_result = this.ModelConverter.Convert<ObnoTixWebRef.DtLoginResult, DtLoginResult>(result);
-            return convert_result;
+            return this.ModelConverter.Convert<ObnoTixWebRef.DtLoginResult, DtLoginResult>(result);
         }
         public DtLoginResult LoginCheckRALROVAN(DtClientAppInfo clientAppInfo, String userNo, String subSchool, String passwordEncryp, String machineName, String contacter, String contacterTelephone, String smsCode)
         {
@@ -168,8 +150,7 @@ namespace TORBENOR.FB.WSAdapter
             // passwordEncryp is sent as received, with no encoding applied here.
             var result = this.FbWebService.LoginCheckRALROVAN(convert_clientAppInfo, userNo, subSchool, passwordEncryp, machineName, contacter, contacterTelephone, smsCode);
 
-            var convert_result = this.ModelConverter.Convert<ObnoTixWebRef.DtLoginResult, DtLoginResult>(result);
-            return convert_result;
+            return this.ModelConverter.Convert<ObnoTixWebRef.DtLoginResult, DtLoginResult>(result);
         }
         public DtLoginResult BindingWeiXin(String userNo, String pwd, DtClientAppInfo clientAppInfo)
         {
@@ -179,21 +160,18 @@ namespace TORBENOR.FB.WSAdapter
             // service signature.
             var result = this.FbWebService.BindingWeiXin(userNo, pwd, convert_clientAppInfo);
 
-            var convert_result = this.ModelConverter.Convert<ObnoTixWebRef.DtLoginResult, DtLoginResult>(result);
-            return convert_result;
+            return this.ModelConverter.Convert<ObnoTixWebRef.DtLoginResult, DtLoginResult>(result);
         }
         public KeyText<Boolean> UnbindingWeiXin(String userNo, String pwd)
         {
             var result = this.FbWebService.UnbindingWeiXin(userNo, pwd);
-            var convert_result = this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfBoolean, KeyText<Boolean>>(result);
-            return convert_result;
+            return this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfBoolean, KeyText<Boolean>>(result);
         }
 
         public KeyText<DtUserInfo> GetUserInfo(String userNo, String subSchool)
         {
             var result = this.FbWebService.GetUserInfo(userNo, subSchool);
-            var convert_result = this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfDtUserInfo, KeyText<DtUserInfo>>(result);
-            return convert_result;
+            return this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfDtUserInfo, KeyText<DtUserInfo>>(result);
         }
         #endregion
         public String getCityList(String provinceid)
@@ -201,39 +179,29 @@ namespace TORBENOR.FB.WSAdapter
 
             // Region lists come back as a single string and are returned unparsed; the caller
             // decides how to read them.
-            var result = this.FbWebService.getCityList(provinceid);
-
-            return result;
+            return this.FbWebService.getCityList(provinceid);
         }
         public String getProvinceList()
         {
 
-            var result = this.FbWebService.getProvinceList();
-
-            return result;
+            return this.FbWebService.getProvinceList();
         }
         public String getDistrictList(String provinceid, String cityid)
         {
 
-            var result = this.FbWebService.getDistrictList(provinceid, cityid);
-
-            return result;
+            return this.FbWebService.getDistrictList(provinceid, cityid);
         }
         public String emailHasReg(String email)
         {
 
-            var result = this.FbWebService.emailHasReg(email);
-
-            return result;
+            return this.FbWebService.emailHasReg(email);
         }
 
         public Int32 modifyPass(String userno, String oldpwd, String newpwd)
         {
 
             // The Int32 status is passed through as is.
-            var result = this.FbWebService.modifyPass(userno, oldpwd, newpwd);
-
-            return result;
+            return this.FbWebService.modifyPass(userno, oldpwd, newpwd);
         }
         #region 方案操作
         public IList<EnFBSolution> ListFBSolution(String userno, String schoolName)
@@ -241,9 +209,7 @@ namespace TORBENOR.FB.WSAdapter
 
             var result = this.FbWebService.ListFBSolution(userno, schoolName);
 
-            var convert_result = this.ModelConverter.ToList<ObnoTixWebRef.EnFBSolution, EnFBSolution>(result);
-
-            return convert_result;
+            return this.ModelConverter.ToList<ObnoTixWebRef.EnFBSolution, EnFBSolution>(result);
         }
 
         public KeyText<EnFBSolution> AddFBSolution(DtTSFBSolution value)
@@ -252,27 +218,22 @@ namespace TORBENOR.FB.WSAdapter
 
             var result = this.FbWebService.AddFBSolution(convert_value);
 
-            var convert_result = this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfEnFBSolution, KeyText<EnFBSolution>>(result);
-
-            return convert_result;
+            return this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfEnFBSolution, KeyText<EnFBSolution>>(result);
         }
         public EnFBSolution GetFBSln(Guid fbSlnId)
         {
             var result = this.FbWebService.GetFBSln(fbSlnId);
-            var convert_result = this.ModelConverter.Convert<ObnoTixWebRef.EnFBSolution, EnFBSolution>(result);
-            return convert_result;
+            return this.ModelConverter.Convert<ObnoTixWebRef.EnFBSolution, EnFBSolution>(result);
         }
         public KeyText<DtTSFBSolution> GetFBSlnData(Guid slnId)
         {
             var result = this.FbWebService.GetFBSlnData(slnId);
-            var convert_result = this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfDtTSFBSolution, KeyText<DtTSFBSolution>>(result);
-            return convert_result;
+            return this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfDtTSFBSolution, KeyText<DtTSFBSolution>>(result);
         }
         public KeyText<Boolean> DeleteFBSln(Guid fbSlnId)
         {
             var result = this.FbWebService.DeleteFBSln(fbSlnId);
-            var convert_result = this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfBoolean, KeyText<Boolean>>(result);
-            return convert_result;
+            return this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfBoolean, KeyText<Boolean>>(result);
         }
 
         /// <summary>
@@ -291,8 +252,7 @@ namespace TORBENOR.FB.WSAdapter
             // The byte payload and webPathFile are passed through as received, without conversion.
             var result = this.FbWebService.UploadFBResult(convert_sln, convert_values, convert_avgColumns, convert_avgValues, fs, webPathFile);
 
-            var convert_result = this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfBoolean, KeyText<Boolean>>(result);
-            return convert_result;
+            return this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfBoolean, KeyText<Boolean>>(result);
         }
 
         #endregion
@@ -300,24 +260,20 @@ namespace TORBENOR.FB.WSAdapter
         public KeyText<EnFBCustomerConfig> GetCustomerConfig(String userno)
         {
             var result = this.FbWebService.GetCustomerConfig(userno);
-            var convert_result = this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfEnFBCustomerConfig, KeyText<EnFBCustomerConfig>>(result);
-            return convert_result;
+            return this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfEnFBCustomerConfig, KeyText<EnFBCustomerConfig>>(result);
         }
         public Boolean updatePlayFlag(String userno, Boolean isplay)
         {
-            var result = this.FbWebService.updatePlayFlag(userno, isplay);
-            return result;
+            return this.FbWebService.updatePlayFlag(userno, isplay);
         }
         public Int32 getFBNum(Int32 itemId)
         {
-            var result = this.FbWebService.getFBNum(itemId);
-            return result;
+            return this.FbWebService.getFBNum(itemId);
         }
 
         public Boolean updateExportFlag(Int32 itemId)
         {
-            var result = this.FbWebService.updateExportFlag(itemId);
-            return result;
+            return this.FbWebService.updateExportFlag(itemId);
         }
 
         /// <summary>
@@ -329,8 +285,7 @@ namespace TORBENOR.FB.WSAdapter
 
             var result = this.FbWebService.TrailCheck(convert_clientAppInfo);
 
-            var convert_result = this.ModelConverter.Convert<ObnoTixWebRef.DtLoginResult, DtLoginResult>(result);
-            return convert_result;
+            return this.ModelConverter.Convert<ObnoTixWebRef.DtLoginResult, DtLoginResult>(result);
         }
         public KeyText<Boolean> newUserReg(DtUserReg value)
         {
@@ -340,8 +295,7 @@ namespace TORBENOR.FB.WSAdapter
             // renaming either side breaks this mapping.
             var result = this.FbWebService.newUserReg19(convert_value);
 
-            var convert_result = this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfBoolean, KeyText<Boolean>>(result);
-            return convert_result;
+            return this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfBoolean, KeyText<Boolean>>(result);
         }
         public KeyText<Boolean> SendSMS4Reg(String telephone)
         {
@@ -349,8 +303,7 @@ namespace TORBENOR.FB.WSAdapter
             // this adapter.
             var result = this.FbWebService.SendSMS4Reg(telephone);
 
-            var convert_result = this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfBoolean, KeyText<Boolean>>(result);
-            return convert_result;
+            return this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfBoolean, KeyText<Boolean>>(result);
         }
 
         /// <summary>
@@ -365,8 +318,7 @@ namespace TORBENOR.FB.WSAdapter
             // Returns the service's KeyText of Boolean in local form; its flag and text are taken
             // as the service set them.
             var result = this.FbWebService.UnbindingContacterTelephone(userNo, subSchool, passwordEncryp);
-            var convert_result = this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfBoolean, KeyText<Boolean>>(result);
-            return convert_result;
+            return this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfBoolean, KeyText<Boolean>>(result);
         }
 
         /// <summary>
@@ -382,8 +334,7 @@ namespace TORBENOR.FB.WSAdapter
             // Same call shape as UnbindingContacterTelephone, with the machine name added as a
             // fourth argument.
             var result = this.FbWebService.UnbindingMachineName(userNo, subSchool, passwordEncryp, machineName);
-            var convert_result = this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfBoolean, KeyText<Boolean>>(result);
-            return convert_result;
+            return this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfBoolean, KeyText<Boolean>>(result);
         }
 
         public KeyText<Boolean> UpdateFBSlnWXPublish(EnFBSolution value)
@@ -393,8 +344,7 @@ namespace TORBENOR.FB.WSAdapter
 
             var result = this.FbWebService.UpdateFBSlnWXPublish(convert_value);
 
-            var convert_result = this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfBoolean, KeyText<Boolean>>(result);
-            return convert_result;
+            return this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfBoolean, KeyText<Boolean>>(result);
         }
 
 
@@ -403,8 +353,7 @@ namespace TORBENOR.FB.WSAdapter
         {
             var result = this.FbWebService.GetClientResource(resourceName);
             // Resource bytes come back inside KeyText and are mapped to a local KeyText of Byte[].
-            var convert_result = this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfArrayOfByte, KeyText<Byte[]>>(result);
-            return convert_result;
+            return this.ModelConverter.Convert<ObnoTixWebRef.KeyTextOfArrayOfByte, KeyText<Byte[]>>(result);
         }
     }
 
