@@ -27,13 +27,13 @@ namespace TORBENOR.FB.ClientCommon
                 }
 
                 pvalues.Add(value);
-                double tempDouble = FBDataCommon.TryConvertToScore(value);
-                if (tempDouble >= 0)
+                double score = FBDataCommon.TryConvertToScore(value);
+                if (score >= 0)
                 {
-                    result.ValueMin = Math.Min(result.ValueMin, (int)tempDouble);
-                    result.ValueMax = Math.Max(result.ValueMax, (int)tempDouble);
+                    result.ValueMin = Math.Min(result.ValueMin, (int)score);
+                    result.ValueMax = Math.Max(result.ValueMax, (int)score);
                     result.ValueCountByScore++;
-                    result.ScoreValueSum = result.ScoreValueSum + tempDouble;
+                    result.ScoreValueSum = result.ScoreValueSum + score;
                     continue;
                 }
 
@@ -184,16 +184,16 @@ namespace TORBENOR.FB.ClientCommon
             {
                 //根据数值类型的属性名判断是否为序号
                 int maxMinMiddle = (result.ValueMax - result.ValueMin) / 2 + result.ValueMin;
-                int obj1 = 0;
-                int obj2 = 0;
+                int countLower = 0;
+                int countUpper = 0;
                 foreach (string v in result.StateList)
                 {
                     if (v.TryToInt32(0) > maxMinMiddle)
-                        obj2++;
+                        countUpper++;
                     else
-                        obj1++;
+                        countLower++;
                 }
-                if (obj1 > values.Count * 0.45 && obj2 > values.Count * 0.45)
+                if (countLower > values.Count * 0.45 && countUpper > values.Count * 0.45)
                     return true;
                 else
                     return false;
