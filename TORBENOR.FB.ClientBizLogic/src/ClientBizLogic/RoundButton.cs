@@ -95,8 +95,8 @@ namespace TORBENOR.FB.ClientBizLogic
                     stringFormat.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces;
                     SizeF sf = g.MeasureString(Text, this.Font);
                     // Centres the measured text, e.g. width 100 and text 40 wide gives x = 30.
-                    float x = (float)((this.Width - sf.Width) / 2);
-                    float y = (float)((this.Height - sf.Height) / 2);
+                    float x = (this.Width - sf.Width) / 2;
+                    float y = (this.Height - sf.Height) / 2;
                     g.DrawString(Text, this.Font, textBrush, x, y);
                 }
             }
