@@ -71,7 +71,7 @@ namespace TORBENOR.FB.ClientBizLogic
                 if (RalrovanInfo == null)
                     sName = "EaseOK超级分班";
                 else
-                    sName = RalrovanInfo.ProductName; ;
+                    sName = RalrovanInfo.ProductName;
                 return sName;
             }
         }
