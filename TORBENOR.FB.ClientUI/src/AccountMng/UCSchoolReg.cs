@@ -41,7 +41,7 @@ namespace TORBENOR.FB.ClientUI.AccountMng
         private System.Windows.Forms.Label labmsgConfirmPwd;
         private System.Windows.Forms.Label label15;
         private System.Windows.Forms.TextBox tbConfirmPwd;
-        private System.Windows.Forms.Label labｍsgPwd;
+        private System.Windows.Forms.Label labmsgPwd;
         private System.Windows.Forms.Label label13;
         private System.Windows.Forms.TextBox tbSuggest;
         private System.Windows.Forms.Label labmsgCity;
@@ -746,7 +746,7 @@ namespace TORBENOR.FB.ClientUI.AccountMng
             this.labmsgConfirmPwd = new System.Windows.Forms.Label();
             this.label15 = new System.Windows.Forms.Label();
             this.tbConfirmPwd = new System.Windows.Forms.TextBox();
-            this.labｍsgPwd = new System.Windows.Forms.Label();
+            this.labmsgPwd = new System.Windows.Forms.Label();
             this.label13 = new System.Windows.Forms.Label();
             this.tbPwd = new System.Windows.Forms.TextBox();
             this.tbSuggest = new System.Windows.Forms.TextBox();
@@ -960,16 +960,16 @@ namespace TORBENOR.FB.ClientUI.AccountMng
             this.tbConfirmPwd.TabIndex = 72;
             this.tbConfirmPwd.Leave += new System.EventHandler(this.tbConfirmPwd_Leave);
             // 
-            // labｍsgPwd
+            // labmsgPwd
             // 
-            this.labｍsgPwd.AutoSize = true;
-            this.labｍsgPwd.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
-            this.labｍsgPwd.Location = new System.Drawing.Point(112, 391);
-            this.labｍsgPwd.Name = "labmsgPwd";
-            this.labｍsgPwd.Size = new System.Drawing.Size(245, 12);
-            this.labｍsgPwd.TabIndex = 79;
-            this.labｍsgPwd.Text = "6-16位字符，可有英文、数字和特殊符号组成";
-            this.labｍsgPwd.Visible = false;
+            this.labmsgPwd.AutoSize = true;
+            this.labmsgPwd.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.labmsgPwd.Location = new System.Drawing.Point(112, 391);
+            this.labmsgPwd.Name = "labmsgPwd";
+            this.labmsgPwd.Size = new System.Drawing.Size(245, 12);
+            this.labmsgPwd.TabIndex = 79;
+            this.labmsgPwd.Text = "6-16位字符，可有英文、数字和特殊符号组成";
+            this.labmsgPwd.Visible = false;
             // 
             // label13
             // 
@@ -1279,7 +1279,7 @@ namespace TORBENOR.FB.ClientUI.AccountMng
             this.Controls.Add(this.labmsgConfirmPwd);
             this.Controls.Add(this.label15);
             this.Controls.Add(this.tbConfirmPwd);
-            this.Controls.Add(this.labｍsgPwd);
+            this.Controls.Add(this.labmsgPwd);
             this.Controls.Add(this.label13);
             this.Controls.Add(this.tbPwd);
             this.Controls.Add(this.tbSuggest);
