@@ -13,7 +13,7 @@ namespace TORBENOR.FB.ClientUI
     /// </summary>
     public static class LoginAndReg
     {
-        public static bool lcook = false;
+        public static bool cookLoaded = false;
         public static int loginErrCount = 0;
         //微信登录二维码页面
         public const string TSSSOLoginPage = "http://sso.example:8888/FB_2024/WS/TSSSO.aspx";
@@ -37,10 +37,10 @@ namespace TORBENOR.FB.ClientUI
             string subkey = @"Software\ObnoTixClassDiv";
             if (IsRegeditItemExist(rk, subkey))
             {
-                RegistryKey sunhome = rk.OpenSubKey(subkey);
-                result = sunhome.GetValue("CookU", "").ToString();
-                pwd = sunhome.GetValue("CookP", "").ToString();
-                sunhome.Close();
+                RegistryKey regKey = rk.OpenSubKey(subkey);
+                result = regKey.GetValue("CookU", "").ToString();
+                pwd = regKey.GetValue("CookP", "").ToString();
+                regKey.Close();
             }
             rk.Close();
             return result;
@@ -146,7 +146,7 @@ namespace TORBENOR.FB.ClientUI
             {
                 if (remPassword)
                     SaveCook(new PasswordCipher().Encrypto(loginId), FBClientAppCommon.LoginPasswordEnc);
-                else if (lcook)
+                else if (cookLoaded)
                     SaveCook("", "");
             }
 
@@ -190,10 +190,10 @@ namespace TORBENOR.FB.ClientUI
                 {
                     rk = Registry.CurrentUser;
                 }
-                RegistryKey sunhome = rk.CreateSubKey(@"Software\ObnoTixClassDiv", RegistryKeyPermissionCheck.ReadWriteSubTree);
-                sunhome.SetValue("CookU", u);
-                sunhome.SetValue("CookP", p);
-                sunhome.Close();
+                RegistryKey regKey = rk.CreateSubKey(@"Software\ObnoTixClassDiv", RegistryKeyPermissionCheck.ReadWriteSubTree);
+                regKey.SetValue("CookU", u);
+                regKey.SetValue("CookP", p);
+                regKey.Close();
                 rk.Close();
                 return true;
             }

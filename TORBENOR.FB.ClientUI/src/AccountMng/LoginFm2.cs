@@ -108,7 +108,7 @@ namespace TORBENOR.FB.ClientUI.AccountMng
                 this.txtUserNo.Text = winmsg.Decrypto(userNo);
                 this.txtPwd.Text = winmsg.Decrypto(pwd);
                 this.cbCookPwd.Checked = true;
-                LoginAndReg.lcook = true;
+                LoginAndReg.cookLoaded = true;
             }
             #endregion
             #region 教育局
