@@ -555,9 +555,9 @@ namespace TORBENOR.FB.ClientUI
 
         private void tsbChange_Click(object sender, EventArgs e)
         {
-            PasswordCipher jm = new PasswordCipher();
-            string uid = jm.Encrypto(FBClientAppCommon.UserInfo.UserNo);
-			string school = jm.Encrypto(FBClientAppCommon.UserInfo.SchoolName); //学校名加密
+            PasswordCipher cipher = new PasswordCipher();
+            string uid = cipher.Encrypto(FBClientAppCommon.UserInfo.UserNo);
+			string school = cipher.Encrypto(FBClientAppCommon.UserInfo.SchoolName); //学校名加密
 			// The user number and school name are encrypted, then URL-encoded, because the cipher
 			// output can contain characters that are not allowed in a query string.
 			string page = FBClientAppCommon.AppConfig.Url_积分兑换.Value + (FBClientAppCommon.AppConfig.Url_积分兑换.Value.Contains("?") ? "&" : "?") +
@@ -589,9 +589,9 @@ namespace TORBENOR.FB.ClientUI
         }
         private void loginToPay()
         {
-            PasswordCipher jm = new PasswordCipher();
-            string uid = jm.Encrypto(FBClientAppCommon.UserInfo.UserNo);
-			string school = jm.Encrypto(FBClientAppCommon.UserInfo.SchoolName); //学校名加密
+            PasswordCipher cipher = new PasswordCipher();
+            string uid = cipher.Encrypto(FBClientAppCommon.UserInfo.UserNo);
+			string school = cipher.Encrypto(FBClientAppCommon.UserInfo.SchoolName); //学校名加密
 			string page = FBClientAppCommon.AppConfig.Url_我要充值.Value + (FBClientAppCommon.AppConfig.Url_我要充值.Value.Contains("?") ? "&" : "?") +
                           "uid=" + HttpUtility.UrlEncode(uid) + "&unit=" + HttpUtility.UrlEncode(school);
             System.Diagnostics.Process.Start(page);

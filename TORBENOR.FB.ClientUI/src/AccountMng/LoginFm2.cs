@@ -104,9 +104,9 @@ namespace TORBENOR.FB.ClientUI.AccountMng
             {
                 // Both stored values are ciphered; they are decrypted only when a password was
                 // stored.
-                PasswordCipher winmsg = new PasswordCipher();
-                this.txtUserNo.Text = winmsg.Decrypto(userNo);
-                this.txtPwd.Text = winmsg.Decrypto(pwd);
+                PasswordCipher cipher = new PasswordCipher();
+                this.txtUserNo.Text = cipher.Decrypto(userNo);
+                this.txtPwd.Text = cipher.Decrypto(pwd);
                 this.cbCookPwd.Checked = true;
                 LoginAndReg.cookLoaded = true;
             }

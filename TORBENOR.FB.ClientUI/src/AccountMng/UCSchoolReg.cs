@@ -611,8 +611,8 @@ namespace TORBENOR.FB.ClientUI.AccountMng
                     }
 
                     // 对密码加密
-                    PasswordCipher jk = new PasswordCipher();
-                    string pwd = jk.Encrypto(tbPwd.Text);
+                    PasswordCipher cipher = new PasswordCipher();
+                    string pwd = cipher.Encrypto(tbPwd.Text);
 
                     // "null" is kept when nothing is selected. TryToInt32(0) then turns it into 0
                     // for the request.
