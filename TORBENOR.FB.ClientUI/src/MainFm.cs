@@ -606,8 +606,7 @@ namespace TORBENOR.FB.ClientUI
                 SGLibrary.Extend.ExUI.ShowErrInfo("体验用户不支持此功能，如需使用，可用正式帐号登录");
                 return;
             }
-            string page = FBClientAppCommon.AppConfig.Url_微信家校.Value;
-            System.Diagnostics.Process.Start(page);
+            System.Diagnostics.Process.Start(FBClientAppCommon.AppConfig.Url_微信家校.Value);
         }
 
         private void UnbindingWeiXinSLab_Click(object sender, EventArgs e)

@@ -317,8 +317,7 @@ namespace TORBENOR.FB.ClientUI
             else
             {
                 string[] subKeyNames;
-                Microsoft.Win32.RegistryKey SubKey = RegBoot;
-                subKeyNames = SubKey.GetSubKeyNames();
+                subKeyNames = RegBoot.GetSubKeyNames();
                 foreach (string subKeyName in subKeyNames)
                 {
                     if (subKeyName == ItemName)
@@ -356,8 +355,7 @@ namespace TORBENOR.FB.ClientUI
 
             // The web service adapter is created only when a service URL is configured; otherwise
             // WSAdapter keeps its earlier value.
-            var wsa = FBClientAppCommon.GetWSAdapter();
-            FBClientAppCommon.WSAdapter = wsa;
+            FBClientAppCommon.WSAdapter = FBClientAppCommon.GetWSAdapter();
 
             FBClientAppCommon.AppLog.Info("AppInit_end");
         }

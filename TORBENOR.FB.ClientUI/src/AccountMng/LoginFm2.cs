@@ -168,8 +168,7 @@ namespace TORBENOR.FB.ClientUI.AccountMng
                 }
                 else
                 {
-                    var adapter = FBClientAppCommon.GetWSAdapter();
-                    FBClientAppCommon.WSAdapter = adapter;
+                    FBClientAppCommon.WSAdapter = FBClientAppCommon.GetWSAdapter();
 
                     FBClientAppCommon.AppLog.Info("AppInit_end");
                 }

@@ -303,11 +303,7 @@ namespace TORBENOR.FB.ClientUI.AccountMng
 
         private bool userHasReg(string userno)
         {
-            bool hasreg = false;
-
-            hasreg = FBClientAppCommon.WSAdapter.userHasReg(userno);
-
-            return hasreg;
+            return FBClientAppCommon.WSAdapter.userHasReg(userno);
         }
 
         private bool emailHasReg(string email)
