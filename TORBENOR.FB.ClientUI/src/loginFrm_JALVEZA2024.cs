@@ -34,7 +34,7 @@ namespace TORBENOR.FB.ClientUI
             // thread.
             Application.DoEvents();
 
-            this.Load_provate();
+            this.LoadOnShown();
 
             // Without bureau account info there is nothing to list, so the school box stays empty
             // and login is disabled.
@@ -331,7 +331,7 @@ namespace TORBENOR.FB.ClientUI
         }
 
 
-        private void Load_provate()
+        private void LoadOnShown()
         {
             Application.DoEvents();
 

@@ -89,7 +89,7 @@ namespace TORBENOR.FB.ClientUI.AccountMng
             }
         }
 
-        private void Load_provate()
+        private void LoadOnShown()
         {
             ResourceManager rm;
             rm = ResourceManager.CreateFileBasedResourceManager("obnotixRes", ".", null);
@@ -180,9 +180,9 @@ namespace TORBENOR.FB.ClientUI.AccountMng
         {
             Application.DoEvents();
 
-            // Load_provate runs from Shown, so the remembered credentials and init run with the
+            // LoadOnShown runs from Shown, so the remembered credentials and init run with the
             // form already on screen.
-            this.Load_provate();
+            this.LoadOnShown();
 
             #region -----> 教育局学校
             if (FBClientAppCommon.RalrovanInfo != null)
