@@ -555,9 +555,9 @@ namespace TORBENOR.FB.ClientUI
 
         private void tsbChange_Click(object sender, EventArgs e)
         {
-            PasswordCipher jm = new PasswordCipher();
-            string uid = jm.Encrypto(FBClientAppCommon.UserInfo.UserNo);
-			string school = jm.Encrypto(FBClientAppCommon.UserInfo.SchoolName); //学校名加密
+            PasswordCipher cipher = new PasswordCipher();
+            string uid = cipher.Encrypto(FBClientAppCommon.UserInfo.UserNo);
+			string school = cipher.Encrypto(FBClientAppCommon.UserInfo.SchoolName); //学校名加密
 			// The user number and school name are encrypted, then URL-encoded, because the cipher
 			// output can contain characters that are not allowed in a query string.
 			string page = FBClientAppCommon.AppConfig.Url_积分兑换.Value + (FBClientAppCommon.AppConfig.Url_积分兑换.Value.Contains("?") ? "&" : "?") +
@@ -589,9 +589,9 @@ namespace TORBENOR.FB.ClientUI
         }
         private void loginToPay()
         {
-            PasswordCipher jm = new PasswordCipher();
-            string uid = jm.Encrypto(FBClientAppCommon.UserInfo.UserNo);
-			string school = jm.Encrypto(FBClientAppCommon.UserInfo.SchoolName); //学校名加密
+            PasswordCipher cipher = new PasswordCipher();
+            string uid = cipher.Encrypto(FBClientAppCommon.UserInfo.UserNo);
+			string school = cipher.Encrypto(FBClientAppCommon.UserInfo.SchoolName); //学校名加密
 			string page = FBClientAppCommon.AppConfig.Url_我要充值.Value + (FBClientAppCommon.AppConfig.Url_我要充值.Value.Contains("?") ? "&" : "?") +
                           "uid=" + HttpUtility.UrlEncode(uid) + "&unit=" + HttpUtility.UrlEncode(school);
             System.Diagnostics.Process.Start(page);
@@ -606,8 +606,7 @@ namespace TORBENOR.FB.ClientUI
                 SGLibrary.Extend.ExUI.ShowErrInfo("体验用户不支持此功能，如需使用，可用正式帐号登录");
                 return;
             }
-            string page = FBClientAppCommon.AppConfig.Url_微信家校.Value;
-            System.Diagnostics.Process.Start(page);
+            System.Diagnostics.Process.Start(FBClientAppCommon.AppConfig.Url_微信家校.Value);
         }
 
         private void UnbindingWeiXinSLab_Click(object sender, EventArgs e)

@@ -34,7 +34,7 @@ namespace TORBENOR.FB.ClientUI
             // thread.
             Application.DoEvents();
 
-            this.Load_provate();
+            this.LoadOnShown();
 
             // Without bureau account info there is nothing to list, so the school box stays empty
             // and login is disabled.
@@ -317,8 +317,7 @@ namespace TORBENOR.FB.ClientUI
             else
             {
                 string[] subKeyNames;
-                Microsoft.Win32.RegistryKey SubKey = RegBoot;
-                subKeyNames = SubKey.GetSubKeyNames();
+                subKeyNames = RegBoot.GetSubKeyNames();
                 foreach (string subKeyName in subKeyNames)
                 {
                     if (subKeyName == ItemName)
@@ -332,7 +331,7 @@ namespace TORBENOR.FB.ClientUI
         }
 
 
-        private void Load_provate()
+        private void LoadOnShown()
         {
             Application.DoEvents();
 
@@ -356,8 +355,7 @@ namespace TORBENOR.FB.ClientUI
 
             // The web service adapter is created only when a service URL is configured; otherwise
             // WSAdapter keeps its earlier value.
-            var wsa = FBClientAppCommon.GetWSAdapter();
-            FBClientAppCommon.WSAdapter = wsa;
+            FBClientAppCommon.WSAdapter = FBClientAppCommon.GetWSAdapter();
 
             FBClientAppCommon.AppLog.Info("AppInit_end");
         }

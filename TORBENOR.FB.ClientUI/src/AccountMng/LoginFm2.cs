@@ -89,7 +89,7 @@ namespace TORBENOR.FB.ClientUI.AccountMng
             }
         }
 
-        private void Load_provate()
+        private void LoadOnShown()
         {
             ResourceManager rm;
             rm = ResourceManager.CreateFileBasedResourceManager("obnotixRes", ".", null);
@@ -104,11 +104,11 @@ namespace TORBENOR.FB.ClientUI.AccountMng
             {
                 // Both stored values are ciphered; they are decrypted only when a password was
                 // stored.
-                PasswordCipher winmsg = new PasswordCipher();
-                this.txtUserNo.Text = winmsg.Decrypto(userNo);
-                this.txtPwd.Text = winmsg.Decrypto(pwd);
+                PasswordCipher cipher = new PasswordCipher();
+                this.txtUserNo.Text = cipher.Decrypto(userNo);
+                this.txtPwd.Text = cipher.Decrypto(pwd);
                 this.cbCookPwd.Checked = true;
-                LoginAndReg.lcook = true;
+                LoginAndReg.cookLoaded = true;
             }
             #endregion
             #region 教育局
@@ -168,8 +168,7 @@ namespace TORBENOR.FB.ClientUI.AccountMng
                 }
                 else
                 {
-                    var adapter = FBClientAppCommon.GetWSAdapter();
-                    FBClientAppCommon.WSAdapter = adapter;
+                    FBClientAppCommon.WSAdapter = FBClientAppCommon.GetWSAdapter();
 
                     FBClientAppCommon.AppLog.Info("AppInit_end");
                 }
@@ -181,9 +180,9 @@ namespace TORBENOR.FB.ClientUI.AccountMng
         {
             Application.DoEvents();
 
-            // Load_provate runs from Shown, so the remembered credentials and init run with the
+            // LoadOnShown runs from Shown, so the remembered credentials and init run with the
             // form already on screen.
-            this.Load_provate();
+            this.LoadOnShown();
 
             #region -----> 教育局学校
             if (FBClientAppCommon.RalrovanInfo != null)
