@@ -174,10 +174,10 @@ namespace TORBENOR.FB.ClientUI
                     // The summed spread is stored as text in SubjectName. Later readers of
                     // ListSSGradeAvgBp take the total from there.
                     ssScoreBp.SubjectName = vlu.ToString();
-                    ClassDiv.WriteObj((object)this.classScores, "ListCLS");				//将调整后的班级数据保存下来
-                    ClassDiv.WriteObj((object)ssScore, "ListSSToal");			//保存班均差数据
+                    ClassDiv.WriteObj(this.classScores, "ListCLS");				//将调整后的班级数据保存下来
+                    ClassDiv.WriteObj(ssScore, "ListSSToal");			//保存班均差数据
 
-                    ClassDiv.WriteObj((object)ssScoreBp, "ListSSGradeAvgBp");
+                    ClassDiv.WriteObj(ssScoreBp, "ListSSGradeAvgBp");
 
 
                 }//扩充科目的计算方式
@@ -337,14 +337,14 @@ namespace TORBENOR.FB.ClientUI
                     ssScoreBp.SubjectName = vlu.ToString();
 
                     ssScoreOthBp.SubjectName = OthBp.ToString();
-                    ClassDiv.WriteObj((object)this.classScores, "ListCLS");				//将调整后的班级数据保存下来
-                    ClassDiv.WriteObj((object)ssScore, "ListSSToal");			//保存班均差数据
+                    ClassDiv.WriteObj(this.classScores, "ListCLS");				//将调整后的班级数据保存下来
+                    ClassDiv.WriteObj(ssScore, "ListSSToal");			//保存班均差数据
 
-                    ClassDiv.WriteObj((object)ssScoreBp, "ListSSGradeAvgBp");
+                    ClassDiv.WriteObj(ssScoreBp, "ListSSGradeAvgBp");
 
-                    ClassDiv.WriteObj((object)OthssScore, "OthListSSToal");			//保存班均差数据
+                    ClassDiv.WriteObj(OthssScore, "OthListSSToal");			//保存班均差数据
 
-                    ClassDiv.WriteObj((object)ssScoreOthBp, "OthListSSGradeAvgBp");
+                    ClassDiv.WriteObj(ssScoreOthBp, "OthListSSGradeAvgBp");
 
 
                 }
@@ -403,11 +403,11 @@ namespace TORBENOR.FB.ClientUI
                     ssTemp3.BP = Math.Round(dMaxScore[dMaxScore.Length - 1] - dMinScore[dMinScore.Length - 1],2);
                     ssMaxAvgBp[ssMaxAvgBp.Count - 1] = ssTemp3;
                 }
-                ClassDiv.WriteObj((object)ssMaxAvgBp, "ListMaxAvgBp");
+                ClassDiv.WriteObj(ssMaxAvgBp, "ListMaxAvgBp");
                 // The score bands are recounted for the swapped students, as CaleAvgHandle does.
                 ScoreParts[] arSps = new ScoreParts[1];
                 ClassDiv.ScoreParts(classScores, ref arSps, CConvert.ToDouble(txtSparts.Value) > 0 ? CConvert.ToDouble(txtSparts.Value) : 10);
-                ClassDiv.WriteObj((object)arSps, "ListSps");
+                ClassDiv.WriteObj(arSps, "ListSps");
                 BindDataAvge(ssScore, ssScoreBp, ssMaxAvgBp, 1, true);
 
                 #region 班级算分
@@ -532,11 +532,11 @@ namespace TORBENOR.FB.ClientUI
                 }
                 // If the txtSparts value is 0 or less, the distribution is split using 10.
                 ClassDiv.ScoreParts(classScores, ref arSps, CConvert.ToDouble(txtSparts.Value) > 0 ? CConvert.ToDouble(txtSparts.Value) : 10);
-                ClassDiv.WriteObj((object)classScores, "ListCLS");				//将调整后的班级数据保存下来
+                ClassDiv.WriteObj(classScores, "ListCLS");				//将调整后的班级数据保存下来
                 if (ssScore != null)
-                    ClassDiv.WriteObj((object)ssScore, "ListSSToal");			//保存班均差数据
-                ClassDiv.WriteObj((object)ssSks, "ListSSGradeAvgBp");
-                ClassDiv.WriteObj((object)arSps, "ListSps");					//保存分布图数据
+                    ClassDiv.WriteObj(ssScore, "ListSSToal");			//保存班均差数据
+                ClassDiv.WriteObj(ssSks, "ListSSGradeAvgBp");
+                ClassDiv.WriteObj(arSps, "ListSps");					//保存分布图数据
             }
             else
             {
@@ -571,14 +571,14 @@ namespace TORBENOR.FB.ClientUI
                             ii++;
                 }
                 ClassDiv.ScoreParts(classScores, ref arSps, CConvert.ToDouble(txtSparts.Value) > 0 ? CConvert.ToDouble(txtSparts.Value) : 10);
-                ClassDiv.WriteObj((object)classScores, "ListCLS");				//将调整后的班级数据保存下来
+                ClassDiv.WriteObj(classScores, "ListCLS");				//将调整后的班级数据保存下来
                 if (ssScore != null)
-                    ClassDiv.WriteObj((object)ssScore, "ListSSToal");			//保存班均差数据
-                ClassDiv.WriteObj((object)ssSks, "ListSSGradeAvgBp");
+                    ClassDiv.WriteObj(ssScore, "ListSSToal");			//保存班均差数据
+                ClassDiv.WriteObj(ssSks, "ListSSGradeAvgBp");
                 if (OthssScore != null)
-                    ClassDiv.WriteObj((object)OthssScore, "OthListSSToal");			//保存班均差数据
-                ClassDiv.WriteObj((object)OthssSks, "OthListSSGradeAvgBp");
-                ClassDiv.WriteObj((object)arSps, "ListSps");					//保存分布图数据
+                    ClassDiv.WriteObj(OthssScore, "OthListSSToal");			//保存班均差数据
+                ClassDiv.WriteObj(OthssSks, "OthListSSGradeAvgBp");
+                ClassDiv.WriteObj(arSps, "ListSps");					//保存分布图数据
             }
             List<SubjectScore> ssMaxAvgBp = new List<SubjectScore>();
             if (classScores.Length != 0)
@@ -848,8 +848,8 @@ namespace TORBENOR.FB.ClientUI
                     dtAdvScores.Rows.Add(drTotal);
             }
             // ssMaxAvgBp may be empty when there are no classes, and it is still saved.
-            ClassDiv.WriteObj((object)ssMaxAvgBp, "ListMaxAvgBp");
-            ClassDiv.WriteXML((DataTable)dtAdvScores, "dtAdvScores");
+            ClassDiv.WriteObj(ssMaxAvgBp, "ListMaxAvgBp");
+            ClassDiv.WriteXML(dtAdvScores, "dtAdvScores");
 
         }
 
