@@ -191,7 +191,7 @@ namespace TORBENOR.FB.ClientUI
                         ssScoreOthBp = (SubjectScore)oOthBp;
                     // GetMaxBPClass may set this to 2. That tells the penalty below to compare
                     // extra-subject averages instead of normal ones.
-                    int Ispan = 1; // 1是正常计算模式 2是扩充科目的计算模式
+                    int CalcMode = 1; // 1是正常计算模式 2是扩充科目的计算模式
                     if (chbAuto.Checked)
                     {
                         k = drlClass1.SelectedIndex;
@@ -200,7 +200,7 @@ namespace TORBENOR.FB.ClientUI
                     }
                     else
                     {
-                        ClassDiv.GetMaxBPClass(ref this.classScores, ref ssScore, ref OthssScore, ref ssScoreBp, ref ssScoreOthBp, ref k, ref l, ref n, ref Ispan);
+                        ClassDiv.GetMaxBPClass(ref this.classScores, ref ssScore, ref OthssScore, ref ssScoreBp, ref ssScoreOthBp, ref k, ref l, ref n, ref CalcMode);
                     }
                     if (k < 0 || l < 0 || k == l)
                     {
@@ -259,29 +259,29 @@ namespace TORBENOR.FB.ClientUI
                                     {
                                         arBp[ind].value += OthssScore[t].BP; //求总成绩组合数
                                     }
-                                    double RanksY = 0.0f;
-                                    if (Ispan == 1)
+                                    double gapValue = 0.0f;
+                                    if (CalcMode == 1)
                                     {
 
                                         if (n > -1)
-                                            RanksY = Math.Round(Math.Abs(Math.Round(arCopy[k].Subjects[n].AvgSc-arCopy[l].Subjects[n].AvgSc,2))*CConvert.ToDouble(txtSpe.Text),2);//科目均分互换分数
+                                            gapValue = Math.Round(Math.Abs(Math.Round(arCopy[k].Subjects[n].AvgSc-arCopy[l].Subjects[n].AvgSc,2))*CConvert.ToDouble(txtSpe.Text),2);//科目均分互换分数
                                         else if(n==-1)
-                                            RanksY = Math.Round(Math.Abs(Math.Round(arCopy[k].AvgSc - arCopy[l].AvgSc, 2)) * CConvert.ToDouble(txtSpe.Text), 2);
+                                            gapValue = Math.Round(Math.Abs(Math.Round(arCopy[k].AvgSc - arCopy[l].AvgSc, 2)) * CConvert.ToDouble(txtSpe.Text), 2);
                                     }
                                     else
                                     {
                                         if (n > -1)
                                         {
-                                            RanksY = Math.Round(Math.Abs(Math.Round(arCopy[k].OthSubjects[n].AvgSc - arCopy[l].OthSubjects[n].AvgSc, 2))* CConvert.ToDouble(txtSpe.Text), 2);//科目均分互换分数
+                                            gapValue = Math.Round(Math.Abs(Math.Round(arCopy[k].OthSubjects[n].AvgSc - arCopy[l].OthSubjects[n].AvgSc, 2))* CConvert.ToDouble(txtSpe.Text), 2);//科目均分互换分数
                                         }
                                         else if (n == -1)
-                                            RanksY = Math.Round(Math.Abs(Math.Round(arCopy[k].OthAvgSc - arCopy[l].OthAvgSc,2)) * CConvert.ToDouble(txtSpe.Text),2);
+                                            gapValue = Math.Round(Math.Abs(Math.Round(arCopy[k].OthAvgSc - arCopy[l].OthAvgSc,2)) * CConvert.ToDouble(txtSpe.Text),2);
                                     }
                                     // Unlike the normal path, the 0.1 is added only when the gap
                                     // is non-zero, so a zero gap adds no penalty.
-                                    if(RanksY>0)
-                                      RanksY += 0.1;
-                                    arBp[ind].AvgValue = RanksY;
+                                    if(gapValue>0)
+                                      gapValue += 0.1;
+                                    arBp[ind].AvgValue = gapValue;
                                     ind++;
                                     ClassDiv.ClassCopy2(ref classScores, ref arCopy);
                                 }
@@ -686,9 +686,9 @@ namespace TORBENOR.FB.ClientUI
                     dtAdvScores.Columns.Add(new System.Data.DataColumn(classScores[0].LastOrds[0].Title, System.Type.GetType("System.Int32")));
                 }
                 
-                int OthTotalNum = 0;
-                int OthTotalFNum = 0;
-                int OthTotalMNum = 0;
+                int GradeTotalNum = 0;
+                int GradeTotalFNum = 0;
+                int GradeTotalMNum = 0;
                 SubjectScore[] TotalOthssScore = null;
                 if (classScores[0].OthSubjectsNum != null)
                 {
@@ -729,9 +729,9 @@ namespace TORBENOR.FB.ClientUI
                         dr[classScores[j].LastOrds[0].Title] = classScores[j].LastOrds[0].Num;
                     }
                     dtAdvScores.Rows.Add(dr);
-                    OthTotalNum += classScores[j].ALLNum;
-                    OthTotalFNum += classScores[j].FNum;
-                    OthTotalMNum += classScores[j].MNum;
+                    GradeTotalNum += classScores[j].ALLNum;
+                    GradeTotalFNum += classScores[j].FNum;
+                    GradeTotalMNum += classScores[j].MNum;
                 }
                 // The grade row fills subject columns by the names in ssScore. These must match
                 // the column names taken from class 0's Subjects.
@@ -744,9 +744,9 @@ namespace TORBENOR.FB.ClientUI
                     {
                         dr[ssScore[i].SubjectName] = ssScore[i].AvgSc;
                     }
-                    dr["总人数"] = OthTotalNum;
-                    dr["男生数"] = OthTotalMNum;
-                    dr["女生数"] = OthTotalFNum;
+                    dr["总人数"] = GradeTotalNum;
+                    dr["男生数"] = GradeTotalMNum;
+                    dr["女生数"] = GradeTotalFNum;
                     if (TotalOthssScore != null)
                     {
                         if (TotalOthssScore.Length != 0)
@@ -796,9 +796,9 @@ namespace TORBENOR.FB.ClientUI
                         }
                     }
                 }
-                int OthTotalNum = 0;
-                int OthTotalFNum = 0;
-                int OthTotalMNum = 0;
+                int GradeTotalNum = 0;
+                int GradeTotalFNum = 0;
+                int GradeTotalMNum = 0;
                 SubjectScore[] TotalOthssScore = null;
                 if (classScores[0].OthSubjectsNum != null)
                 {
@@ -826,15 +826,15 @@ namespace TORBENOR.FB.ClientUI
                         }
                     }
                     dtAdvScores.Rows.Add(dr);
-                    OthTotalNum += classScores[j].ALLNum;
-                    OthTotalFNum += classScores[j].FNum;
-                    OthTotalMNum += classScores[j].MNum;
+                    GradeTotalNum += classScores[j].ALLNum;
+                    GradeTotalFNum += classScores[j].FNum;
+                    GradeTotalMNum += classScores[j].MNum;
                 }
                     System.Data.DataRow drTotal = dtAdvScores.NewRow();
                     drTotal["班级"] = "总计";
-                    drTotal["总人数"] = OthTotalNum;
-                    drTotal["男生数"] = OthTotalMNum;
-                    drTotal["女生数"] = OthTotalFNum;
+                    drTotal["总人数"] = GradeTotalNum;
+                    drTotal["男生数"] = GradeTotalMNum;
+                    drTotal["女生数"] = GradeTotalFNum;
                     if (TotalOthssScore != null)
                     {
                         if (TotalOthssScore.Length != 0)

@@ -105,23 +105,23 @@ namespace TORBENOR.FB.ClientUI
                     // Both trackers start far below any score so that the first pass always counts
                     // as an improvement. totresult is set by btnAdjust_Click; the loops read it
                     // after each call.
-                    double lastresutl = -99999;
-                    double last2resutl = -99999;
+                    double bestresult = -99999;
+                    double lastresult = -99999;
 
                     for (int i = 0; i < 20; i++)
                     {
                         btnAdjust_Click(null, null);
-                        if (totresult > lastresutl) lastresutl = totresult;
+                        if (totresult > bestresult) bestresult = totresult;
                         // Tracks the previous score: if an adjustment pass does not raise the
                         // score above the last one, the passes have stopped improving (or are
                         // cycling), so this first loop stops early. It never runs more than 20
                         // passes.
-                        if (totresult <= last2resutl)
+                        if (totresult <= lastresult)
                         {
                             //有循环，就终止
                             break;
                         }
-                        last2resutl = totresult;
+                        lastresult = totresult;
                     }
 
                     // The second loop re-runs adjustment passes until the score returns to the
@@ -131,7 +131,7 @@ namespace TORBENOR.FB.ClientUI
                     for(int ii=0;ii<20;ii++)
                     {
                         btnAdjust_Click(null, null);
-                        if (totresult == lastresutl)
+                        if (totresult == bestresult)
                         {
                             //达到最优解，终止
                             break;
@@ -310,7 +310,7 @@ namespace TORBENOR.FB.ClientUI
                 dgvResult.Height = gridMaxH;
                 dgvResult.ReadOnly = true;
                 pnlStudent.Visible = false;
-                BandDataSamePingyin();
+                BindDataSamePingyin();
             }
             else if (btn.Text.Equals("平均分"))
             {
@@ -352,7 +352,7 @@ namespace TORBENOR.FB.ClientUI
         /// <summary>
         ///同名或同音
         /// </summary>
-        private void BandDataSamePingyin()
+        private void BindDataSamePingyin()
         {
             dgvResult.DataSource = ClassDiv.Findmiscible(classScores);
         }
@@ -391,18 +391,18 @@ namespace TORBENOR.FB.ClientUI
                     GradeAvg += SSToal[i].AvgSc;
                 }
 
-                object oAvgold = ClassDiv.ReadObj("OthListSSGradeAvgBp");
-                SubjectScore tAvgold = new SubjectScore();
-                if (oAvgold != null)
+                object objOthGradeAvgBp = ClassDiv.ReadObj("OthListSSGradeAvgBp");
+                SubjectScore OthGradeAvgBp = new SubjectScore();
+                if (objOthGradeAvgBp != null)
                 {
-                    tAvgold = (SubjectScore)oAvgold;
+                    OthGradeAvgBp = (SubjectScore)objOthGradeAvgBp;
                 }
 
                 // The score is shown only in score mode, and only when the stored spread value is
                 // above 0.
                 if (CConvert.ToDouble(GradeAvgBp.SubjectName) > 0 && !this.cbRankDiv.Checked)      // 语数英不为0
                 {
-                    if (CConvert.ToDouble(tAvgold.SubjectName) > 0) //体音美不为0
+                    if (CConvert.ToDouble(OthGradeAvgBp.SubjectName) > 0) //体音美不为0
                     {
                         SubjectScore[] SSToal2 = (SubjectScore[])ClassDiv.ReadObj("OthListSSToal");
                         double GradeAvg2 = 0;
@@ -417,7 +417,7 @@ namespace TORBENOR.FB.ClientUI
                         // Score = 100 - (spread / grade average + other spread / other total) ×
                         // 100, rounded to 2 places. For example, 2 / 400 plus 0 gives 99.5. The
                         // other-subject term is skipped when its total is 0.
-                        double gradeavggrage = Math.Round(100 - ((CConvert.ToDouble(GradeAvgBp.SubjectName) / GradeAvg + (GradeAvg2 == 0 ? 0 : (CConvert.ToDouble(tAvgold.SubjectName) / GradeAvg2))) * 100), 2);     // 年级均分等级        
+                        double gradeavggrage = Math.Round(100 - ((CConvert.ToDouble(GradeAvgBp.SubjectName) / GradeAvg + (GradeAvg2 == 0 ? 0 : (CConvert.ToDouble(OthGradeAvgBp.SubjectName) / GradeAvg2))) * 100), 2);     // 年级均分等级        
                         // Negative scores are clamped to 0, so the displayed score stays within
                         // 0–100.
                         if (gradeavggrage < 0) gradeavggrage = 0;

@@ -95,24 +95,24 @@ namespace TORBENOR.FB.ClientUI
                         // clone whose class column is a string before names are written into it.
                         DataTable vtable2 = vtable.Clone();
                         vtable2.Columns["班级"].DataType = typeof(System.String);
-                        int nummindex = vtable2.Columns.IndexOf("班级");
+                        int clsindex = vtable2.Columns.IndexOf("班级");
                         foreach (DataRow item in vtable.Rows)
                         {
-                            DataRow row_1 = vtable2.NewRow();
-                            for (var i_2 = 0; i_2 < vtable2.Columns.Count; i_2++)
+                            DataRow newRow = vtable2.NewRow();
+                            for (var i = 0; i < vtable2.Columns.Count; i++)
                             {
-                                if (i_2 != nummindex)
-                                    row_1[i_2] = item[i_2];
+                                if (i != clsindex)
+                                    newRow[i] = item[i];
                                 else
                                 {
                                     // A class cell that does not parse as a positive number keeps
                                     // its original value instead of being mapped to a coded name.
-                                    var classno_1 = ExConvert.TryToInt32(item[i_2], 0);
-                                    object vsqname = classno_1 == 0 ? item[i_2] : FBDataCommon.GetSquadName(classno_1, eexpd.SquadCount);
-                                    row_1[i_2] = vsqname;
+                                    var classno = ExConvert.TryToInt32(item[i], 0);
+                                    object vsqname = classno == 0 ? item[i] : FBDataCommon.GetSquadName(classno, eexpd.SquadCount);
+                                    newRow[i] = vsqname;
                                 }
                             }
-                            vtable2.Rows.Add(row_1);
+                            vtable2.Rows.Add(newRow);
                         }
                         eexpd.Values[vitr] = vtable2;
                     }
@@ -185,10 +185,10 @@ namespace TORBENOR.FB.ClientUI
                             vvalus.Add(vval);
                         }
                     }
-                    var reppresult = FBClientAppCommon.WSAdapter.UploadFBResult(CurrentData.Solution, convresult.Key, vcolss, vvalus, excrs.ToArray(), up_filename);
-                    if (!reppresult.Key)
+                    var uploadresult = FBClientAppCommon.WSAdapter.UploadFBResult(CurrentData.Solution, convresult.Key, vcolss, vvalus, excrs.ToArray(), up_filename);
+                    if (!uploadresult.Key)
                     {
-                        ExUI.ShowErrInfo("上传数据到服务器失败, 信息: " + reppresult.Text);
+                        ExUI.ShowErrInfo("上传数据到服务器失败, 信息: " + uploadresult.Text);
                         return;
                     }
                 }
@@ -199,10 +199,10 @@ namespace TORBENOR.FB.ClientUI
                 }
                 // The local file is written only after the upload succeeds, so a failed upload
                 // leaves no exported file on disk.
-                var filestr = new DataTableExcelConvertImpl_Aspose().DataSetToExcel(dset3, FileFormat.Excel97to2003, filename);
-                if (!filestr.Key)
+                var fileresult = new DataTableExcelConvertImpl_Aspose().DataSetToExcel(dset3, FileFormat.Excel97to2003, filename);
+                if (!fileresult.Key)
                 {
-                    System.Windows.Forms.MessageBox.Show("导出时错误，写入本地磁盘错误, 信息: " + filestr.Text);
+                    System.Windows.Forms.MessageBox.Show("导出时错误，写入本地磁盘错误, 信息: " + fileresult.Text);
                     return;
                 }
                 else
@@ -378,11 +378,11 @@ namespace TORBENOR.FB.ClientUI
                     // are.
                     for (var j = 2; j < dtFD.Columns.Count; j++)
                     {
-                        var eolcol = dtFD.Columns[j];
-                        string varea = eolcol.ColumnName;
+                        var fdcol = dtFD.Columns[j];
+                        string varea = fdcol.ColumnName;
                         int vsqno = ExConvert.TryToInt32(ExString.TryCutNum_First(ref varea), 0);
                         if (vsqno > 0)
-                            eolcol.ColumnName = FBDataCommon.GetSquadName(vsqno, parallExams.Length) + varea;
+                            fdcol.ColumnName = FBDataCommon.GetSquadName(vsqno, parallExams.Length) + varea;
                     }
                 }
                 myExpData[parallExams.Length + 3] = dtFD;
@@ -407,7 +407,7 @@ namespace TORBENOR.FB.ClientUI
                 return;
             var _oldidx = 0;
             var _newidx = -1;
-            bool _flag = false;
+            bool _moved = false;
             try
             {
                 _oldidx = cbxClasses.SelectedIndex;
@@ -421,10 +421,10 @@ namespace TORBENOR.FB.ClientUI
                     MessageBox.Show("不可转入相同班级");
                     return;
                 }
-                bool flag = false;
-                CheckFrm s = new CheckFrm();
-                s.showMsg = "正在处理数据......";
-                s.Show();
+                bool anyChecked = false;
+                CheckFrm cf = new CheckFrm();
+                cf.showMsg = "正在处理数据......";
+                cf.Show();
                 try
                 {
                     // Every checked row is moved from the shown class to the chosen one; if none
@@ -435,12 +435,12 @@ namespace TORBENOR.FB.ClientUI
                         {
                             int stuid = CConvert.ToInt32(dgvResult.Rows[i].Cells["编号"].Value);
                             CpStudent(ref classScores, _oldidx, _newidx, stuid);
-                            flag = true;
+                            anyChecked = true;
                         }
                     }
-                    if (!flag)
+                    if (!anyChecked)
                     {
-                        s.Hide();
+                        cf.Hide();
                         MessageBox.Show("请选择要调整的学生！");
                         return;
                     }
@@ -449,18 +449,18 @@ namespace TORBENOR.FB.ClientUI
                     // Switching to the target class only after averages are recalculated shows the
                     // moved students with up-to-date figures.
                     cbxClasses.SelectedIndex = _newidx;
-                    _flag = true;
+                    _moved = true;
                 }
                 finally
                 {
-                    s.Close();
+                    cf.Close();
                 }
             }
             finally
             {
                 // On any early return or exception the class list goes back to the class that was
                 // shown, so the grid never shows a class the move did not target.
-                if (!_flag)
+                if (!_moved)
                 {
                     if (!(_oldidx < 0))
                     {
@@ -491,22 +491,22 @@ namespace TORBENOR.FB.ClientUI
                     {
                         //自动调整
                         Double fChg = 9000;
-                        int sCls = -1;
+                        int swapIdx = -1;
                         for (int j = 0; j < ClS[nid].Students.Count; j++)
                         {
                             if (ClS[nid].Students[j].Sex == st.Sex && !ClS[nid].Students[j].Flag
                                 && Math.Abs(ClS[nid].Students[j].TotalScore - st.TotalScore) < fChg)
                             {
                                 fChg = Math.Abs(ClS[nid].Students[j].TotalScore - st.TotalScore);
-                                sCls = j;
+                                swapIdx = j;
                             }
                         }
                         // If no same-sex, unmoved candidate exists, nothing is swapped and no
                         // history is written for this student.
-                        if (sCls > -1)
+                        if (swapIdx > -1)
                         {
                             historyStudents.Add(StudentToHis(st, false));    //标记备调整的学生
-                            Student st2 = ClS[nid].Students[sCls];
+                            Student st2 = ClS[nid].Students[swapIdx];
                             historyStudents.Add(StudentToHis(st2, true));    //标记调整后的学生
                             // ClassIndex is one-based while oid and nid are array indexes, hence
                             // the +1.
@@ -515,8 +515,8 @@ namespace TORBENOR.FB.ClientUI
                             if (!st.Flag) st.Flag = true;
                             // Each student takes the other's position, so both class lists keep
                             // their length and the head and sex counts need no change.
-                            ClS[nid].Students.RemoveAt(sCls);
-                            ClS[nid].Students.Insert(sCls, st);
+                            ClS[nid].Students.RemoveAt(swapIdx);
+                            ClS[nid].Students.Insert(swapIdx, st);
                             ClS[oid].Students.RemoveAt(i);
                             ClS[oid].Students.Insert(i, st2);
                         }

@@ -661,7 +661,7 @@ namespace TORBENOR.FB.ClientUI
             labProg.Visible = true;
             progressBar1.Visible = true;
 
-            var aa = new Values<DtTSFBSolution, KeyText<EnFBSolution>>() { V0 = tsSln };
+            var slnHolder = new Values<DtTSFBSolution, KeyText<EnFBSolution>>() { V0 = tsSln };
             CheckFrm cf = new CheckFrm();
             cf.showMsg = "正在分析数据，请稍候......";
             cf.Show();
@@ -672,11 +672,11 @@ namespace TORBENOR.FB.ClientUI
                 FBClientAppCommon.AppLog.Info(DateTime.Now.ToString() + " WS.AddFBSolution.Begin 学生数：" + tsSln.StudentList.Count);
                 // The holder object carries the input in V0 and receives the outcome in V1, so the
                 // worker needs no other shared state.
-                new System.Threading.Thread(AddFBSolution).Start(aa);
+                new System.Threading.Thread(AddFBSolution).Start(slnHolder);
                 // The service call runs on a worker thread while this loop keeps the UI pumping;
                 // the loop ends only when the worker sets V1, which AddFBSolution always does,
                 // either with the result or with an error KeyText.
-                while (aa.V1 == null)
+                while (slnHolder.V1 == null)
                 {
                     System.Threading.Thread.Sleep(100);
                     Application.DoEvents();
@@ -695,12 +695,12 @@ namespace TORBENOR.FB.ClientUI
             }
             // If the wait above threw before V1 was set, V1 is still null here and this line would
             // throw.
-            if (aa.V1.Key == null)
+            if (slnHolder.V1.Key == null)
             {
-                ExUI.ShowErrInfo("数据保存失败，信息：" + aa.V1.Text);
+                ExUI.ShowErrInfo("数据保存失败，信息：" + slnHolder.V1.Text);
                 return -1;
             }
-            tsSln.Solution = aa.V1.Key;
+            tsSln.Solution = slnHolder.V1.Key;
             var result = FBDataConverter.ConvertTSSlnToTORBENORSln(tsSln);
 
             CurrentData = tsSln;

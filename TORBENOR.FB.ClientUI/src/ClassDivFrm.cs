@@ -291,11 +291,11 @@ namespace TORBENOR.FB.ClientUI
                 }
 
                 #region 读取易混淆字符串
-                string sb = FBClientAppCommon.WSAdapter.getParamValue("PYmiscible1");
+                string pairText = FBClientAppCommon.WSAdapter.getParamValue("PYmiscible1");
                 // Confusable pinyin pairs come from a server parameter as ";"-separated "a,b"
                 // pairs; each pair is shown as "a<-->b" and the raw pair is kept in the second
                 // subitem for HandleMiscible.
-                string[] cms = sb.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] cms = pairText.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                 cbllmisc.Items.Clear();
                 if (cms != null && cms.Length > 0)
                 {
@@ -308,8 +308,8 @@ namespace TORBENOR.FB.ClientUI
                         i++;
                     }
                 }
-                sb = FBClientAppCommon.WSAdapter.getParamValue("PYmiscible2");
-                cms = sb.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                pairText = FBClientAppCommon.WSAdapter.getParamValue("PYmiscible2");
+                cms = pairText.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                 cbllmisc2.Items.Clear();
                 if (cms != null && cms.Length > 0)
                 {
@@ -758,11 +758,11 @@ namespace TORBENOR.FB.ClientUI
         private void RankTotalHandle(ref DataTable dt)
         {
             dt.Columns.Add(new DataColumn("BAKTOTAL", Type.GetType("System.Double")));
-            var stat = new Random();
+            var rnd = new Random();
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 dt.Rows[i]["BAKTOTAL"] =  dt.Rows[i]["总成绩"];
-                dt.Rows[i]["总成绩"] = stat.Next(500);
+                dt.Rows[i]["总成绩"] = rnd.Next(500);
                 Application.DoEvents();
             }
         }
