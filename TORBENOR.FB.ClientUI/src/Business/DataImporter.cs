@@ -69,9 +69,9 @@ namespace TORBENOR.FB.ClientUI.Business
             var dict = FBDataCommon.GetPropertyKindAttrDict();
 
             int clmIdx = 0;
-            for (int clmIdx1 = 0; clmIdx1 < propertyAnalysisList.Count; clmIdx1++)
+            for (int propIdx = 0; propIdx < propertyAnalysisList.Count; propIdx++)
             {
-                var propAnalysis = propertyAnalysisList[clmIdx1];
+                var propAnalysis = propertyAnalysisList[propIdx];
                 if (propAnalysis.PropertyKind == FBPropertyKind.忽略
                     || propAnalysis.PropertyKind == FBPropertyKind.普通信息  //"普通信息"类型数据忽略
                     || propAnalysis.PropertyKind == FBPropertyKind.特殊成绩列 //强记做教师姓名那种列
@@ -82,7 +82,7 @@ namespace TORBENOR.FB.ClientUI.Business
                 // takes the new consecutive index.
                 var pAna = propAnalysis.Clone();
 
-                idxColumn[clmIdx1] = clmIdx;
+                idxColumn[propIdx] = clmIdx;
                 pAna.ClmIdx = clmIdx;
                 clmIdx++;
                 result.Properties.Add(pAna);
@@ -99,12 +99,12 @@ namespace TORBENOR.FB.ClientUI.Business
             foreach (DataRow dr in sourceData.Rows)
             {
                 var drImp = result.Values.NewRow();
-                for (int clmIdx1 = 0; clmIdx1 < propertyAnalysisList.Count; clmIdx1++)
+                for (int propIdx = 0; propIdx < propertyAnalysisList.Count; propIdx++)
                 {
-                    if (idxColumn[clmIdx1] < 0) continue;
+                    if (idxColumn[propIdx] < 0) continue;
 
-                    var source = sourceData.Columns[propertyAnalysisList[clmIdx1].ClmIdx];
-                    var target = result.Values.Columns[idxColumn[clmIdx1]];
+                    var source = sourceData.Columns[propertyAnalysisList[propIdx].ClmIdx];
+                    var target = result.Values.Columns[idxColumn[propIdx]];
 
                     if (target.DataType == typeof(string))
                         drImp[target] = dr[source].ToString().SafeTrim();
@@ -115,7 +115,7 @@ namespace TORBENOR.FB.ClientUI.Business
                         // still added.
                         var value = FBDataCommon.TryConvertToScore(dr[source]);
                         if (value < 0)
-                            result.ErrorList.Add(new DtErrorInfo { clmIdx = propertyAnalysisList[clmIdx1].ClmIdx, clmTitle = propertyAnalysisList[clmIdx1].PropertyName, rowIdx = rowIdx, Value = dr[source].ToString() });
+                            result.ErrorList.Add(new DtErrorInfo { clmIdx = propertyAnalysisList[propIdx].ClmIdx, clmTitle = propertyAnalysisList[propIdx].PropertyName, rowIdx = rowIdx, Value = dr[source].ToString() });
                         else
                             drImp[target] = value;
                     }

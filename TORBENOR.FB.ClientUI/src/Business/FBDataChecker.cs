@@ -15,16 +15,16 @@ namespace TORBENOR.FB.ClientUI.Business
         /// </summary>
         public static bool AnalysisColumns(IList<DtFBPropertyAnalysis> columns)
         {
-            // First pass: varColNames2 collects standard names seen more than once, so every
+            // First pass: varDupColNames collects standard names seen more than once, so every
             // column sharing one is flagged, not only the later ones.
             var varColNames = new HashSet<string>();
-            var varColNames2 = new HashSet<string>();
+            var varDupColNames = new HashSet<string>();
             foreach (var x in columns){
                 var varName2 = FBDataCommon.GetPropertyStandardName(x);
                 if (!string.IsNullOrEmpty(varName2))
                 {
                     if(varColNames.Contains(varName2))
-                        varColNames2.Add(varName2);
+                        varDupColNames.Add(varName2);
                     varColNames.Add(varName2);
                 }
             }
@@ -42,12 +42,12 @@ namespace TORBENOR.FB.ClientUI.Business
                 }
 
                 if(!reg.Match(x.PropertyName).Success){
-                    x.Infomation = "列标题名含有特殊字符 '" + FineNoMatchChars(reg, x.PropertyName) + "'";
+                    x.Infomation = "列标题名含有特殊字符 '" + FindNoMatchChars(reg, x.PropertyName) + "'";
                     result = false; continue;
                 }
 
                 var varName2 = FBDataCommon.GetPropertyStandardName(x);
-                if(!string.IsNullOrEmpty(varName2) && varColNames2.Contains(varName2)){
+                if(!string.IsNullOrEmpty(varName2) && varDupColNames.Contains(varName2)){
                     x.Infomation = "列类型 " + x.PropertyKind.GetDescription() + " 不能多于一列";
                     result = false; continue;
                 }            
@@ -61,7 +61,7 @@ namespace TORBENOR.FB.ClientUI.Business
         /// Grows a prefix of accepted characters; a character is reported when appending it breaks
         /// the match. Returns null when none fails.
         /// </summary>
-        private static string FineNoMatchChars(Regex reg, string value)
+        private static string FindNoMatchChars(Regex reg, string value)
         {
             string varMatched = null;
             string varNotMatched =null;

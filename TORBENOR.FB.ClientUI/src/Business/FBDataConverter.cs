@@ -477,15 +477,15 @@ namespace TORBENOR.FB.ClientUI.Business
             var total = dtTORBENORSln.Values.Columns["总成绩"];
 
             //置于循环外
-            var modkRegister = dtTORBENORSln.Properties.FirstOrDefault(x => x.PropertyKind == FBPropertyKind.RegisterId);
-            var modkOld = dtTORBENORSln.Properties.FirstOrDefault(x => x.PropertyKind == FBPropertyKind.OldSquad);
-            var modkAppoint = dtTORBENORSln.Properties.FirstOrDefault(x => x.PropertyKind == FBPropertyKind.AppointSquad);
+            var propRegister = dtTORBENORSln.Properties.FirstOrDefault(x => x.PropertyKind == FBPropertyKind.RegisterId);
+            var propOld = dtTORBENORSln.Properties.FirstOrDefault(x => x.PropertyKind == FBPropertyKind.OldSquad);
+            var propAppoint = dtTORBENORSln.Properties.FirstOrDefault(x => x.PropertyKind == FBPropertyKind.AppointSquad);
 
             // The three class and id columns are looked up once before the row loop. A property
             // with no matching column gives null and is skipped per row.
-            var clmRegister = modkRegister == null || !dtTORBENORSln.Values.Columns.Contains(modkRegister.PropertyName) ? null : dtTORBENORSln.Values.Columns[modkRegister.PropertyName];
-            var clmOld = modkOld == null || !dtTORBENORSln.Values.Columns.Contains(modkOld.PropertyName) ? null : dtTORBENORSln.Values.Columns[modkOld.PropertyName];
-            var clmAppoint = modkAppoint == null || !dtTORBENORSln.Values.Columns.Contains(modkAppoint.PropertyName) ? null : dtTORBENORSln.Values.Columns[modkAppoint.PropertyName];
+            var clmRegister = propRegister == null || !dtTORBENORSln.Values.Columns.Contains(propRegister.PropertyName) ? null : dtTORBENORSln.Values.Columns[propRegister.PropertyName];
+            var clmOld = propOld == null || !dtTORBENORSln.Values.Columns.Contains(propOld.PropertyName) ? null : dtTORBENORSln.Values.Columns[propOld.PropertyName];
+            var clmAppoint = propAppoint == null || !dtTORBENORSln.Values.Columns.Contains(propAppoint.PropertyName) ? null : dtTORBENORSln.Values.Columns[propAppoint.PropertyName];
 
             foreach (DataRow row in dtTORBENORSln.Values.Rows)
             {
