@@ -430,16 +430,16 @@ namespace TORBENOR.FB.ClientUI
                 // txtAdjuct keeps its previous text.
                 if (vlu > 0)
                 {
-                    double OtherBP = 0.0f;
+                    double OthGradeTotal = 0.0f;
                     // Extra-subject totals are summed only when there is an extra spread. A zero
-                    // OtherBP drops that term and avoids a divide by zero.
+                    // OthGradeTotal drops that term and avoids a divide by zero.
                     if(OthBp>0 )
                     {
                 if (OthssScore != null)
                 {
                         for (int i = 0; i < OthssScore.Length; i++)
                         {
-                            OtherBP +=OthssScore[i].TotalSc;
+                            OthGradeTotal +=OthssScore[i].TotalSc;
                         }
                 }
              }
@@ -447,7 +447,7 @@ namespace TORBENOR.FB.ClientUI
                         // Score = 100 − (spread ÷ base + extra spread ÷ extra total) × 100,
                         // rounded to 2 places and floored at 0. Example: spread 7.7 over base 385
                         // gives 0.02, so 98.
-                        totresult = Math.Round(100 - (CConvert.ToDouble(vlu) / totalsc + (OtherBP == 0.0f ? 0.0f : CConvert.ToDouble(OthBp) / OtherBP)) * 100, 2);
+                        totresult = Math.Round(100 - (CConvert.ToDouble(vlu) / totalsc + (OthGradeTotal == 0.0f ? 0.0f : CConvert.ToDouble(OthBp) / OthGradeTotal)) * 100, 2);
                         if (totresult < 0)
                             totresult = 0;
                         txtAdjuct.Text = " 分班结果的电脑评分为：" + CConvert.ToString(totresult) + "分 (满分100)";

@@ -404,20 +404,20 @@ namespace TORBENOR.FB.ClientUI
                 {
                     if (CConvert.ToDouble(OthGradeAvgBp.SubjectName) > 0) //体音美不为0
                     {
-                        SubjectScore[] SSToal2 = (SubjectScore[])ClassDiv.ReadObj("OthListSSToal");
-                        double GradeAvg2 = 0;
-                        if (SSToal2 != null && SSToal2.Length > 0)
+                        SubjectScore[] OthSSToal = (SubjectScore[])ClassDiv.ReadObj("OthListSSToal");
+                        double OthGradeTotal = 0;
+                        if (OthSSToal != null && OthSSToal.Length > 0)
                         {
-                            for (int i = 0; i < SSToal2.Length; i++)
+                            for (int i = 0; i < OthSSToal.Length; i++)
                             {
-                                GradeAvg2 += SSToal2[i].TotalSc;
+                                OthGradeTotal += OthSSToal[i].TotalSc;
                             }
                         }
 
                         // Score = 100 - (spread / grade average + other spread / other total) ×
                         // 100, rounded to 2 places. For example, 2 / 400 plus 0 gives 99.5. The
                         // other-subject term is skipped when its total is 0.
-                        double gradeavggrage = Math.Round(100 - ((CConvert.ToDouble(GradeAvgBp.SubjectName) / GradeAvg + (GradeAvg2 == 0 ? 0 : (CConvert.ToDouble(OthGradeAvgBp.SubjectName) / GradeAvg2))) * 100), 2);     // 年级均分等级        
+                        double gradeavggrage = Math.Round(100 - ((CConvert.ToDouble(GradeAvgBp.SubjectName) / GradeAvg + (OthGradeTotal == 0 ? 0 : (CConvert.ToDouble(OthGradeAvgBp.SubjectName) / OthGradeTotal))) * 100), 2);     // 年级均分等级        
                         // Negative scores are clamped to 0, so the displayed score stays within
                         // 0–100.
                         if (gradeavggrage < 0) gradeavggrage = 0;
