@@ -447,7 +447,7 @@ namespace TORBENOR.FB.ClientUI
                         // Score = 100 − (spread ÷ base + extra spread ÷ extra total) × 100,
                         // rounded to 2 places and floored at 0. Example: spread 7.7 over base 385
                         // gives 0.02, so 98.
-                        totresult = Math.Round(100 - (CConvert.ToDouble(vlu) / totalsc + (OthGradeTotal == 0.0f ? 0.0f : CConvert.ToDouble(OthBp) / OthGradeTotal)) * 100, 2);
+                        totresult = Math.Round(100 - (vlu / totalsc + (OthGradeTotal == 0.0f ? 0.0f : OthBp / OthGradeTotal)) * 100, 2);
                         if (totresult < 0)
                             totresult = 0;
                         txtAdjuct.Text = " 分班结果的电脑评分为：" + CConvert.ToString(totresult) + "分 (满分100)";
@@ -504,14 +504,14 @@ namespace TORBENOR.FB.ClientUI
                     double dValue = Math.Round(ClassDiv.AdjustClass(ref classScores, ref ssScore, ref ssSks), 2);	//调整调用
                     // A new best adds a value but does not count a round. Only results worse than
                     // the best move ii on, so steady improvement can run past 100 calls.
-                    if (dValue < CConvert.ToDouble(aryValue[0]))
+                    if (dValue < aryValue[0])
                     {
                         aryValue.Add(dValue);
 
                         ClassDiv.BubbleSortL(aryValue);
                     }
                     else
-                        if (dValue == CConvert.ToDouble(aryValue[0]))
+                        if (dValue == aryValue[0])
                         {
                             if (!htValueCount.Contains(dValue))
                                 htValueCount.Add(dValue, 1);
@@ -549,14 +549,14 @@ namespace TORBENOR.FB.ClientUI
 
                     double dValue = Math.Round(ClassDiv.AdjustClass(ref classScores, ref ssScore, ref OthssScore, ref ssSks,ref OthssSks), 2);	//调整调用
 
-                    if (dValue < CConvert.ToDouble(aryValue[0]))
+                    if (dValue < aryValue[0])
                     {
                         aryValue.Add(dValue);
 
                         ClassDiv.BubbleSortL(aryValue);
                     }
                     else
-                        if (dValue == CConvert.ToDouble(aryValue[0]))
+                        if (dValue == aryValue[0])
                         {
                             if (!htValueCount.Contains(dValue))
                                 htValueCount.Add(dValue, 1);
@@ -717,7 +717,7 @@ namespace TORBENOR.FB.ClientUI
                     {
                         for (int i = 0; i < classScores[j].OthSubjectsNum.Length; i++)
                         {
-                            double OthSubTotalSc = CConvert.ToDouble(classScores[j].OthSubjectsNum[i].TotalSc);
+                            double OthSubTotalSc = classScores[j].OthSubjectsNum[i].TotalSc;
                             dr[classScores[j].OthSubjectsNum[i].SubjectName.Replace("obnotix","") + "人数"] = OthSubTotalSc.ToString();
                             TotalOthssScore[i].TotalSc += OthSubTotalSc;
                         }
@@ -820,7 +820,7 @@ namespace TORBENOR.FB.ClientUI
                     {
                         for (int i = 0; i < classScores[j].OthSubjectsNum.Length; i++)
                         {
-                            double OthSubTotalSc = CConvert.ToDouble(classScores[j].OthSubjectsNum[i].TotalSc);
+                            double OthSubTotalSc = classScores[j].OthSubjectsNum[i].TotalSc;
                             dr[classScores[j].OthSubjectsNum[i].SubjectName.Replace("obnotix","") + "人数"] = OthSubTotalSc.ToString();
                             TotalOthssScore[i].TotalSc += OthSubTotalSc;
                         }

@@ -382,9 +382,9 @@ namespace TORBENOR.FB.ClientUI
                 // subject averages are added. For example, an entry of 300 with 3 subjects gives
                 // 100 before the averages are summed.
                 if (SSToal.Length > 0)
-                    GradeAvg = CConvert.ToDouble(GradeAvgBp.AvgSc) / SSToal.Length;
+                    GradeAvg = GradeAvgBp.AvgSc / SSToal.Length;
                 else
-                    GradeAvg = CConvert.ToDouble(GradeAvgBp.AvgSc);
+                    GradeAvg = GradeAvgBp.AvgSc;
 
                 for (int i = 0; i < SSToal.Length; i++)
                 {
@@ -427,7 +427,7 @@ namespace TORBENOR.FB.ClientUI
                     else
                     {
                         //科目均分等级
-                        double gradeavggrage = Math.Round(100 - (CConvert.ToDouble(CConvert.ToDouble(GradeAvgBp.SubjectName) / GradeAvg)) * 100, 2);
+                        double gradeavggrage = Math.Round(100 - (CConvert.ToDouble(GradeAvgBp.SubjectName) / GradeAvg) * 100, 2);
                         if (gradeavggrage < 0) gradeavggrage = 0;
                         txtAdjuct.Text = " 分班结果的电脑评分为：" + CConvert.ToString(gradeavggrage) + "分 (满分100)" + (TimeSpanOfClassDiv == new TimeSpan() ? null : (" 耗时: " + string.Format("{0:N3}", TimeSpanOfClassDiv.TotalSeconds) + "秒"));
                     }
@@ -511,7 +511,7 @@ namespace TORBENOR.FB.ClientUI
                             {
                                 for (int j = 0; j < classScores[i].OthSubjectsNum.Length; j++)
                                 {
-                                    double Othnum = CConvert.ToDouble(classScores[i].OthSubjectsNum[j].TotalSc);
+                                    double Othnum = classScores[i].OthSubjectsNum[j].TotalSc;
                                     drd[classScores[i].OthSubjectsNum[j].SubjectName.Replace("obnotix", "") + "人数"] = Othnum.ToString();//体音美班级人数统计。
                                     // Per-class counts of extra-subject students are summed into
                                     // ss2 here to build the grade total row.
@@ -650,7 +650,7 @@ namespace TORBENOR.FB.ClientUI
                             {
                                 for (int j = 0; j < classScores[i].OthSubjectsNum.Length; j++)
                                 {
-                                    double Othnum = CConvert.ToDouble(classScores[i].OthSubjectsNum[j].TotalSc);
+                                    double Othnum = classScores[i].OthSubjectsNum[j].TotalSc;
                                     drd[classScores[i].OthSubjectsNum[j].SubjectName.Replace("obnotix", "") + "人数"] = Othnum.ToString();//体音美班级人数统计。
                                     ss2[j].TotalSc += Othnum;
                                 }

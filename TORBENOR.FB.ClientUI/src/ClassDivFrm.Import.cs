@@ -774,7 +774,7 @@ namespace TORBENOR.FB.ClientUI
                     };
                     // The average is recomputed as total divided by row count and rounded to 2
                     // places, replacing the copied AvgSc; e.g. 45230 over 600 rows gives 75.38.
-                    StSSToal[i].AvgSc = Math.Round(CConvert.ToDouble(StSSToal[i].TotalSc / CurrentData_TORBENOR.Values.Rows.Count), 2);
+                    StSSToal[i].AvgSc = Math.Round(StSSToal[i].TotalSc / CurrentData_TORBENOR.Values.Rows.Count, 2);
                 }
                 ClassDiv.WriteObj(StSSToal, "StSSToal");
             }
@@ -793,7 +793,7 @@ namespace TORBENOR.FB.ClientUI
                         AvgSc = CurrentData_TORBENOR.StateScoreList[i].AvgSc,
                         BP = 0
                     };
-                    OthStSSToal[i].AvgSc = Math.Round(CConvert.ToDouble(OthStSSToal[i].TotalSc / CurrentData_TORBENOR.Values.Rows.Count), 2);
+                    OthStSSToal[i].AvgSc = Math.Round(OthStSSToal[i].TotalSc / CurrentData_TORBENOR.Values.Rows.Count, 2);
                 }
                 ClassDiv.WriteObj(OthStSSToal, "OthStSSToal");
             }
@@ -805,7 +805,7 @@ namespace TORBENOR.FB.ClientUI
 
             // The suggested class count assumes about 50 students per class, rounded up; e.g. 523
             // students gives 11 classes.
-            txtClassnum.Value = Convert.ToDecimal(Math.Ceiling(Convert.ToDouble(CurrentData_TORBENOR.Values.Rows.Count / 50.0)));
+            txtClassnum.Value = Convert.ToDecimal(Math.Ceiling(CurrentData_TORBENOR.Values.Rows.Count / 50.0));
         }
 
 

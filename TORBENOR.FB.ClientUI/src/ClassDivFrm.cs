@@ -285,7 +285,7 @@ namespace TORBENOR.FB.ClientUI
                     BindPageA(stuList);
                     // Suggests a class count of about 50 students per class, rounded up; 120
                     // students gives 3 classes.
-                    txtClassnum.Value = Convert.ToDecimal(Math.Ceiling(CConvert.ToDouble(stuList.Rows.Count / 50.00)));
+                    txtClassnum.Value = Convert.ToDecimal(Math.Ceiling(stuList.Rows.Count / 50.00));
                     stuList.Dispose();
                     LoadLastDivCfg();
                 }
