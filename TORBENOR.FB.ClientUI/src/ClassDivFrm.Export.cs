@@ -154,8 +154,8 @@ namespace TORBENOR.FB.ClientUI
                 }
                 try
                 {
-                    var vcolss = new List<EnTableColumn>();
-                    var vvalus = new List<EnTableValue>();
+                    var vcols = new List<EnTableColumn>();
+                    var vvalues = new List<EnTableValue>();
                     // dtaverg comes from the table named 平均分, which GetExportData always supplies;
                     // its columns and cells are flattened into column and value records for
                     // upload.
@@ -163,13 +163,13 @@ namespace TORBENOR.FB.ClientUI
                     {
                         var vcol = dtaverg.Columns[i];
                         var vcol2 = new EnTableColumn() { SolutionId = CurrentData.Solution.ID, ColumnIndex = i, ColumnName = vcol.ColumnName, ColumnKind = vcol.DataType.Name };
-                        vcolss.Add(vcol2);
+                        vcols.Add(vcol2);
                     }
                     for (var i = 0; i < dtaverg.Rows.Count; i++)
                     {
                         // Each cell keeps its text in Value and is also stored in the typed field
                         // matching its column type; unparsable numbers become 0.
-                        foreach (var vcol in vcolss)
+                        foreach (var vcol in vcols)
                         {
                             var vrow = dtaverg.Rows[i];
                             var vval = new EnTableValue() { SolutionId = CurrentData.Solution.ID, ColumnId = vcol.ID, ColumnName = vcol.ColumnName, ColumnKind = vcol.ColumnKind, ColumnIndex = vcol.ColumnIndex, RowIndex = i, Value = vrow[vcol.ColumnIndex].ToString() };
@@ -182,10 +182,10 @@ namespace TORBENOR.FB.ClientUI
                             else if (vcol.ColumnKind == "Boolean")
                             {
                             }
-                            vvalus.Add(vval);
+                            vvalues.Add(vval);
                         }
                     }
-                    var uploadresult = FBClientAppCommon.WSAdapter.UploadFBResult(CurrentData.Solution, convresult.Key, vcolss, vvalus, excrs.ToArray(), up_filename);
+                    var uploadresult = FBClientAppCommon.WSAdapter.UploadFBResult(CurrentData.Solution, convresult.Key, vcols, vvalues, excrs.ToArray(), up_filename);
                     if (!uploadresult.Key)
                     {
                         ExUI.ShowErrInfo("上传数据到服务器失败, 信息: " + uploadresult.Text);
@@ -258,8 +258,8 @@ namespace TORBENOR.FB.ClientUI
             ExportData eexpd = new ExportData();
             DataTable advscores = ClassDiv.ReadXML("dtAdvScores");
             DataTable dtBefChg = null;
-            var parallExams = ClassDiv.CLSToTable(classScores, 0);
-            eexpd.SquadCount = parallExams.Length;
+            var classTables = ClassDiv.CLSToTable(classScores, 0);
+            eexpd.SquadCount = classTables.Length;
 
             try
             {
@@ -286,7 +286,7 @@ namespace TORBENOR.FB.ClientUI
                         // they are in now is looked up in classScores. ClassIndex is one-based, so
                         // with a starting number of 5 a student in ClassIndex 2 is written as class 6.
                         var classidx = classScores.SelectMany(c => c.Students).First(s => s.ID == his._student.ID).ClassIndex + (int)txtBeginClsNo.Value - 1;
-                        newRow["调整后班级"] = CurrentData.Solution.SquadNameByCode ? FBDataCommon.GetSquadName(classidx, parallExams.Length) : classidx.ToString();
+                        newRow["调整后班级"] = CurrentData.Solution.SquadNameByCode ? FBDataCommon.GetSquadName(classidx, classTables.Length) : classidx.ToString();
                         newRow["自动"] = his.IsAutoChanged;
                         dtBefChg.Rows.Add(newRow);
                     }
@@ -308,7 +308,7 @@ namespace TORBENOR.FB.ClientUI
                 for (var i = 0; i < advscores.Rows.Count - 2; i++)
                 {
                     int vclassno = CConvert.ToInt32(advscores.Rows[i]["班级"]) + (int)txtBeginClsNo.Value - 1;
-                    string vclassname = CurrentData.Solution.SquadNameByCode ? FBDataCommon.GetSquadName(vclassno, parallExams.Length) : vclassno.ToString();
+                    string vclassname = CurrentData.Solution.SquadNameByCode ? FBDataCommon.GetSquadName(vclassno, classTables.Length) : vclassno.ToString();
                     advscores.Rows[i]["班级"] = vclassname;
                 }
             }
@@ -325,7 +325,7 @@ namespace TORBENOR.FB.ClientUI
             // Slot layout: 0 is the whole grade, 1..N are the classes, N+1 averages, N+2 same-name
             // list, N+3 score bands when not dividing by rank, and the change history always last.
             // With 6 classes, rank mode off and history present, that is 6+3+1+1 = 11 tables.
-            int cnt = parallExams.Length + 3;
+            int cnt = classTables.Length + 3;
             if (!cbRankDiv.Checked)
                 cnt++;
             if (dtBefChg != null)
@@ -333,18 +333,18 @@ namespace TORBENOR.FB.ClientUI
             myExpData = new DataTable[cnt];
             // The first class table seeds the whole-grade table; its last row is removed, and
             // later classes are filtered by name instead, skipping rows named 平均分 or 总计.
-            var alltabl = parallExams[0].Copy();
+            var alltabl = classTables[0].Copy();
             alltabl.Rows.RemoveAt(alltabl.Rows.Count - 1);
-            for (var i = 0; i < parallExams.Length; i++)
+            for (var i = 0; i < classTables.Length; i++)
             {
                 // Table names use the user's starting class number, so with a start of 3 the first
                 // class table is named "3班" (or its coded name).
                 int vclassno = i + (int)txtBeginClsNo.Value;
-                string vclassname = CurrentData.Solution.SquadNameByCode ? FBDataCommon.GetSquadName(vclassno, parallExams.Length) : vclassno.ToString();
-                parallExams[i].TableName = vclassname + "班";
+                string vclassname = CurrentData.Solution.SquadNameByCode ? FBDataCommon.GetSquadName(vclassno, classTables.Length) : vclassno.ToString();
+                classTables[i].TableName = vclassname + "班";
                 if (i > 0)
                 {
-                    foreach (DataRow row in parallExams[i].Rows)
+                    foreach (DataRow row in classTables[i].Rows)
                     {
                         if (!row["姓名"].ToString().Equals("平均分") && !row["姓名"].ToString().Equals("总计"))
                             alltabl.ImportRow(row);
@@ -358,16 +358,16 @@ namespace TORBENOR.FB.ClientUI
             myExpData[0] = alltabl.DefaultView.ToTable();
             myExpData[0].TableName = "全年级";
 
-            for (var i = 0; i < parallExams.Length; i++)
+            for (var i = 0; i < classTables.Length; i++)
             {
-                if (cbRankDiv.Checked && parallExams[i].Columns.Contains("总成绩"))
-                    parallExams[i].Columns.Remove("总成绩");
-                myExpData[i + 1] = parallExams[i];
+                if (cbRankDiv.Checked && classTables[i].Columns.Contains("总成绩"))
+                    classTables[i].Columns.Remove("总成绩");
+                myExpData[i + 1] = classTables[i];
             }
             if (cbRankDiv.Checked && advscores.Columns.Contains("总成绩"))
                 advscores.Columns.Remove("总成绩");
-            myExpData[parallExams.Length + 1] = advscores;
-            myExpData[parallExams.Length + 2] = dtmis;
+            myExpData[classTables.Length + 1] = advscores;
+            myExpData[classTables.Length + 2] = dtmis;
             if (!cbRankDiv.Checked)
             {
                 if (CurrentData.Solution.SquadNameByCode)
@@ -382,10 +382,10 @@ namespace TORBENOR.FB.ClientUI
                         string varea = fdcol.ColumnName;
                         int vsqno = ExConvert.TryToInt32(ExString.TryCutNum_First(ref varea), 0);
                         if (vsqno > 0)
-                            fdcol.ColumnName = FBDataCommon.GetSquadName(vsqno, parallExams.Length) + varea;
+                            fdcol.ColumnName = FBDataCommon.GetSquadName(vsqno, classTables.Length) + varea;
                     }
                 }
-                myExpData[parallExams.Length + 3] = dtFD;
+                myExpData[classTables.Length + 3] = dtFD;
             }
             if (dtBefChg != null)
                 myExpData[myExpData.Length - 1] = dtBefChg;
