@@ -131,19 +131,19 @@ namespace TORBENOR.FB.ClientUI
                     ExUI.ShowErrInfo("数据转换失败, 信息: " + convresult.Text);
                     return;
                 }
-                // dset3 is the local-file copy: the same tables plus the class-claim help sheet,
+                // dsetLocal is the local-file copy: the same tables plus the class-claim help sheet,
                 // which is never sent to the server.
-                DataSet dset3 = new DataSet();
+                DataSet dsetLocal = new DataSet();
                 DataTable dtaverg = null;
                 foreach (DataTable item in dset.Tables)
                 {
-                    dset3.Tables.Add(item.Copy());
+                    dsetLocal.Tables.Add(item.Copy());
                     if (item.TableName == "平均分")
                         dtaverg = item;
                 }
-                dset3.Tables.Add(this.GetWXCollectHelp());
+                dsetLocal.Tables.Add(this.GetWXCollectHelp());
                  // The workbook bytes for upload are built from dset, without the help sheet; the
-                 // local file is written later from dset3.
+                 // local file is written later from dsetLocal.
                  var excrs=new DataTableExcelConvertImpl_Aspose().DataSetToExcel(dset, FileFormat.Excel97to2003);
                 // The same user-type condition as the quota check decides whether the server is
                 // told this division was exported.
@@ -199,7 +199,7 @@ namespace TORBENOR.FB.ClientUI
                 }
                 // The local file is written only after the upload succeeds, so a failed upload
                 // leaves no exported file on disk.
-                var fileresult = new DataTableExcelConvertImpl_Aspose().DataSetToExcel(dset3, FileFormat.Excel97to2003, filename);
+                var fileresult = new DataTableExcelConvertImpl_Aspose().DataSetToExcel(dsetLocal, FileFormat.Excel97to2003, filename);
                 if (!fileresult.Key)
                 {
                     System.Windows.Forms.MessageBox.Show("导出时错误，写入本地磁盘错误, 信息: " + fileresult.Text);
