@@ -243,10 +243,8 @@ namespace TORBENOR.FB.ClientUI
                 cbYSExp.Enabled = false;
                 cbRankDiv.Checked = false;
                 cbRankDiv.Visible = false;
-                AppNameLab.ForeColor = Color.FromArgb((int)(((byte)(255))), ((int)(((byte)(137))))
-                    , ((int)(((byte)(47)))));
-                SchoolNameLab.ForeColor = Color.FromArgb((int)(((byte)(255))), ((int)(((byte)(153))))
-                    , ((int)(((byte)(153)))), ((int)(((byte)(153)))));
+                AppNameLab.ForeColor = Color.FromArgb(255, 137, 47);
+                SchoolNameLab.ForeColor = Color.FromArgb(255, 153, 153, 153);
                 AppNameLab.Text = FBClientAppCommon.RalrovanInfo.ProductName;
                 SchoolNameLab.Text = FBClientAppCommon.UserInfo.SubSchool;
             }
