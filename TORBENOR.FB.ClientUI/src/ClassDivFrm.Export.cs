@@ -95,24 +95,24 @@ namespace TORBENOR.FB.ClientUI
                         // clone whose class column is a string before names are written into it.
                         DataTable vtable2 = vtable.Clone();
                         vtable2.Columns["班级"].DataType = typeof(System.String);
-                        int nummindex = vtable2.Columns.IndexOf("班级");
+                        int clsindex = vtable2.Columns.IndexOf("班级");
                         foreach (DataRow item in vtable.Rows)
                         {
-                            DataRow row_1 = vtable2.NewRow();
-                            for (var i_2 = 0; i_2 < vtable2.Columns.Count; i_2++)
+                            DataRow newRow = vtable2.NewRow();
+                            for (var i = 0; i < vtable2.Columns.Count; i++)
                             {
-                                if (i_2 != nummindex)
-                                    row_1[i_2] = item[i_2];
+                                if (i != clsindex)
+                                    newRow[i] = item[i];
                                 else
                                 {
                                     // A class cell that does not parse as a positive number keeps
                                     // its original value instead of being mapped to a coded name.
-                                    var classno_1 = ExConvert.TryToInt32(item[i_2], 0);
-                                    object vsqname = classno_1 == 0 ? item[i_2] : FBDataCommon.GetSquadName(classno_1, eexpd.SquadCount);
-                                    row_1[i_2] = vsqname;
+                                    var classno = ExConvert.TryToInt32(item[i], 0);
+                                    object vsqname = classno == 0 ? item[i] : FBDataCommon.GetSquadName(classno, eexpd.SquadCount);
+                                    newRow[i] = vsqname;
                                 }
                             }
-                            vtable2.Rows.Add(row_1);
+                            vtable2.Rows.Add(newRow);
                         }
                         eexpd.Values[vitr] = vtable2;
                     }
@@ -131,19 +131,19 @@ namespace TORBENOR.FB.ClientUI
                     ExUI.ShowErrInfo("数据转换失败, 信息: " + convresult.Text);
                     return;
                 }
-                // dset3 is the local-file copy: the same tables plus the class-claim help sheet,
+                // dsetLocal is the local-file copy: the same tables plus the class-claim help sheet,
                 // which is never sent to the server.
-                DataSet dset3 = new DataSet();
+                DataSet dsetLocal = new DataSet();
                 DataTable dtaverg = null;
                 foreach (DataTable item in dset.Tables)
                 {
-                    dset3.Tables.Add(item.Copy());
+                    dsetLocal.Tables.Add(item.Copy());
                     if (item.TableName == "平均分")
                         dtaverg = item;
                 }
-                dset3.Tables.Add(this.GetWXCollectHelp());
+                dsetLocal.Tables.Add(this.GetWXCollectHelp());
                  // The workbook bytes for upload are built from dset, without the help sheet; the
-                 // local file is written later from dset3.
+                 // local file is written later from dsetLocal.
                  var excrs=new DataTableExcelConvertImpl_Aspose().DataSetToExcel(dset, FileFormat.Excel97to2003);
                 // The same user-type condition as the quota check decides whether the server is
                 // told this division was exported.
@@ -154,8 +154,8 @@ namespace TORBENOR.FB.ClientUI
                 }
                 try
                 {
-                    var vcolss = new List<EnTableColumn>();
-                    var vvalus = new List<EnTableValue>();
+                    var vcols = new List<EnTableColumn>();
+                    var vvalues = new List<EnTableValue>();
                     // dtaverg comes from the table named 平均分, which GetExportData always supplies;
                     // its columns and cells are flattened into column and value records for
                     // upload.
@@ -163,13 +163,13 @@ namespace TORBENOR.FB.ClientUI
                     {
                         var vcol = dtaverg.Columns[i];
                         var vcol2 = new EnTableColumn() { SolutionId = CurrentData.Solution.ID, ColumnIndex = i, ColumnName = vcol.ColumnName, ColumnKind = vcol.DataType.Name };
-                        vcolss.Add(vcol2);
+                        vcols.Add(vcol2);
                     }
                     for (var i = 0; i < dtaverg.Rows.Count; i++)
                     {
                         // Each cell keeps its text in Value and is also stored in the typed field
                         // matching its column type; unparsable numbers become 0.
-                        foreach (var vcol in vcolss)
+                        foreach (var vcol in vcols)
                         {
                             var vrow = dtaverg.Rows[i];
                             var vval = new EnTableValue() { SolutionId = CurrentData.Solution.ID, ColumnId = vcol.ID, ColumnName = vcol.ColumnName, ColumnKind = vcol.ColumnKind, ColumnIndex = vcol.ColumnIndex, RowIndex = i, Value = vrow[vcol.ColumnIndex].ToString() };
@@ -182,13 +182,13 @@ namespace TORBENOR.FB.ClientUI
                             else if (vcol.ColumnKind == "Boolean")
                             {
                             }
-                            vvalus.Add(vval);
+                            vvalues.Add(vval);
                         }
                     }
-                    var reppresult = FBClientAppCommon.WSAdapter.UploadFBResult(CurrentData.Solution, convresult.Key, vcolss, vvalus, excrs.ToArray(), up_filename);
-                    if (!reppresult.Key)
+                    var uploadresult = FBClientAppCommon.WSAdapter.UploadFBResult(CurrentData.Solution, convresult.Key, vcols, vvalues, excrs.ToArray(), up_filename);
+                    if (!uploadresult.Key)
                     {
-                        ExUI.ShowErrInfo("上传数据到服务器失败, 信息: " + reppresult.Text);
+                        ExUI.ShowErrInfo("上传数据到服务器失败, 信息: " + uploadresult.Text);
                         return;
                     }
                 }
@@ -199,10 +199,10 @@ namespace TORBENOR.FB.ClientUI
                 }
                 // The local file is written only after the upload succeeds, so a failed upload
                 // leaves no exported file on disk.
-                var filestr = new DataTableExcelConvertImpl_Aspose().DataSetToExcel(dset3, FileFormat.Excel97to2003, filename);
-                if (!filestr.Key)
+                var fileresult = new DataTableExcelConvertImpl_Aspose().DataSetToExcel(dsetLocal, FileFormat.Excel97to2003, filename);
+                if (!fileresult.Key)
                 {
-                    System.Windows.Forms.MessageBox.Show("导出时错误，写入本地磁盘错误, 信息: " + filestr.Text);
+                    System.Windows.Forms.MessageBox.Show("导出时错误，写入本地磁盘错误, 信息: " + fileresult.Text);
                     return;
                 }
                 else
@@ -258,8 +258,8 @@ namespace TORBENOR.FB.ClientUI
             ExportData eexpd = new ExportData();
             DataTable advscores = ClassDiv.ReadXML("dtAdvScores");
             DataTable dtBefChg = null;
-            var parallExams = ClassDiv.CLSToTable(classScores, 0);
-            eexpd.SquadCount = parallExams.Length;
+            var classTables = ClassDiv.CLSToTable(classScores, 0);
+            eexpd.SquadCount = classTables.Length;
 
             try
             {
@@ -286,7 +286,7 @@ namespace TORBENOR.FB.ClientUI
                         // they are in now is looked up in classScores. ClassIndex is one-based, so
                         // with a starting number of 5 a student in ClassIndex 2 is written as class 6.
                         var classidx = classScores.SelectMany(c => c.Students).First(s => s.ID == his._student.ID).ClassIndex + (int)txtBeginClsNo.Value - 1;
-                        newRow["调整后班级"] = CurrentData.Solution.SquadNameByCode ? FBDataCommon.GetSquadName(classidx, parallExams.Length) : classidx.ToString();
+                        newRow["调整后班级"] = CurrentData.Solution.SquadNameByCode ? FBDataCommon.GetSquadName(classidx, classTables.Length) : classidx.ToString();
                         newRow["自动"] = his.IsAutoChanged;
                         dtBefChg.Rows.Add(newRow);
                     }
@@ -308,7 +308,7 @@ namespace TORBENOR.FB.ClientUI
                 for (var i = 0; i < advscores.Rows.Count - 2; i++)
                 {
                     int vclassno = CConvert.ToInt32(advscores.Rows[i]["班级"]) + (int)txtBeginClsNo.Value - 1;
-                    string vclassname = CurrentData.Solution.SquadNameByCode ? FBDataCommon.GetSquadName(vclassno, parallExams.Length) : vclassno.ToString();
+                    string vclassname = CurrentData.Solution.SquadNameByCode ? FBDataCommon.GetSquadName(vclassno, classTables.Length) : vclassno.ToString();
                     advscores.Rows[i]["班级"] = vclassname;
                 }
             }
@@ -325,7 +325,7 @@ namespace TORBENOR.FB.ClientUI
             // Slot layout: 0 is the whole grade, 1..N are the classes, N+1 averages, N+2 same-name
             // list, N+3 score bands when not dividing by rank, and the change history always last.
             // With 6 classes, rank mode off and history present, that is 6+3+1+1 = 11 tables.
-            int cnt = parallExams.Length + 3;
+            int cnt = classTables.Length + 3;
             if (!cbRankDiv.Checked)
                 cnt++;
             if (dtBefChg != null)
@@ -333,18 +333,18 @@ namespace TORBENOR.FB.ClientUI
             myExpData = new DataTable[cnt];
             // The first class table seeds the whole-grade table; its last row is removed, and
             // later classes are filtered by name instead, skipping rows named 平均分 or 总计.
-            var alltabl = parallExams[0].Copy();
+            var alltabl = classTables[0].Copy();
             alltabl.Rows.RemoveAt(alltabl.Rows.Count - 1);
-            for (var i = 0; i < parallExams.Length; i++)
+            for (var i = 0; i < classTables.Length; i++)
             {
                 // Table names use the user's starting class number, so with a start of 3 the first
                 // class table is named "3班" (or its coded name).
                 int vclassno = i + (int)txtBeginClsNo.Value;
-                string vclassname = CurrentData.Solution.SquadNameByCode ? FBDataCommon.GetSquadName(vclassno, parallExams.Length) : vclassno.ToString();
-                parallExams[i].TableName = vclassname + "班";
+                string vclassname = CurrentData.Solution.SquadNameByCode ? FBDataCommon.GetSquadName(vclassno, classTables.Length) : vclassno.ToString();
+                classTables[i].TableName = vclassname + "班";
                 if (i > 0)
                 {
-                    foreach (DataRow row in parallExams[i].Rows)
+                    foreach (DataRow row in classTables[i].Rows)
                     {
                         if (!row["姓名"].ToString().Equals("平均分") && !row["姓名"].ToString().Equals("总计"))
                             alltabl.ImportRow(row);
@@ -358,16 +358,16 @@ namespace TORBENOR.FB.ClientUI
             myExpData[0] = alltabl.DefaultView.ToTable();
             myExpData[0].TableName = "全年级";
 
-            for (var i = 0; i < parallExams.Length; i++)
+            for (var i = 0; i < classTables.Length; i++)
             {
-                if (cbRankDiv.Checked && parallExams[i].Columns.Contains("总成绩"))
-                    parallExams[i].Columns.Remove("总成绩");
-                myExpData[i + 1] = parallExams[i];
+                if (cbRankDiv.Checked && classTables[i].Columns.Contains("总成绩"))
+                    classTables[i].Columns.Remove("总成绩");
+                myExpData[i + 1] = classTables[i];
             }
             if (cbRankDiv.Checked && advscores.Columns.Contains("总成绩"))
                 advscores.Columns.Remove("总成绩");
-            myExpData[parallExams.Length + 1] = advscores;
-            myExpData[parallExams.Length + 2] = dtmis;
+            myExpData[classTables.Length + 1] = advscores;
+            myExpData[classTables.Length + 2] = dtmis;
             if (!cbRankDiv.Checked)
             {
                 if (CurrentData.Solution.SquadNameByCode)
@@ -378,14 +378,14 @@ namespace TORBENOR.FB.ClientUI
                     // are.
                     for (var j = 2; j < dtFD.Columns.Count; j++)
                     {
-                        var eolcol = dtFD.Columns[j];
-                        string varea = eolcol.ColumnName;
+                        var fdcol = dtFD.Columns[j];
+                        string varea = fdcol.ColumnName;
                         int vsqno = ExConvert.TryToInt32(ExString.TryCutNum_First(ref varea), 0);
                         if (vsqno > 0)
-                            eolcol.ColumnName = FBDataCommon.GetSquadName(vsqno, parallExams.Length) + varea;
+                            fdcol.ColumnName = FBDataCommon.GetSquadName(vsqno, classTables.Length) + varea;
                     }
                 }
-                myExpData[parallExams.Length + 3] = dtFD;
+                myExpData[classTables.Length + 3] = dtFD;
             }
             if (dtBefChg != null)
                 myExpData[myExpData.Length - 1] = dtBefChg;
@@ -407,7 +407,7 @@ namespace TORBENOR.FB.ClientUI
                 return;
             var _oldidx = 0;
             var _newidx = -1;
-            bool _flag = false;
+            bool _moved = false;
             try
             {
                 _oldidx = cbxClasses.SelectedIndex;
@@ -421,10 +421,10 @@ namespace TORBENOR.FB.ClientUI
                     MessageBox.Show("不可转入相同班级");
                     return;
                 }
-                bool flag = false;
-                CheckFrm s = new CheckFrm();
-                s.showMsg = "正在处理数据......";
-                s.Show();
+                bool anyChecked = false;
+                CheckFrm cf = new CheckFrm();
+                cf.showMsg = "正在处理数据......";
+                cf.Show();
                 try
                 {
                     // Every checked row is moved from the shown class to the chosen one; if none
@@ -435,12 +435,12 @@ namespace TORBENOR.FB.ClientUI
                         {
                             int stuid = CConvert.ToInt32(dgvResult.Rows[i].Cells["编号"].Value);
                             CpStudent(ref classScores, _oldidx, _newidx, stuid);
-                            flag = true;
+                            anyChecked = true;
                         }
                     }
-                    if (!flag)
+                    if (!anyChecked)
                     {
-                        s.Hide();
+                        cf.Hide();
                         MessageBox.Show("请选择要调整的学生！");
                         return;
                     }
@@ -449,18 +449,18 @@ namespace TORBENOR.FB.ClientUI
                     // Switching to the target class only after averages are recalculated shows the
                     // moved students with up-to-date figures.
                     cbxClasses.SelectedIndex = _newidx;
-                    _flag = true;
+                    _moved = true;
                 }
                 finally
                 {
-                    s.Close();
+                    cf.Close();
                 }
             }
             finally
             {
                 // On any early return or exception the class list goes back to the class that was
                 // shown, so the grid never shows a class the move did not target.
-                if (!_flag)
+                if (!_moved)
                 {
                     if (!(_oldidx < 0))
                     {
@@ -491,22 +491,22 @@ namespace TORBENOR.FB.ClientUI
                     {
                         //自动调整
                         Double fChg = 9000;
-                        int sCls = -1;
+                        int swapIdx = -1;
                         for (int j = 0; j < ClS[nid].Students.Count; j++)
                         {
                             if (ClS[nid].Students[j].Sex == st.Sex && !ClS[nid].Students[j].Flag
                                 && Math.Abs(ClS[nid].Students[j].TotalScore - st.TotalScore) < fChg)
                             {
                                 fChg = Math.Abs(ClS[nid].Students[j].TotalScore - st.TotalScore);
-                                sCls = j;
+                                swapIdx = j;
                             }
                         }
                         // If no same-sex, unmoved candidate exists, nothing is swapped and no
                         // history is written for this student.
-                        if (sCls > -1)
+                        if (swapIdx > -1)
                         {
                             historyStudents.Add(StudentToHis(st, false));    //标记备调整的学生
-                            Student st2 = ClS[nid].Students[sCls];
+                            Student st2 = ClS[nid].Students[swapIdx];
                             historyStudents.Add(StudentToHis(st2, true));    //标记调整后的学生
                             // ClassIndex is one-based while oid and nid are array indexes, hence
                             // the +1.
@@ -515,8 +515,8 @@ namespace TORBENOR.FB.ClientUI
                             if (!st.Flag) st.Flag = true;
                             // Each student takes the other's position, so both class lists keep
                             // their length and the head and sex counts need no change.
-                            ClS[nid].Students.RemoveAt(sCls);
-                            ClS[nid].Students.Insert(sCls, st);
+                            ClS[nid].Students.RemoveAt(swapIdx);
+                            ClS[nid].Students.Insert(swapIdx, st);
                             ClS[oid].Students.RemoveAt(i);
                             ClS[oid].Students.Insert(i, st2);
                         }

@@ -174,10 +174,10 @@ namespace TORBENOR.FB.ClientUI
                     // The summed spread is stored as text in SubjectName. Later readers of
                     // ListSSGradeAvgBp take the total from there.
                     ssScoreBp.SubjectName = vlu.ToString();
-                    ClassDiv.WriteObj((object)this.classScores, "ListCLS");				//将调整后的班级数据保存下来
-                    ClassDiv.WriteObj((object)ssScore, "ListSSToal");			//保存班均差数据
+                    ClassDiv.WriteObj(this.classScores, "ListCLS");				//将调整后的班级数据保存下来
+                    ClassDiv.WriteObj(ssScore, "ListSSToal");			//保存班均差数据
 
-                    ClassDiv.WriteObj((object)ssScoreBp, "ListSSGradeAvgBp");
+                    ClassDiv.WriteObj(ssScoreBp, "ListSSGradeAvgBp");
 
 
                 }//扩充科目的计算方式
@@ -191,7 +191,7 @@ namespace TORBENOR.FB.ClientUI
                         ssScoreOthBp = (SubjectScore)oOthBp;
                     // GetMaxBPClass may set this to 2. That tells the penalty below to compare
                     // extra-subject averages instead of normal ones.
-                    int Ispan = 1; // 1是正常计算模式 2是扩充科目的计算模式
+                    int CalcMode = 1; // 1是正常计算模式 2是扩充科目的计算模式
                     if (chbAuto.Checked)
                     {
                         k = drlClass1.SelectedIndex;
@@ -200,7 +200,7 @@ namespace TORBENOR.FB.ClientUI
                     }
                     else
                     {
-                        ClassDiv.GetMaxBPClass(ref this.classScores, ref ssScore, ref OthssScore, ref ssScoreBp, ref ssScoreOthBp, ref k, ref l, ref n, ref Ispan);
+                        ClassDiv.GetMaxBPClass(ref this.classScores, ref ssScore, ref OthssScore, ref ssScoreBp, ref ssScoreOthBp, ref k, ref l, ref n, ref CalcMode);
                     }
                     if (k < 0 || l < 0 || k == l)
                     {
@@ -259,29 +259,29 @@ namespace TORBENOR.FB.ClientUI
                                     {
                                         arBp[ind].value += OthssScore[t].BP; //求总成绩组合数
                                     }
-                                    double RanksY = 0.0f;
-                                    if (Ispan == 1)
+                                    double gapValue = 0.0f;
+                                    if (CalcMode == 1)
                                     {
 
                                         if (n > -1)
-                                            RanksY = Math.Round(Math.Abs(Math.Round(arCopy[k].Subjects[n].AvgSc-arCopy[l].Subjects[n].AvgSc,2))*CConvert.ToDouble(txtSpe.Text),2);//科目均分互换分数
+                                            gapValue = Math.Round(Math.Abs(Math.Round(arCopy[k].Subjects[n].AvgSc-arCopy[l].Subjects[n].AvgSc,2))*CConvert.ToDouble(txtSpe.Text),2);//科目均分互换分数
                                         else if(n==-1)
-                                            RanksY = Math.Round(Math.Abs(Math.Round(arCopy[k].AvgSc - arCopy[l].AvgSc, 2)) * CConvert.ToDouble(txtSpe.Text), 2);
+                                            gapValue = Math.Round(Math.Abs(Math.Round(arCopy[k].AvgSc - arCopy[l].AvgSc, 2)) * CConvert.ToDouble(txtSpe.Text), 2);
                                     }
                                     else
                                     {
                                         if (n > -1)
                                         {
-                                            RanksY = Math.Round(Math.Abs(Math.Round(arCopy[k].OthSubjects[n].AvgSc - arCopy[l].OthSubjects[n].AvgSc, 2))* CConvert.ToDouble(txtSpe.Text), 2);//科目均分互换分数
+                                            gapValue = Math.Round(Math.Abs(Math.Round(arCopy[k].OthSubjects[n].AvgSc - arCopy[l].OthSubjects[n].AvgSc, 2))* CConvert.ToDouble(txtSpe.Text), 2);//科目均分互换分数
                                         }
                                         else if (n == -1)
-                                            RanksY = Math.Round(Math.Abs(Math.Round(arCopy[k].OthAvgSc - arCopy[l].OthAvgSc,2)) * CConvert.ToDouble(txtSpe.Text),2);
+                                            gapValue = Math.Round(Math.Abs(Math.Round(arCopy[k].OthAvgSc - arCopy[l].OthAvgSc,2)) * CConvert.ToDouble(txtSpe.Text),2);
                                     }
                                     // Unlike the normal path, the 0.1 is added only when the gap
                                     // is non-zero, so a zero gap adds no penalty.
-                                    if(RanksY>0)
-                                      RanksY += 0.1;
-                                    arBp[ind].AvgValue = RanksY;
+                                    if(gapValue>0)
+                                      gapValue += 0.1;
+                                    arBp[ind].AvgValue = gapValue;
                                     ind++;
                                     ClassDiv.ClassCopy2(ref classScores, ref arCopy);
                                 }
@@ -337,14 +337,14 @@ namespace TORBENOR.FB.ClientUI
                     ssScoreBp.SubjectName = vlu.ToString();
 
                     ssScoreOthBp.SubjectName = OthBp.ToString();
-                    ClassDiv.WriteObj((object)this.classScores, "ListCLS");				//将调整后的班级数据保存下来
-                    ClassDiv.WriteObj((object)ssScore, "ListSSToal");			//保存班均差数据
+                    ClassDiv.WriteObj(this.classScores, "ListCLS");				//将调整后的班级数据保存下来
+                    ClassDiv.WriteObj(ssScore, "ListSSToal");			//保存班均差数据
 
-                    ClassDiv.WriteObj((object)ssScoreBp, "ListSSGradeAvgBp");
+                    ClassDiv.WriteObj(ssScoreBp, "ListSSGradeAvgBp");
 
-                    ClassDiv.WriteObj((object)OthssScore, "OthListSSToal");			//保存班均差数据
+                    ClassDiv.WriteObj(OthssScore, "OthListSSToal");			//保存班均差数据
 
-                    ClassDiv.WriteObj((object)ssScoreOthBp, "OthListSSGradeAvgBp");
+                    ClassDiv.WriteObj(ssScoreOthBp, "OthListSSGradeAvgBp");
 
 
                 }
@@ -403,11 +403,11 @@ namespace TORBENOR.FB.ClientUI
                     ssTemp3.BP = Math.Round(dMaxScore[dMaxScore.Length - 1] - dMinScore[dMinScore.Length - 1],2);
                     ssMaxAvgBp[ssMaxAvgBp.Count - 1] = ssTemp3;
                 }
-                ClassDiv.WriteObj((object)ssMaxAvgBp, "ListMaxAvgBp");
+                ClassDiv.WriteObj(ssMaxAvgBp, "ListMaxAvgBp");
                 // The score bands are recounted for the swapped students, as CaleAvgHandle does.
                 ScoreParts[] arSps = new ScoreParts[1];
                 ClassDiv.ScoreParts(classScores, ref arSps, CConvert.ToDouble(txtSparts.Value) > 0 ? CConvert.ToDouble(txtSparts.Value) : 10);
-                ClassDiv.WriteObj((object)arSps, "ListSps");
+                ClassDiv.WriteObj(arSps, "ListSps");
                 BindDataAvge(ssScore, ssScoreBp, ssMaxAvgBp, 1, true);
 
                 #region 班级算分
@@ -430,16 +430,16 @@ namespace TORBENOR.FB.ClientUI
                 // txtAdjuct keeps its previous text.
                 if (vlu > 0)
                 {
-                    double OtherBP = 0.0f;
+                    double OthGradeTotal = 0.0f;
                     // Extra-subject totals are summed only when there is an extra spread. A zero
-                    // OtherBP drops that term and avoids a divide by zero.
+                    // OthGradeTotal drops that term and avoids a divide by zero.
                     if(OthBp>0 )
                     {
                 if (OthssScore != null)
                 {
                         for (int i = 0; i < OthssScore.Length; i++)
                         {
-                            OtherBP +=OthssScore[i].TotalSc;
+                            OthGradeTotal +=OthssScore[i].TotalSc;
                         }
                 }
              }
@@ -447,7 +447,7 @@ namespace TORBENOR.FB.ClientUI
                         // Score = 100 − (spread ÷ base + extra spread ÷ extra total) × 100,
                         // rounded to 2 places and floored at 0. Example: spread 7.7 over base 385
                         // gives 0.02, so 98.
-                        totresult = Math.Round(100 - (CConvert.ToDouble(vlu) / totalsc + (OtherBP == 0.0f ? 0.0f : CConvert.ToDouble(OthBp) / OtherBP)) * 100, 2);
+                        totresult = Math.Round(100 - (vlu / totalsc + (OthGradeTotal == 0.0f ? 0.0f : OthBp / OthGradeTotal)) * 100, 2);
                         if (totresult < 0)
                             totresult = 0;
                         txtAdjuct.Text = " 分班结果的电脑评分为：" + CConvert.ToString(totresult) + "分 (满分100)";
@@ -504,14 +504,14 @@ namespace TORBENOR.FB.ClientUI
                     double dValue = Math.Round(ClassDiv.AdjustClass(ref classScores, ref ssScore, ref ssSks), 2);	//调整调用
                     // A new best adds a value but does not count a round. Only results worse than
                     // the best move ii on, so steady improvement can run past 100 calls.
-                    if (dValue < CConvert.ToDouble(aryValue[0]))
+                    if (dValue < aryValue[0])
                     {
                         aryValue.Add(dValue);
 
                         ClassDiv.BubbleSortL(aryValue);
                     }
                     else
-                        if (dValue == CConvert.ToDouble(aryValue[0]))
+                        if (dValue == aryValue[0])
                         {
                             if (!htValueCount.Contains(dValue))
                                 htValueCount.Add(dValue, 1);
@@ -532,11 +532,11 @@ namespace TORBENOR.FB.ClientUI
                 }
                 // If the txtSparts value is 0 or less, the distribution is split using 10.
                 ClassDiv.ScoreParts(classScores, ref arSps, CConvert.ToDouble(txtSparts.Value) > 0 ? CConvert.ToDouble(txtSparts.Value) : 10);
-                ClassDiv.WriteObj((object)classScores, "ListCLS");				//将调整后的班级数据保存下来
+                ClassDiv.WriteObj(classScores, "ListCLS");				//将调整后的班级数据保存下来
                 if (ssScore != null)
-                    ClassDiv.WriteObj((object)ssScore, "ListSSToal");			//保存班均差数据
-                ClassDiv.WriteObj((object)ssSks, "ListSSGradeAvgBp");
-                ClassDiv.WriteObj((object)arSps, "ListSps");					//保存分布图数据
+                    ClassDiv.WriteObj(ssScore, "ListSSToal");			//保存班均差数据
+                ClassDiv.WriteObj(ssSks, "ListSSGradeAvgBp");
+                ClassDiv.WriteObj(arSps, "ListSps");					//保存分布图数据
             }
             else
             {
@@ -549,14 +549,14 @@ namespace TORBENOR.FB.ClientUI
 
                     double dValue = Math.Round(ClassDiv.AdjustClass(ref classScores, ref ssScore, ref OthssScore, ref ssSks,ref OthssSks), 2);	//调整调用
 
-                    if (dValue < CConvert.ToDouble(aryValue[0]))
+                    if (dValue < aryValue[0])
                     {
                         aryValue.Add(dValue);
 
                         ClassDiv.BubbleSortL(aryValue);
                     }
                     else
-                        if (dValue == CConvert.ToDouble(aryValue[0]))
+                        if (dValue == aryValue[0])
                         {
                             if (!htValueCount.Contains(dValue))
                                 htValueCount.Add(dValue, 1);
@@ -571,14 +571,14 @@ namespace TORBENOR.FB.ClientUI
                             ii++;
                 }
                 ClassDiv.ScoreParts(classScores, ref arSps, CConvert.ToDouble(txtSparts.Value) > 0 ? CConvert.ToDouble(txtSparts.Value) : 10);
-                ClassDiv.WriteObj((object)classScores, "ListCLS");				//将调整后的班级数据保存下来
+                ClassDiv.WriteObj(classScores, "ListCLS");				//将调整后的班级数据保存下来
                 if (ssScore != null)
-                    ClassDiv.WriteObj((object)ssScore, "ListSSToal");			//保存班均差数据
-                ClassDiv.WriteObj((object)ssSks, "ListSSGradeAvgBp");
+                    ClassDiv.WriteObj(ssScore, "ListSSToal");			//保存班均差数据
+                ClassDiv.WriteObj(ssSks, "ListSSGradeAvgBp");
                 if (OthssScore != null)
-                    ClassDiv.WriteObj((object)OthssScore, "OthListSSToal");			//保存班均差数据
-                ClassDiv.WriteObj((object)OthssSks, "OthListSSGradeAvgBp");
-                ClassDiv.WriteObj((object)arSps, "ListSps");					//保存分布图数据
+                    ClassDiv.WriteObj(OthssScore, "OthListSSToal");			//保存班均差数据
+                ClassDiv.WriteObj(OthssSks, "OthListSSGradeAvgBp");
+                ClassDiv.WriteObj(arSps, "ListSps");					//保存分布图数据
             }
             List<SubjectScore> ssMaxAvgBp = new List<SubjectScore>();
             if (classScores.Length != 0)
@@ -686,9 +686,9 @@ namespace TORBENOR.FB.ClientUI
                     dtAdvScores.Columns.Add(new System.Data.DataColumn(classScores[0].LastOrds[0].Title, System.Type.GetType("System.Int32")));
                 }
                 
-                int OthTotalNum = 0;
-                int OthTotalFNum = 0;
-                int OthTotalMNum = 0;
+                int GradeTotalNum = 0;
+                int GradeTotalFNum = 0;
+                int GradeTotalMNum = 0;
                 SubjectScore[] TotalOthssScore = null;
                 if (classScores[0].OthSubjectsNum != null)
                 {
@@ -717,7 +717,7 @@ namespace TORBENOR.FB.ClientUI
                     {
                         for (int i = 0; i < classScores[j].OthSubjectsNum.Length; i++)
                         {
-                            double OthSubTotalSc = CConvert.ToDouble(classScores[j].OthSubjectsNum[i].TotalSc);
+                            double OthSubTotalSc = classScores[j].OthSubjectsNum[i].TotalSc;
                             dr[classScores[j].OthSubjectsNum[i].SubjectName.Replace("obnotix","") + "人数"] = OthSubTotalSc.ToString();
                             TotalOthssScore[i].TotalSc += OthSubTotalSc;
                         }
@@ -729,9 +729,9 @@ namespace TORBENOR.FB.ClientUI
                         dr[classScores[j].LastOrds[0].Title] = classScores[j].LastOrds[0].Num;
                     }
                     dtAdvScores.Rows.Add(dr);
-                    OthTotalNum += classScores[j].ALLNum;
-                    OthTotalFNum += classScores[j].FNum;
-                    OthTotalMNum += classScores[j].MNum;
+                    GradeTotalNum += classScores[j].ALLNum;
+                    GradeTotalFNum += classScores[j].FNum;
+                    GradeTotalMNum += classScores[j].MNum;
                 }
                 // The grade row fills subject columns by the names in ssScore. These must match
                 // the column names taken from class 0's Subjects.
@@ -744,9 +744,9 @@ namespace TORBENOR.FB.ClientUI
                     {
                         dr[ssScore[i].SubjectName] = ssScore[i].AvgSc;
                     }
-                    dr["总人数"] = OthTotalNum;
-                    dr["男生数"] = OthTotalMNum;
-                    dr["女生数"] = OthTotalFNum;
+                    dr["总人数"] = GradeTotalNum;
+                    dr["男生数"] = GradeTotalMNum;
+                    dr["女生数"] = GradeTotalFNum;
                     if (TotalOthssScore != null)
                     {
                         if (TotalOthssScore.Length != 0)
@@ -796,9 +796,9 @@ namespace TORBENOR.FB.ClientUI
                         }
                     }
                 }
-                int OthTotalNum = 0;
-                int OthTotalFNum = 0;
-                int OthTotalMNum = 0;
+                int GradeTotalNum = 0;
+                int GradeTotalFNum = 0;
+                int GradeTotalMNum = 0;
                 SubjectScore[] TotalOthssScore = null;
                 if (classScores[0].OthSubjectsNum != null)
                 {
@@ -820,21 +820,21 @@ namespace TORBENOR.FB.ClientUI
                     {
                         for (int i = 0; i < classScores[j].OthSubjectsNum.Length; i++)
                         {
-                            double OthSubTotalSc = CConvert.ToDouble(classScores[j].OthSubjectsNum[i].TotalSc);
+                            double OthSubTotalSc = classScores[j].OthSubjectsNum[i].TotalSc;
                             dr[classScores[j].OthSubjectsNum[i].SubjectName.Replace("obnotix","") + "人数"] = OthSubTotalSc.ToString();
                             TotalOthssScore[i].TotalSc += OthSubTotalSc;
                         }
                     }
                     dtAdvScores.Rows.Add(dr);
-                    OthTotalNum += classScores[j].ALLNum;
-                    OthTotalFNum += classScores[j].FNum;
-                    OthTotalMNum += classScores[j].MNum;
+                    GradeTotalNum += classScores[j].ALLNum;
+                    GradeTotalFNum += classScores[j].FNum;
+                    GradeTotalMNum += classScores[j].MNum;
                 }
                     System.Data.DataRow drTotal = dtAdvScores.NewRow();
                     drTotal["班级"] = "总计";
-                    drTotal["总人数"] = OthTotalNum;
-                    drTotal["男生数"] = OthTotalMNum;
-                    drTotal["女生数"] = OthTotalFNum;
+                    drTotal["总人数"] = GradeTotalNum;
+                    drTotal["男生数"] = GradeTotalMNum;
+                    drTotal["女生数"] = GradeTotalFNum;
                     if (TotalOthssScore != null)
                     {
                         if (TotalOthssScore.Length != 0)
@@ -848,8 +848,8 @@ namespace TORBENOR.FB.ClientUI
                     dtAdvScores.Rows.Add(drTotal);
             }
             // ssMaxAvgBp may be empty when there are no classes, and it is still saved.
-            ClassDiv.WriteObj((object)ssMaxAvgBp, "ListMaxAvgBp");
-            ClassDiv.WriteXML((DataTable)dtAdvScores, "dtAdvScores");
+            ClassDiv.WriteObj(ssMaxAvgBp, "ListMaxAvgBp");
+            ClassDiv.WriteXML(dtAdvScores, "dtAdvScores");
 
         }
 

@@ -661,7 +661,7 @@ namespace TORBENOR.FB.ClientUI
             labProg.Visible = true;
             progressBar1.Visible = true;
 
-            var aa = new Values<DtTSFBSolution, KeyText<EnFBSolution>>() { V0 = tsSln };
+            var slnHolder = new Values<DtTSFBSolution, KeyText<EnFBSolution>>() { V0 = tsSln };
             CheckFrm cf = new CheckFrm();
             cf.showMsg = "正在分析数据，请稍候......";
             cf.Show();
@@ -672,11 +672,11 @@ namespace TORBENOR.FB.ClientUI
                 FBClientAppCommon.AppLog.Info(DateTime.Now.ToString() + " WS.AddFBSolution.Begin 学生数：" + tsSln.StudentList.Count);
                 // The holder object carries the input in V0 and receives the outcome in V1, so the
                 // worker needs no other shared state.
-                new System.Threading.Thread(AddFBSolution).Start(aa);
+                new System.Threading.Thread(AddFBSolution).Start(slnHolder);
                 // The service call runs on a worker thread while this loop keeps the UI pumping;
                 // the loop ends only when the worker sets V1, which AddFBSolution always does,
                 // either with the result or with an error KeyText.
-                while (aa.V1 == null)
+                while (slnHolder.V1 == null)
                 {
                     System.Threading.Thread.Sleep(100);
                     Application.DoEvents();
@@ -695,12 +695,12 @@ namespace TORBENOR.FB.ClientUI
             }
             // If the wait above threw before V1 was set, V1 is still null here and this line would
             // throw.
-            if (aa.V1.Key == null)
+            if (slnHolder.V1.Key == null)
             {
-                ExUI.ShowErrInfo("数据保存失败，信息：" + aa.V1.Text);
+                ExUI.ShowErrInfo("数据保存失败，信息：" + slnHolder.V1.Text);
                 return -1;
             }
-            tsSln.Solution = aa.V1.Key;
+            tsSln.Solution = slnHolder.V1.Key;
             var result = FBDataConverter.ConvertTSSlnToTORBENORSln(tsSln);
 
             CurrentData = tsSln;
@@ -774,7 +774,7 @@ namespace TORBENOR.FB.ClientUI
                     };
                     // The average is recomputed as total divided by row count and rounded to 2
                     // places, replacing the copied AvgSc; e.g. 45230 over 600 rows gives 75.38.
-                    StSSToal[i].AvgSc = Math.Round(CConvert.ToDouble(StSSToal[i].TotalSc / CurrentData_TORBENOR.Values.Rows.Count), 2);
+                    StSSToal[i].AvgSc = Math.Round(StSSToal[i].TotalSc / CurrentData_TORBENOR.Values.Rows.Count, 2);
                 }
                 ClassDiv.WriteObj(StSSToal, "StSSToal");
             }
@@ -793,7 +793,7 @@ namespace TORBENOR.FB.ClientUI
                         AvgSc = CurrentData_TORBENOR.StateScoreList[i].AvgSc,
                         BP = 0
                     };
-                    OthStSSToal[i].AvgSc = Math.Round(CConvert.ToDouble(OthStSSToal[i].TotalSc / CurrentData_TORBENOR.Values.Rows.Count), 2);
+                    OthStSSToal[i].AvgSc = Math.Round(OthStSSToal[i].TotalSc / CurrentData_TORBENOR.Values.Rows.Count, 2);
                 }
                 ClassDiv.WriteObj(OthStSSToal, "OthStSSToal");
             }
@@ -805,7 +805,7 @@ namespace TORBENOR.FB.ClientUI
 
             // The suggested class count assumes about 50 students per class, rounded up; e.g. 523
             // students gives 11 classes.
-            txtClassnum.Value = Convert.ToDecimal(Math.Ceiling(Convert.ToDouble(CurrentData_TORBENOR.Values.Rows.Count / 50.0)));
+            txtClassnum.Value = Convert.ToDecimal(Math.Ceiling(CurrentData_TORBENOR.Values.Rows.Count / 50.0));
         }
 
 
