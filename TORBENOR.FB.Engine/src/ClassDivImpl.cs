@@ -581,7 +581,7 @@ namespace TORBENOR.FB.Engine
 
             //输出班级表到缓存
 
-            ListSSGradeAvgBp = NewMethod(ListCLS, ListSSToal, ListSSGradeAvgBp);
+            ListSSGradeAvgBp = WriteClassAvgTable(ListCLS, ListSSToal, ListSSGradeAvgBp);
 
             s += 10;
             if (onDivProgress != null) { onDivProgress(n, s); }
@@ -592,7 +592,7 @@ namespace TORBENOR.FB.Engine
         /// as dtAdvScores. Column layout follows class 0, so every class must share class 0's
         /// subject list.
         /// </summary>
-        private SubjectScore NewMethod(ClassScore[] ListCLS, SubjectScore[] ListSSToal, SubjectScore ListSSGradeAvgBp)
+        private SubjectScore WriteClassAvgTable(ClassScore[] ListCLS, SubjectScore[] ListSSToal, SubjectScore ListSSGradeAvgBp)
         {
             List<SubjectScore> ListMaxAvgBp = new List<SubjectScore>();
             // Max and min hold one slot per subject plus a last slot for the overall class
@@ -1111,7 +1111,7 @@ namespace TORBENOR.FB.Engine
             string[] FArr = null;
             if (!System.IO.Directory.Exists(FPath)) return;
             FArr = System.IO.Directory.GetFiles(FPath);
-            WArray(Minutes, FArr);
+            DeleteOldFiles(Minutes, FArr);
             string[] FPArr = System.IO.Directory.GetDirectories(FPath);
             if (FPArr != null && FPArr.Length != 0)
             {
@@ -1153,7 +1153,7 @@ namespace TORBENOR.FB.Engine
         /// </summary>
         /// <param name="minutes"></param>
         /// <param name="mArr"></param>
-        protected void WArray(int minutes, string[] mArr)
+        protected void DeleteOldFiles(int minutes, string[] mArr)
         {
             if (mArr == null) return;
             // Every deletion is appended to Datalog.txt in the cache root. The file is opened even
