@@ -1252,7 +1252,7 @@ namespace TORBENOR.FB.Engine
             // 1,2,3,3,2,1,1,2,3, so each class gets one top and one lower student per pair of
             // rounds.
             int curClass = 1;//第一班
-            int Cls = 1;//前向1,后向是-1
+            int step = 1;//前向1,后向是-1
             if (htClass == null || htClass.Length == 0)
             {
                 htClass = new Hashtable[ClassNum];
@@ -1273,12 +1273,12 @@ namespace TORBENOR.FB.Engine
                 if (curClass > ClassNum)//固定班级如果等于总班级 下次就减
                 {
                     curClass = ClassNum;
-                    Cls = -1;
+                    step = -1;
                 }
                 else if (curClass < 1)//固定班级如果等于1 下次就加
                 {
                     curClass = 1;
-                    Cls = 1;
+                    step = 1;
                 }
                 bool HandleDone = false;
                 if (!string.IsNullOrEmpty(dt.Rows[n][samepyclmName].ToString()))
@@ -1296,23 +1296,23 @@ namespace TORBENOR.FB.Engine
                     else
                     {
                         string samepystr = dt.Rows[n][samepyclmName].ToString();
-                        int i2rg1 = n;
+                        int nextRow = n;
                         bool ExChanged = false;
                         // The first fix looks for the next later same-sex student without the
                         // clashing key. It moves that student's row into this slot, so the
                         // clashing student is dealt later.
-                        while (i2rg1 < dt.Rows.Count - 1)//在后面得到不重音同性名排班级(后面的名字)
+                        while (nextRow < dt.Rows.Count - 1)//在后面得到不重音同性名排班级(后面的名字)
                         {
-                            i2rg1++;
-                            if (dt.Rows[i2rg1][samepyclmName].ToString() != samepystr //当前记录不是重音名
-                                && (!htClass[curClass - 1].Contains(dt.Rows[i2rg1][samepyclmName].ToString())//当前班级没有重音名字
-                                   || CConvert.ToInt32(htClass[curClass - 1][dt.Rows[i2rg1][samepyclmName].ToString()]) == 0)//没有给班级的名字
-                                && dt.Rows[n]["性别"].ToString() == dt.Rows[i2rg1]["性别"].ToString()//性别相同
+                            nextRow++;
+                            if (dt.Rows[nextRow][samepyclmName].ToString() != samepystr //当前记录不是重音名
+                                && (!htClass[curClass - 1].Contains(dt.Rows[nextRow][samepyclmName].ToString())//当前班级没有重音名字
+                                   || CConvert.ToInt32(htClass[curClass - 1][dt.Rows[nextRow][samepyclmName].ToString()]) == 0)//没有给班级的名字
+                                && dt.Rows[n]["性别"].ToString() == dt.Rows[nextRow]["性别"].ToString()//性别相同
                                 )
                             {
                                 // ExchangeDataRow swaps whole row contents, so the class is
                                 // decided for the swapped-in student on the retry.
-                                ExchangeDataRow(dt, i2rg1, n);//交换内容
+                                ExchangeDataRow(dt, nextRow, n);//交换内容
                                 ExChanged = true;
                                 break;
                             }
@@ -1323,25 +1323,25 @@ namespace TORBENOR.FB.Engine
                             // The scan gives up after ClassNum distinct classes.
                             string sclass = "," + curClass.ToString() + ",";
                             int indexClass = 1;
-                            for (int i2rg2 = n - 1; i2rg2 >= 0; i2rg2--)//在前面得到不重音同性名排班级(前面的名字)
+                            for (int prevRow = n - 1; prevRow >= 0; prevRow--)//在前面得到不重音同性名排班级(前面的名字)
                             {
                                 // Earlier rows are assumed to hold a class already. A 0 or empty
                                 // 班级 would index htClass[-1] and throw.
-                                int tempn = CConvert.ToInt32(dt.Rows[i2rg2]["班级"]);
-                                if (!htClass[tempn - 1].Contains(samepystr)//某班级没有重音名字
-                                    || CConvert.ToInt32(htClass[tempn - 1][samepystr]) == 0)//没有给班级的名字
+                                int prevClass = CConvert.ToInt32(dt.Rows[prevRow]["班级"]);
+                                if (!htClass[prevClass - 1].Contains(samepystr)//某班级没有重音名字
+                                    || CConvert.ToInt32(htClass[prevClass - 1][samepystr]) == 0)//没有给班级的名字
                                 {
                                     // The two students trade classes. The earlier student takes
                                     // curClass, and this one goes where its key is absent. The key
                                     // is not registered in the new class.
-                                    dt.Rows[i2rg2]["班级"] = curClass;//修改前面的名字班级
-                                    dt.Rows[n]["班级"] = tempn;//修改当前名字班级
+                                    dt.Rows[prevRow]["班级"] = curClass;//修改前面的名字班级
+                                    dt.Rows[n]["班级"] = prevClass;//修改当前名字班级
                                     HandleDone = true;//非重音名处理正常
                                     break;
                                 }
-                                if (!sclass.Contains("," + tempn.ToString() + ","))
+                                if (!sclass.Contains("," + prevClass.ToString() + ","))
                                 {
-                                    sclass += tempn.ToString() + ",";
+                                    sclass += prevClass.ToString() + ",";
                                     indexClass++;
                                     if (indexClass >= ClassNum)
                                         break;
@@ -1362,7 +1362,7 @@ namespace TORBENOR.FB.Engine
                 // stays.
                 if (!HandleDone)
                     dt.Rows[n]["班级"] = curClass;
-                curClass += Cls;
+                curClass += step;
             }
         }
         /// <summary>
@@ -1370,16 +1370,16 @@ namespace TORBENOR.FB.Engine
         /// </summary>
         /// <param name="dt"></param>
         /// <param name="ClassNum">分班总数</param>
-        /// <param name="ForeNum">男生尾部人数</param>
+        /// <param name="MaleBackNum">男生尾部人数</param>
         /// <param name="BackNum"> 最后一轮逆班人数</param>
         /// <param name="htClass">班级同拼音计数哈希表</param>
-        public void DoClassB(ref DataTable dt, int ClassNum, int ForeNum, int BackNum, ref Hashtable[] htClass)
+        public void DoClassB(ref DataTable dt, int ClassNum, int MaleBackNum, int BackNum, ref Hashtable[] htClass)
         {
             // Reverse-zigzag deal for girls, starting from the last class, so girls' rounds mirror
             // the boys'. The value set here is recomputed below once pivotOffset is known.
-            int pivotIndex2 = dt.Rows.Count - BackNum;//枢轴
+            int pivotIndex = dt.Rows.Count - BackNum;//枢轴
             int curClass = ClassNum;//最后一班
-            int Cls = -1;//刚开始须逆向
+            int step = -1;//刚开始须逆向
             int PickUp;
             int pivotOffset = 0;
             if (htClass == null || htClass.Length == 0)
@@ -1391,19 +1391,19 @@ namespace TORBENOR.FB.Engine
                 }
             }
             // pivotOffset is how far the girls' tail spills past the classes left empty by the
-            // boys' remainder. With 5 classes, ForeNum 3 and BackNum 4, it is 4 - (5 - 3) = 2.
-            pivotOffset = BackNum - (ClassNum - ForeNum);
+            // boys' remainder. With 5 classes, MaleBackNum 3 and BackNum 4, it is 4 - (5 - 3) = 2.
+            pivotOffset = BackNum - (ClassNum - MaleBackNum);
 
             if (pivotOffset < 0)
                 pivotOffset = 0;
             // From the example, with 22 girls the pivot is 22 - 4 + 2 = 20. After row index 19,
             // the remaining girls are dealt from a shifted class.
-            pivotIndex2 = dt.Rows.Count - BackNum + pivotOffset;//枢轴
+            pivotIndex = dt.Rows.Count - BackNum + pivotOffset;//枢轴
             curClass = ClassNum;//最后一班
-            Cls = -1;//刚开始须逆向
+            step = -1;//刚开始须逆向
             // PickUp is the number of classes skipped at the pivot: 3 - 2 = 1 in the example. The
             // tail then starts past classes that already got an extra boy.
-            PickUp = ForeNum - pivotOffset;//到达枢轴后跳过的班级数
+            PickUp = MaleBackNum - pivotOffset;//到达枢轴后跳过的班级数
             for (int n = 0; n < dt.Rows.Count; n++)
             {
                 // Fixed rows are skipped without advancing curClass, as for boys.
@@ -1413,12 +1413,12 @@ namespace TORBENOR.FB.Engine
                 if (curClass < 1)//固定班级递增
                 {
                     curClass = 1;
-                    Cls = 1;
+                    step = 1;
                 }
                 else if (curClass > ClassNum)//固定班级递减
                 {
                     curClass = ClassNum;
-                    Cls = -1;
+                    step = -1;
                 }
                 bool HandleDone = false;
                 if (!string.IsNullOrEmpty(dt.Rows[n][samepyclmName].ToString()))
@@ -1434,18 +1434,18 @@ namespace TORBENOR.FB.Engine
                     else
                     {
                         string samepystr = dt.Rows[n][samepyclmName].ToString();
-                        int i2rg1 = n;
+                        int nextRow = n;
                         bool ExChanged = false;
-                        while (i2rg1 < dt.Rows.Count - 1)//在后面得到不重音同性名排班级(后面的名字)
+                        while (nextRow < dt.Rows.Count - 1)//在后面得到不重音同性名排班级(后面的名字)
                         {
-                            i2rg1++;
-                            if (dt.Rows[i2rg1][samepyclmName].ToString() != samepystr
-                                && (!htClass[curClass - 1].Contains(dt.Rows[i2rg1][samepyclmName].ToString())
-                                   || (htClass[curClass - 1].Contains(dt.Rows[i2rg1][samepyclmName].ToString())
-                                   && CConvert.ToInt32(htClass[curClass - 1][dt.Rows[i2rg1][samepyclmName].ToString()]) == 0))
-                                && dt.Rows[n]["性别"].ToString() == dt.Rows[i2rg1]["性别"].ToString())
+                            nextRow++;
+                            if (dt.Rows[nextRow][samepyclmName].ToString() != samepystr
+                                && (!htClass[curClass - 1].Contains(dt.Rows[nextRow][samepyclmName].ToString())
+                                   || (htClass[curClass - 1].Contains(dt.Rows[nextRow][samepyclmName].ToString())
+                                   && CConvert.ToInt32(htClass[curClass - 1][dt.Rows[nextRow][samepyclmName].ToString()]) == 0))
+                                && dt.Rows[n]["性别"].ToString() == dt.Rows[nextRow]["性别"].ToString())
                             {
-                                ExchangeDataRow(dt, i2rg1, n);
+                                ExchangeDataRow(dt, nextRow, n);
                                 ExChanged = true;
                                 break;
                             }
@@ -1455,20 +1455,20 @@ namespace TORBENOR.FB.Engine
                         {
                             string sclass = "," + curClass.ToString() + ",";
                             int indexClass = 1;
-                            for (int i2rg2 = n - 1; i2rg2 >= 0; i2rg2--)//在前面得到没有重音名字的班级(前面的名字)
+                            for (int prevRow = n - 1; prevRow >= 0; prevRow--)//在前面得到没有重音名字的班级(前面的名字)
                             {
-                                int tempn = CConvert.ToInt32(dt.Rows[i2rg2]["班级"]);
-                                if (!htClass[tempn - 1].Contains(samepystr)
-                                    || (htClass[tempn - 1].Contains(samepystr) && CConvert.ToInt32(htClass[tempn - 1][samepystr]) == 0))
+                                int prevClass = CConvert.ToInt32(dt.Rows[prevRow]["班级"]);
+                                if (!htClass[prevClass - 1].Contains(samepystr)
+                                    || (htClass[prevClass - 1].Contains(samepystr) && CConvert.ToInt32(htClass[prevClass - 1][samepystr]) == 0))
                                 {
-                                    dt.Rows[i2rg2]["班级"] = curClass;
-                                    dt.Rows[n]["班级"] = tempn;
+                                    dt.Rows[prevRow]["班级"] = curClass;
+                                    dt.Rows[n]["班级"] = prevClass;
                                     HandleDone = true;
                                     break;
                                 }
-                                if (!sclass.Contains("," + tempn.ToString() + ","))
+                                if (!sclass.Contains("," + prevClass.ToString() + ","))
                                 {
-                                    sclass += tempn.ToString() + ",";
+                                    sclass += prevClass.ToString() + ",";
                                     indexClass++;
                                     if (indexClass >= ClassNum)
                                     {
@@ -1486,25 +1486,25 @@ namespace TORBENOR.FB.Engine
                 }
                 if (!HandleDone)
                     dt.Rows[n]["班级"] = curClass;
-                curClass += Cls;
+                curClass += step;
                 // The pivot jump applies only when a reverse tail exists, and only once, right
                 // after the row before the pivot. Before jumping, curClass is clamped as at a
                 // bounce, so the jump starts from a valid class.
-                if (BackNum > 0 && n == pivotIndex2 - 1)//<--当前决定是倒班的班级需要重新调整
+                if (BackNum > 0 && n == pivotIndex - 1)//<--当前决定是倒班的班级需要重新调整
                 {
                     if (curClass < 1)//均衡调整下班级
                     {
                         curClass = 1;
-                        Cls = 1;
+                        step = 1;
                     }
                     else if (curClass > ClassNum)
                     {
                         curClass = ClassNum;
-                        Cls = -1;
+                        step = -1;
                     }
                     // The jump follows the current direction. Moving down from class 4 with PickUp
                     // 1 lands on class 3. Values outside 1..N are clamped at the next row.
-                    curClass = curClass + Cls * PickUp;
+                    curClass = curClass + step * PickUp;
                 }
             }
         }
