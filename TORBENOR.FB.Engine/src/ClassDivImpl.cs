@@ -188,13 +188,13 @@ namespace TORBENOR.FB.Engine
                 DataRow[] arrDr3 = new DataRow[arrDr.Length + arrDr2.Length];
                 arrDr.CopyTo(arrDr3, 0);
                 arrDr2.CopyTo(arrDr3, arrDr.Length);
-                int ivt = 0;
+                int labelNo = 0;
                 foreach (DataRow dr1 in arrDr3)
                 {
                     // Purely numeric labels name a class directly, so their row in dtYsTmp is left
                     // as it is. Only text labels may be re-pointed at the failed student's current
                     // class.
-                    if (int.TryParse(dr1["easefx预设班级"].ToString(), out ivt))
+                    if (int.TryParse(dr1["easefx预设班级"].ToString(), out labelNo))
                         continue;
                     // Rows.Find relies on the primary key that ChgYSClass(ref DataTable ...) set
                     // on dtYsTmp's 预设班级 column. Without that key, Find throws.
@@ -207,15 +207,15 @@ namespace TORBENOR.FB.Engine
 
                     // The label goes into the filter as a quoted literal. A label containing a
                     // single quote would break the filter expression.
-                    DataRow[] dr2men = dtM.Select("easefx预设班级='" + dr1["easefx预设班级"].ToString() + "'");
-                    for (int i1rg1 = 0; i1rg1 < dr2men.Length; i1rg1++)
+                    DataRow[] labelRows = dtM.Select("easefx预设班级='" + dr1["easefx预设班级"].ToString() + "'");
+                    for (int i1rg1 = 0; i1rg1 < labelRows.Length; i1rg1++)
                     {
-                        ChgYSClass(ref dr2men[i1rg1], ref dtM, dtYsTmp);
+                        ChgYSClass(ref labelRows[i1rg1], ref dtM, dtYsTmp);
                     }
-                    dr2men = dtF.Select("easefx预设班级='" + dr1["easefx预设班级"].ToString() + "'");
-                    for (int i1rg1 = 0; i1rg1 < dr2men.Length; i1rg1++)
+                    labelRows = dtF.Select("easefx预设班级='" + dr1["easefx预设班级"].ToString() + "'");
+                    for (int i1rg1 = 0; i1rg1 < labelRows.Length; i1rg1++)
                     {
-                        ChgYSClass(ref dr2men[i1rg1], ref dtF, dtYsTmp);
+                        ChgYSClass(ref labelRows[i1rg1], ref dtF, dtYsTmp);
                     }
                 }
                 dtYsTmp.Dispose();
@@ -257,10 +257,10 @@ namespace TORBENOR.FB.Engine
 
             //5.对班级进行计算
             ScoreParts[] ListSps = new ScoreParts[1];
-            List<double> ListMaxAvgBp = new List<double>();
+            List<double> bestBpSums = new List<double>();
             // 99999 is a sentinel larger than any real summed deviation. Element 0 of the list,
             // after sorting, is always the best score seen so far.
-            ListMaxAvgBp.Add(99999);//目前最大
+            bestBpSums.Add(99999);//目前最大
             Hashtable hsBp = new Hashtable();
             int tryCount = 0;
             // The integer path is used only when no statistic subjects are configured. Any
@@ -284,29 +284,29 @@ namespace TORBENOR.FB.Engine
                 // times. It also stops after 100 passes that neither improve nor repeat the best.
                 while (tryCount < 100)
                 {
-                    double sbpe = Math.Round(AdjustClass(ref ListCLS, ref ListSSToal, ref ListSSGradeAvgBp), 2);
+                    double bpSum = Math.Round(AdjustClass(ref ListCLS, ref ListSSToal, ref ListSSGradeAvgBp), 2);
                     // A new minimum is added and the list re-sorted, so element 0 becomes that
                     // minimum. Its hit count in hsBp starts counting only when it recurs.
-                    if (sbpe < Convert.ToDouble(ListMaxAvgBp[0]))
+                    if (bpSum < Convert.ToDouble(bestBpSums[0]))
                     {
-                        ListMaxAvgBp.Add(sbpe);
-                        BubbleSortL(ListMaxAvgBp);
+                        bestBpSums.Add(bpSum);
+                        BubbleSortL(bestBpSums);
                     }
                     else
                     {
-                        if (!hsBp.Contains(sbpe))
-                            hsBp.Add(sbpe, 1);
+                        if (!hsBp.Contains(bpSum))
+                            hsBp.Add(bpSum, 1);
                         else
-                            hsBp[sbpe] = Convert.ToInt32(hsBp[sbpe]) + 1;//第n次出现该差值
+                            hsBp[bpSum] = Convert.ToInt32(hsBp[bpSum]) + 1;//第n次出现该差值
                         // Comparing exact doubles works here because both sides were rounded with
                         // Math.Round to 2 places. A re-check of the same swap state yields the
                         // identical value.
-                        if (sbpe == Convert.ToDouble(ListMaxAvgBp[0]))
+                        if (bpSum == Convert.ToDouble(bestBpSums[0]))
                         {
-                            if (Convert.ToInt32(hsBp[sbpe]) >= 3)//最好值出现3次则终止
+                            if (Convert.ToInt32(hsBp[bpSum]) >= 3)//最好值出现3次则终止
                             {
                                 //就取这个值了
-                                ListSSGradeAvgBp.SubjectName = sbpe.ToString();
+                                ListSSGradeAvgBp.SubjectName = bpSum.ToString();
                                 break;
                             }
                         }
@@ -315,10 +315,10 @@ namespace TORBENOR.FB.Engine
                             // A non-best value seen 5 times means the swaps are cycling among
                             // worse states. The best-so-far history and counts are cleared, and
                             // tryCount restarts from zero.
-                            if (Convert.ToInt32(hsBp[sbpe]) >= 5)//比最好的大出现5次则再从最小找起
+                            if (Convert.ToInt32(hsBp[bpSum]) >= 5)//比最好的大出现5次则再从最小找起
                             {
-                                ListMaxAvgBp = new List<double>();
-                                ListMaxAvgBp.Add(99999);//目前最大
+                                bestBpSums = new List<double>();
+                                bestBpSums.Add(99999);//目前最大
                                 hsBp.Clear();
                                 // Resetting tryCount means the loop has no hard upper bound. It
                                 // ends only through the 3-hit break or 100 consecutive
@@ -339,8 +339,8 @@ namespace TORBENOR.FB.Engine
 
                 // The history is cleared because the fixed top and bottom students change the
                 // reachable states. Deviation values from the first loop no longer apply.
-                ListMaxAvgBp.Clear();
-                ListMaxAvgBp.Add(99999);//目前最大
+                bestBpSums.Clear();
+                bestBpSums.Add(99999);//目前最大
                 hsBp.Clear();
                 //计算班级平均分 年级平均分 均差 
                 ClassSubjectAvg(ref ListCLS, ref ListSSToal, ref ListSSGradeAvgBp);
@@ -348,10 +348,10 @@ namespace TORBENOR.FB.Engine
                 while (tryCount < 100)
                 {
                     double temp = Math.Round(AdjustClass(ref ListCLS, ref ListSSToal, ref ListSSGradeAvgBp), 2);
-                    if (temp < Convert.ToDouble(ListMaxAvgBp[0]))
+                    if (temp < Convert.ToDouble(bestBpSums[0]))
                     {
-                        ListMaxAvgBp.Add(temp);
-                        BubbleSortL(ListMaxAvgBp);
+                        bestBpSums.Add(temp);
+                        BubbleSortL(bestBpSums);
                     }
                     else
                     {
@@ -359,7 +359,7 @@ namespace TORBENOR.FB.Engine
                             hsBp.Add(temp, 1);
                         else
                             hsBp[temp] = Convert.ToInt32(hsBp[temp]) + 1;//第n次某差值
-                        if (temp == Convert.ToDouble(ListMaxAvgBp[0]))
+                        if (temp == Convert.ToDouble(bestBpSums[0]))
                         {
                             if (Convert.ToInt32(hsBp[temp]) >= 3)//最好值出现3次则终止
                             {
@@ -372,8 +372,8 @@ namespace TORBENOR.FB.Engine
                         {
                             if (Convert.ToInt32(hsBp[temp]) >= 5)
                             {
-                                ListMaxAvgBp = new List<double>();
-                                ListMaxAvgBp.Add(99999);//目前最大
+                                bestBpSums = new List<double>();
+                                bestBpSums.Add(99999);//目前最大
                                 hsBp.Clear();
                                 tryCount = 0;
                             }
@@ -471,10 +471,10 @@ namespace TORBENOR.FB.Engine
                     ref OthListSSToal,
                     ref ListSSGradeAvgBp,
                     ref OthListSSGradeAvgBp), 2);
-                    if (temp < Convert.ToDouble(ListMaxAvgBp[0]))
+                    if (temp < Convert.ToDouble(bestBpSums[0]))
                     {
-                        ListMaxAvgBp.Add(temp);
-                        BubbleSortL(ListMaxAvgBp);
+                        bestBpSums.Add(temp);
+                        BubbleSortL(bestBpSums);
                     }
                     else
                     {
@@ -482,7 +482,7 @@ namespace TORBENOR.FB.Engine
                             hsBp.Add(temp, 1);
                         else
                             hsBp[temp] = Convert.ToInt32(hsBp[temp]) + 1;//第n次出现该差值
-                        if (temp == Convert.ToDouble(ListMaxAvgBp[0]))
+                        if (temp == Convert.ToDouble(bestBpSums[0]))
                         {
                             if (Convert.ToInt32(hsBp[temp]) >= 3)//最好值出现3次则终止
                             {
@@ -493,8 +493,8 @@ namespace TORBENOR.FB.Engine
                         {
                             if (Convert.ToInt32(hsBp[temp]) >= 5)
                             {
-                                ListMaxAvgBp = new List<double>();
-                                ListMaxAvgBp.Add(99999);//目前最大
+                                bestBpSums = new List<double>();
+                                bestBpSums.Add(99999);//目前最大
                                 hsBp.Clear();
                                 tryCount = 0;
                             }
@@ -508,8 +508,8 @@ namespace TORBENOR.FB.Engine
                 //处理固定头尾数
                 HandleOrdsNum(ref ListCLS, dtALL.Rows.Count);
 
-                ListMaxAvgBp.Clear();
-                ListMaxAvgBp.Add(99999);//目前最大
+                bestBpSums.Clear();
+                bestBpSums.Add(99999);//目前最大
                 hsBp.Clear();
                 tryCount = 0;
                 s += 10;
@@ -527,10 +527,10 @@ namespace TORBENOR.FB.Engine
                     ref OthListSSToal,
                     ref ListSSGradeAvgBp,
                     ref OthListSSGradeAvgBp), 2);
-                    if (temp < Convert.ToDouble(ListMaxAvgBp[0]))
+                    if (temp < Convert.ToDouble(bestBpSums[0]))
                     {
-                        ListMaxAvgBp.Add(temp);
-                        BubbleSortL(ListMaxAvgBp);
+                        bestBpSums.Add(temp);
+                        BubbleSortL(bestBpSums);
                     }
                     else
                     {
@@ -538,7 +538,7 @@ namespace TORBENOR.FB.Engine
                             hsBp.Add(temp, 1);
                         else
                             hsBp[temp] = Convert.ToInt32(hsBp[temp]) + 1;//第n次出现该差值
-                        if (temp == Convert.ToDouble(ListMaxAvgBp[0]))
+                        if (temp == Convert.ToDouble(bestBpSums[0]))
                         {
                             if (Convert.ToInt32(hsBp[temp]) >= 3)//最好值出现3次则终止
                             {
@@ -550,8 +550,8 @@ namespace TORBENOR.FB.Engine
                         {
                             if (Convert.ToInt32(hsBp[temp]) >= 5)
                             {
-                                ListMaxAvgBp = new List<double>();
-                                ListMaxAvgBp.Add(99999);//目前最大
+                                bestBpSums = new List<double>();
+                                bestBpSums.Add(99999);//目前最大
                                 hsBp.Clear();
                                 tryCount = 0;
                             }
