@@ -287,7 +287,7 @@ namespace TORBENOR.FB.Engine
                     double bpSum = Math.Round(AdjustClass(ref ListCLS, ref ListSSToal, ref ListSSGradeAvgBp), 2);
                     // A new minimum is added and the list re-sorted, so element 0 becomes that
                     // minimum. Its hit count in hsBp starts counting only when it recurs.
-                    if (bpSum < Convert.ToDouble(bestBpSums[0]))
+                    if (bpSum < bestBpSums[0])
                     {
                         bestBpSums.Add(bpSum);
                         BubbleSortL(bestBpSums);
@@ -301,7 +301,7 @@ namespace TORBENOR.FB.Engine
                         // Comparing exact doubles works here because both sides were rounded with
                         // Math.Round to 2 places. A re-check of the same swap state yields the
                         // identical value.
-                        if (bpSum == Convert.ToDouble(bestBpSums[0]))
+                        if (bpSum == bestBpSums[0])
                         {
                             if (Convert.ToInt32(hsBp[bpSum]) >= 3)//最好值出现3次则终止
                             {
@@ -348,7 +348,7 @@ namespace TORBENOR.FB.Engine
                 while (tryCount < 100)
                 {
                     double temp = Math.Round(AdjustClass(ref ListCLS, ref ListSSToal, ref ListSSGradeAvgBp), 2);
-                    if (temp < Convert.ToDouble(bestBpSums[0]))
+                    if (temp < bestBpSums[0])
                     {
                         bestBpSums.Add(temp);
                         BubbleSortL(bestBpSums);
@@ -359,7 +359,7 @@ namespace TORBENOR.FB.Engine
                             hsBp.Add(temp, 1);
                         else
                             hsBp[temp] = Convert.ToInt32(hsBp[temp]) + 1;//第n次某差值
-                        if (temp == Convert.ToDouble(bestBpSums[0]))
+                        if (temp == bestBpSums[0])
                         {
                             if (Convert.ToInt32(hsBp[temp]) >= 3)//最好值出现3次则终止
                             {
@@ -471,7 +471,7 @@ namespace TORBENOR.FB.Engine
                     ref OthListSSToal,
                     ref ListSSGradeAvgBp,
                     ref OthListSSGradeAvgBp), 2);
-                    if (temp < Convert.ToDouble(bestBpSums[0]))
+                    if (temp < bestBpSums[0])
                     {
                         bestBpSums.Add(temp);
                         BubbleSortL(bestBpSums);
@@ -482,7 +482,7 @@ namespace TORBENOR.FB.Engine
                             hsBp.Add(temp, 1);
                         else
                             hsBp[temp] = Convert.ToInt32(hsBp[temp]) + 1;//第n次出现该差值
-                        if (temp == Convert.ToDouble(bestBpSums[0]))
+                        if (temp == bestBpSums[0])
                         {
                             if (Convert.ToInt32(hsBp[temp]) >= 3)//最好值出现3次则终止
                             {
@@ -527,7 +527,7 @@ namespace TORBENOR.FB.Engine
                     ref OthListSSToal,
                     ref ListSSGradeAvgBp,
                     ref OthListSSGradeAvgBp), 2);
-                    if (temp < Convert.ToDouble(bestBpSums[0]))
+                    if (temp < bestBpSums[0])
                     {
                         bestBpSums.Add(temp);
                         BubbleSortL(bestBpSums);
@@ -538,7 +538,7 @@ namespace TORBENOR.FB.Engine
                             hsBp.Add(temp, 1);
                         else
                             hsBp[temp] = Convert.ToInt32(hsBp[temp]) + 1;//第n次出现该差值
-                        if (temp == Convert.ToDouble(bestBpSums[0]))
+                        if (temp == bestBpSums[0])
                         {
                             if (Convert.ToInt32(hsBp[temp]) >= 3)//最好值出现3次则终止
                             {
@@ -729,7 +729,7 @@ namespace TORBENOR.FB.Engine
                     {
                         for (int i1rg2 = 0; i1rg2 < ListCLS[i1rg1].OthSubjectsNum.Length; i1rg2++)
                         {
-                            double dbtmps = Convert.ToDouble(ListCLS[i1rg1].OthSubjectsNum[i1rg2].TotalSc);
+                            double dbtmps = ListCLS[i1rg1].OthSubjectsNum[i1rg2].TotalSc;
                             newrow[ListCLS[i1rg1].OthSubjectsNum[i1rg2].SubjectName.Replace("obnotix", "") + "人数"] = dbtmps.ToString();
                             // Grade-level statistic counts are running sums of the per-class
                             // counts.
@@ -838,7 +838,7 @@ namespace TORBENOR.FB.Engine
                     {
                         for (int i1rg2 = 0; i1rg2 < ListCLS[i1rg1].OthSubjectsNum.Length; i1rg2++)
                         {
-                            double dbtmps = Convert.ToDouble(ListCLS[i1rg1].OthSubjectsNum[i1rg2].TotalSc);
+                            double dbtmps = ListCLS[i1rg1].OthSubjectsNum[i1rg2].TotalSc;
                             newrow[ListCLS[i1rg1].OthSubjectsNum[i1rg2].SubjectName.Replace("obnotix", "") + "人数"] = dbtmps.ToString();
                             SSttToTal[i1rg2].TotalSc += dbtmps;
                         }
@@ -1816,7 +1816,7 @@ namespace TORBENOR.FB.Engine
                     stu.Subjects = sss;
                     // The per-student average is the total divided by the number of configured
                     // subjects. 450 over 5 subjects gives 90.
-                    stu.AvgScore = Math.Round(CConvert.ToDouble(stu.TotalScore / SubjArr.Length), 2);
+                    stu.AvgScore = Math.Round(stu.TotalScore / SubjArr.Length, 2);
                 }
                 else
                 {
@@ -1952,7 +1952,7 @@ namespace TORBENOR.FB.Engine
                         sss[i1rg2].ScNum = CConvert.ToDouble(dt.Rows[i1rg1][SubjArr[i1rg2]]);
                     }
                     stu.Subjects = sss;
-                    stu.AvgScore = Math.Round(CConvert.ToDouble(stu.TotalScore / SubjArr.Length), 2);
+                    stu.AvgScore = Math.Round(stu.TotalScore / SubjArr.Length, 2);
                 }
                 else
                 {
@@ -2052,7 +2052,7 @@ namespace TORBENOR.FB.Engine
                     {
                         Cls[i1rg2].TotalSc += subjArr[i1rg3].TotalSc;//计算班级总分
                         if (stuArr.Count > 0)
-                            subjArr[i1rg3].AvgSc = Math.Round(CConvert.ToDouble(subjArr[i1rg3].TotalSc / stuArr.Count), 2);//计算班级科目均分
+                            subjArr[i1rg3].AvgSc = Math.Round(subjArr[i1rg3].TotalSc / stuArr.Count, 2);//计算班级科目均分
                         if (SSToal != null
                             && SSToal.Length > i1rg3
                             && SSToal[i1rg3].AvgSc != 0)//如果年级平均分等于0则跳过
@@ -2065,13 +2065,13 @@ namespace TORBENOR.FB.Engine
                         }
                     }
                     if (Cls[i1rg2].ALLNum != 0)
-                        Cls[i1rg2].AvgSc = Math.Round(CConvert.ToDouble(Cls[i1rg2].TotalSc) / Cls[i1rg2].ALLNum, 2);//计算班级平均分
+                        Cls[i1rg2].AvgSc = Math.Round(Cls[i1rg2].TotalSc / Cls[i1rg2].ALLNum, 2);//计算班级平均分
                     AllNum += Cls[i1rg2].ALLNum;
                     SSGradeAvgBp.TotalSc += Cls[i1rg2].TotalSc;
                 }
             }
             if (AllNum > 0)
-                SSGradeAvgBp.AvgSc = Math.Round(CConvert.ToDouble(SSGradeAvgBp.TotalSc / AllNum), 2);
+                SSGradeAvgBp.AvgSc = Math.Round(SSGradeAvgBp.TotalSc / AllNum, 2);
             for (int i1rg4 = 0; i1rg4 < Cls.Length; i1rg4++)
             {
                 // The sum of absolute rounded deviations: classes at +1.2, -0.5 and -0.7 give a BP
@@ -2148,7 +2148,7 @@ namespace TORBENOR.FB.Engine
                     {
                         Cls[i1rg2].OthTotalSc += subjsttArr[i1rg3].TotalSc;//计算班级总分
                         if (stuArr.Count > 0)
-                            subjsttArr[i1rg3].AvgSc = Math.Round(CConvert.ToDouble(subjsttArr[i1rg3].TotalSc / stuArr.Count), 2);//计算班级科目均分
+                            subjsttArr[i1rg3].AvgSc = Math.Round(subjsttArr[i1rg3].TotalSc / stuArr.Count, 2);//计算班级科目均分
                         if (OthSSToal != null
                             && OthSSToal.Length != 0
                             && OthSSToal[i1rg3].AvgSc != 0)
@@ -2161,7 +2161,7 @@ namespace TORBENOR.FB.Engine
                     {
                         Cls[i1rg2].TotalSc += subjArr[i1rg3].TotalSc;//计算班级总分
                         if (stuArr.Count > 0)
-                            subjArr[i1rg3].AvgSc = Math.Round(CConvert.ToDouble(subjArr[i1rg3].TotalSc / stuArr.Count), 2);//计算班级科目均分
+                            subjArr[i1rg3].AvgSc = Math.Round(subjArr[i1rg3].TotalSc / stuArr.Count, 2);//计算班级科目均分
                         if (SSToal != null
                             && SSToal.Length != 0
                             && SSToal[i1rg3].AvgSc != 0)
@@ -2172,8 +2172,8 @@ namespace TORBENOR.FB.Engine
                     }
                     if (Cls[i1rg2].ALLNum != 0)
                     {
-                        Cls[i1rg2].AvgSc = Math.Round(CConvert.ToDouble(Cls[i1rg2].TotalSc) / Cls[i1rg2].ALLNum, 2);
-                        Cls[i1rg2].OthAvgSc = Math.Round(CConvert.ToDouble(Cls[i1rg2].OthTotalSc) / Cls[i1rg2].ALLNum, 2);
+                        Cls[i1rg2].AvgSc = Math.Round(Cls[i1rg2].TotalSc / Cls[i1rg2].ALLNum, 2);
+                        Cls[i1rg2].OthAvgSc = Math.Round(Cls[i1rg2].OthTotalSc / Cls[i1rg2].ALLNum, 2);
                     }
                     AllNum += Cls[i1rg2].ALLNum;
                     SSGradeAvgBp.TotalSc += Cls[i1rg2].TotalSc;
@@ -2182,8 +2182,8 @@ namespace TORBENOR.FB.Engine
             }
             if (AllNum > 0)
             {
-                SSGradeAvgBp.AvgSc = Math.Round(CConvert.ToDouble(SSGradeAvgBp.TotalSc / AllNum), 2);
-                OthSSGradeAvgBp.AvgSc = Math.Round(CConvert.ToDouble(OthSSGradeAvgBp.TotalSc / AllNum), 2);
+                SSGradeAvgBp.AvgSc = Math.Round(SSGradeAvgBp.TotalSc / AllNum, 2);
+                OthSSGradeAvgBp.AvgSc = Math.Round(OthSSGradeAvgBp.TotalSc / AllNum, 2);
             }
             for (int i1rg4 = 0; i1rg4 < Cls.Length; i1rg4++)
             {
