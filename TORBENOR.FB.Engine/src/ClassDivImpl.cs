@@ -4006,9 +4006,9 @@ namespace TORBENOR.FB.Engine
                         double drChgVal = CConvert.ToDouble(dt.Rows[i]["总成绩"]);
                         for (int iCk = 0; iCk < dtTmp.Rows.Count; iCk++)//查找合适的换班学生
                         {
-                            int itmp = CConvert.ToInt32(dtTmp.Rows[iCk]["FLAG"]);
+                            int partnerFlag = CConvert.ToInt32(dtTmp.Rows[iCk]["FLAG"]);
                             //未固定的同音名学生且预设班级不同,直接交换
-                            if (itmp < 1
+                            if (partnerFlag < 1
                                 && !dtTmp.Rows[iCk][samepyclmName].ToString().Equals("")
                                 && dtTmp.Rows[iCk][samepyclmName].ToString().Equals(dt.Rows[i][samepyclmName].ToString())
                                 && !dt.Rows[i]["easefx预设班级"].ToString().Equals(dtTmp.Rows[iCk]["easefx预设班级"]))
@@ -4016,18 +4016,18 @@ namespace TORBENOR.FB.Engine
                                 chgRow = iCk;
                                 break;
                             }
-                            double dbvtmp = CConvert.ToDouble(dtTmp.Rows[iCk]["总成绩"]);
-                            string seftly = dtTmp.Rows[iCk]["easefx预设班级"].ToString();
+                            double partnerScore = CConvert.ToDouble(dtTmp.Rows[iCk]["总成绩"]);
+                            string partnerLabel = dtTmp.Rows[iCk]["easefx预设班级"].ToString();
                             // A labelled partner's own target is compared in bgnClass-shifted
                             // numbers, so the current class is shifted the same way before
                             // comparing.
-                            string eftly = string.IsNullOrEmpty(seftly) ? null : dtYSClass.Rows.Find(dtTmp.Rows[iCk]["easefx预设班级"])["班级"].ToString();
-                            if (Math.Abs(dbvtmp - drChgVal) < chgval)
-                                if (itmp < 1
-                                    || eftly == (iChgClass + bgnClass - 1).ToString()
+                            string partnerTarget = string.IsNullOrEmpty(partnerLabel) ? null : dtYSClass.Rows.Find(dtTmp.Rows[iCk]["easefx预设班级"])["班级"].ToString();
+                            if (Math.Abs(partnerScore - drChgVal) < chgval)
+                                if (partnerFlag < 1
+                                    || partnerTarget == (iChgClass + bgnClass - 1).ToString()
                                     )//成绩差值最小
                                 {
-                                    chgval = Math.Abs(dbvtmp - drChgVal);
+                                    chgval = Math.Abs(partnerScore - drChgVal);
                                     chgRow = iCk;
                                 }
                         }
@@ -4037,13 +4037,13 @@ namespace TORBENOR.FB.Engine
                         {
                             for (int iCk = 0; iCk < dtTmp.Rows.Count; iCk++)
                             {
-                                int itmp = CConvert.ToInt32(dtTmp.Rows[iCk]["FLAG"]);
-                                double dbvtmp = CConvert.ToDouble(dtTmp.Rows[iCk]["总成绩"]);
-                                string seftly = dtTmp.Rows[iCk]["easefx预设班级"].ToString();
-                                if (Math.Abs(dbvtmp - drChgVal) < chgval)
-                                    if (itmp == 1 && string.IsNullOrEmpty(seftly))//已固定但无预设班级的人
+                                int partnerFlag = CConvert.ToInt32(dtTmp.Rows[iCk]["FLAG"]);
+                                double partnerScore = CConvert.ToDouble(dtTmp.Rows[iCk]["总成绩"]);
+                                string partnerLabel = dtTmp.Rows[iCk]["easefx预设班级"].ToString();
+                                if (Math.Abs(partnerScore - drChgVal) < chgval)
+                                    if (partnerFlag == 1 && string.IsNullOrEmpty(partnerLabel))//已固定但无预设班级的人
                                     {
-                                        chgval = Math.Abs(dbvtmp - drChgVal);
+                                        chgval = Math.Abs(partnerScore - drChgVal);
                                         chgRow = iCk;
                                     }
                             }
