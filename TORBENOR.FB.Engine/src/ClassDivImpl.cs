@@ -599,14 +599,14 @@ namespace TORBENOR.FB.Engine
             // average.
             if (ListCLS.Length > 0)
             {
-                double[] maxe = new double[ListCLS[0].Subjects.Length + 1];
-                double[] mine = new double[ListCLS[0].Subjects.Length + 1];
-                for (int i1rg1 = 0; i1rg1 < maxe.Length; i1rg1++)
+                double[] maxAvg = new double[ListCLS[0].Subjects.Length + 1];
+                double[] minAvg = new double[ListCLS[0].Subjects.Length + 1];
+                for (int i1rg1 = 0; i1rg1 < maxAvg.Length; i1rg1++)
                 {
-                    maxe[i1rg1] = 0;
+                    maxAvg[i1rg1] = 0;
                     // 99999 serves as a min sentinel, so a class average of 99999 or more would
                     // never be recorded as a minimum.
-                    mine[i1rg1] = 99999;
+                    minAvg[i1rg1] = 99999;
                 }
                 SubjectScore ssc1 = new SubjectScore();
                 for (int i1rg1 = 0; i1rg1 < ListCLS[0].Subjects.Length; i1rg1++)
@@ -624,18 +624,18 @@ namespace TORBENOR.FB.Engine
                 {
                     for (int i1rg2 = 0; i1rg2 < ListCLS[i1rg1].Subjects.Length; i1rg2++)
                     {
-                        if (ListCLS[i1rg1].Subjects[i1rg2].AvgSc > maxe[i1rg2]) //最大均分
-                            maxe[i1rg2] = ListCLS[i1rg1].Subjects[i1rg2].AvgSc;
-                        if (ListCLS[i1rg1].Subjects[i1rg2].AvgSc < mine[i1rg2])//最小均分
-                            mine[i1rg2] = ListCLS[i1rg1].Subjects[i1rg2].AvgSc;
+                        if (ListCLS[i1rg1].Subjects[i1rg2].AvgSc > maxAvg[i1rg2]) //最大均分
+                            maxAvg[i1rg2] = ListCLS[i1rg1].Subjects[i1rg2].AvgSc;
+                        if (ListCLS[i1rg1].Subjects[i1rg2].AvgSc < minAvg[i1rg2])//最小均分
+                            minAvg[i1rg2] = ListCLS[i1rg1].Subjects[i1rg2].AvgSc;
                     }
-                    if (ListCLS[i1rg1].AvgSc > maxe[ListCLS[i1rg1].Subjects.Length])//总分最大均分
-                        maxe[ListCLS[i1rg1].Subjects.Length] = ListCLS[i1rg1].AvgSc;
-                    if (ListCLS[i1rg1].AvgSc < mine[ListCLS[i1rg1].Subjects.Length])//总分最小均分
-                        mine[ListCLS[i1rg1].Subjects.Length] = ListCLS[i1rg1].AvgSc;
+                    if (ListCLS[i1rg1].AvgSc > maxAvg[ListCLS[i1rg1].Subjects.Length])//总分最大均分
+                        maxAvg[ListCLS[i1rg1].Subjects.Length] = ListCLS[i1rg1].AvgSc;
+                    if (ListCLS[i1rg1].AvgSc < minAvg[ListCLS[i1rg1].Subjects.Length])//总分最小均分
+                        minAvg[ListCLS[i1rg1].Subjects.Length] = ListCLS[i1rg1].AvgSc;
                 }
                 //写入班级均分差额统计表
-                for (int i1rg2 = 0; i1rg2 < maxe.Length - 1; i1rg2++)
+                for (int i1rg2 = 0; i1rg2 < maxAvg.Length - 1; i1rg2++)
                 {
                     SubjectScore ssc2 = new SubjectScore();
                     // SubjectScore is a value type, used with fields on default array elements.
@@ -644,13 +644,13 @@ namespace TORBENOR.FB.Engine
                     ssc2 = ListMaxAvgBp[i1rg2];
                     // Spread is highest minus lowest class average. Averages of 82.4 and 79.1 give
                     // a BP of 3.3.
-                    ssc2.BP = Math.Round(maxe[i1rg2] - mine[i1rg2], 2);
+                    ssc2.BP = Math.Round(maxAvg[i1rg2] - minAvg[i1rg2], 2);
                     ListMaxAvgBp[i1rg2] = ssc2;
                 }
                 //总分差额
                 SubjectScore ssc3 = new SubjectScore();
                 ssc3 = ListMaxAvgBp[ListMaxAvgBp.Count - 1];
-                ssc3.BP = Math.Round(maxe[maxe.Length - 1] - mine[mine.Length - 1], 2);
+                ssc3.BP = Math.Round(maxAvg[maxAvg.Length - 1] - minAvg[minAvg.Length - 1], 2);
                 ListMaxAvgBp[ListMaxAvgBp.Count - 1] = ssc3;
             }
 
@@ -686,9 +686,9 @@ namespace TORBENOR.FB.Engine
                     }
                 }
                 //对班级名次进行处理
-                bool isW = ListCLS[0].Students[0].TotalOrder == 0 ? false : true;
+                bool hasRanks = ListCLS[0].Students[0].TotalOrder == 0 ? false : true;
 
-                if (isW)
+                if (hasRanks)
                 {
                     dtCLS.Columns.Add(new DataColumn(ListCLS[0].FirstOrds[0].Title, System.Type.GetType("System.Int32")));
                     dtCLS.Columns.Add(new DataColumn(ListCLS[0].LastOrds[0].Title, System.Type.GetType("System.Int32")));
@@ -729,14 +729,14 @@ namespace TORBENOR.FB.Engine
                     {
                         for (int i1rg2 = 0; i1rg2 < ListCLS[i1rg1].OthSubjectsNum.Length; i1rg2++)
                         {
-                            double dbtmps = ListCLS[i1rg1].OthSubjectsNum[i1rg2].TotalSc;
-                            newrow[ListCLS[i1rg1].OthSubjectsNum[i1rg2].SubjectName.Replace("obnotix", "") + "人数"] = dbtmps.ToString();
+                            double othCount = ListCLS[i1rg1].OthSubjectsNum[i1rg2].TotalSc;
+                            newrow[ListCLS[i1rg1].OthSubjectsNum[i1rg2].SubjectName.Replace("obnotix", "") + "人数"] = othCount.ToString();
                             // Grade-level statistic counts are running sums of the per-class
                             // counts.
-                            SSttToTal[i1rg2].TotalSc += dbtmps;
+                            SSttToTal[i1rg2].TotalSc += othCount;
                         }
                     }
-                    if (isW)
+                    if (hasRanks)
                     {
                         newrow[ListCLS[i1rg1].FirstOrds[0].Title] = ListCLS[i1rg1].FirstOrds[0].Num;
                         newrow[ListCLS[i1rg1].LastOrds[0].Title] = ListCLS[i1rg1].LastOrds[0].Num;
@@ -838,9 +838,9 @@ namespace TORBENOR.FB.Engine
                     {
                         for (int i1rg2 = 0; i1rg2 < ListCLS[i1rg1].OthSubjectsNum.Length; i1rg2++)
                         {
-                            double dbtmps = ListCLS[i1rg1].OthSubjectsNum[i1rg2].TotalSc;
-                            newrow[ListCLS[i1rg1].OthSubjectsNum[i1rg2].SubjectName.Replace("obnotix", "") + "人数"] = dbtmps.ToString();
-                            SSttToTal[i1rg2].TotalSc += dbtmps;
+                            double othCount = ListCLS[i1rg1].OthSubjectsNum[i1rg2].TotalSc;
+                            newrow[ListCLS[i1rg1].OthSubjectsNum[i1rg2].SubjectName.Replace("obnotix", "") + "人数"] = othCount.ToString();
+                            SSttToTal[i1rg2].TotalSc += othCount;
                         }
                     }
                     dtCLS.Rows.Add(newrow);
@@ -1776,10 +1776,10 @@ namespace TORBENOR.FB.Engine
                 ClS[i1rg1].htClass = htClass[i1rg1];
             }
             //班级值统计结束开始综合处理
-            double maxe2 = 0;
-            // Sentinels for the observed score range. A score of 0 never raises maxe2, and no
-            // score of 99999 or more lowers mine2.
-            double mine2 = 99999;
+            double maxScore = 0;
+            // Sentinels for the observed score range. A score of 0 never raises maxScore, and no
+            // score of 99999 or more lowers minScore.
+            double minScore = 99999;
             for (int i1rg1 = 0; i1rg1 < dt.Rows.Count; i1rg1++)//从综合表添加学生
             {
                 Student stu = new Student();
@@ -1795,13 +1795,13 @@ namespace TORBENOR.FB.Engine
                     stu.SamePYCol = dt.Rows[i1rg1][samepyclmName].ToString();
                 if (ExistTOTALORDER)
                     stu.TotalOrder = CConvert.ToInt32(dt.Rows[i1rg1]["TOTALORDER"]);
-                if (stu.TotalScore > maxe2)//找出学生成绩最大最小值
+                if (stu.TotalScore > maxScore)//找出学生成绩最大最小值
                 {
-                    maxe2 = stu.TotalScore;
+                    maxScore = stu.TotalScore;
                 }
-                if (stu.TotalScore < mine2)
+                if (stu.TotalScore < minScore)
                 {
-                    mine2 = stu.TotalScore;
+                    minScore = stu.TotalScore;
                 }
                 //添加学生各科成绩 添加学生平均分
                 if (SubjArr != null && SubjArr.Length != 0)
@@ -1852,13 +1852,13 @@ namespace TORBENOR.FB.Engine
 
             // Only widens the configured range. A range left from an earlier run is never
             // narrowed.
-            if (Config.MaxGradeScore < maxe2)//找出各班级中最大值成绩
+            if (Config.MaxGradeScore < maxScore)//找出各班级中最大值成绩
             {
-                Config.MaxGradeScore = maxe2;
+                Config.MaxGradeScore = maxScore;
             }
-            if (Config.MinGradeScore > mine2)//找出各班级中最小值成绩
+            if (Config.MinGradeScore > minScore)//找出各班级中最小值成绩
             {
-                Config.MinGradeScore = mine2;
+                Config.MinGradeScore = minScore;
             }
         }
 
@@ -1918,8 +1918,8 @@ namespace TORBENOR.FB.Engine
             }
 
             //班级值统计结束开始综合处理
-            double maxe2 = 0;
-            double mine2 = 99999;
+            double maxScore = 0;
+            double minScore = 99999;
             for (int i1rg1 = 0; i1rg1 < dt.Rows.Count; i1rg1++)//从综合表添加学生
             {
                 Student stu = new Student();
@@ -1933,13 +1933,13 @@ namespace TORBENOR.FB.Engine
                     stu.SamePYCol = dt.Rows[i1rg1][samepyclmName].ToString();
                 if (ExistTOTALORDER)
                     stu.TotalOrder = CConvert.ToInt32(dt.Rows[i1rg1]["TOTALORDER"]);
-                if (stu.TotalScore > maxe2)//找出学生成绩最大最小值
+                if (stu.TotalScore > maxScore)//找出学生成绩最大最小值
                 {
-                    maxe2 = stu.TotalScore;
+                    maxScore = stu.TotalScore;
                 }
-                if (stu.TotalScore < mine2)
+                if (stu.TotalScore < minScore)
                 {
-                    mine2 = stu.TotalScore;
+                    minScore = stu.TotalScore;
                 }
                 //添加学生各科成绩 添加学生平均分 
                 if (SubjArr != null && SubjArr.Length != 0)
@@ -1999,13 +1999,13 @@ namespace TORBENOR.FB.Engine
                 ClS[clsi].Students.Add(stu);
             }
 
-            if (Config.MaxGradeScore < maxe2)//找出各班级中最大值成绩
+            if (Config.MaxGradeScore < maxScore)//找出各班级中最大值成绩
             {
-                Config.MaxGradeScore = maxe2;
+                Config.MaxGradeScore = maxScore;
             }
-            if (Config.MinGradeScore > mine2)//找出各班级中最小值成绩
+            if (Config.MinGradeScore > minScore)//找出各班级中最小值成绩
             {
-                Config.MinGradeScore = mine2;
+                Config.MinGradeScore = minScore;
             }
         }
 
