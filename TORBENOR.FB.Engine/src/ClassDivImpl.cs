@@ -2634,7 +2634,7 @@ namespace TORBENOR.FB.Engine
         {
             // 9000 is the starting closest-score gap, so partners whose total differs by 9000 or
             // more are never picked.
-            double smax = 9000;
+            double minGap = 9000;
             int indexid = -1;
             if (cstudentid < 0)
                 return false;
@@ -2654,9 +2654,9 @@ namespace TORBENOR.FB.Engine
                     && string.IsNullOrEmpty(CLS[mincls].Students[i1rg16].SamePYCol)
                     && ((firstord && CLS[mincls].Students[i1rg16].TotalOrder > CLS[mincls].FirstOrds[0].Id)
                      || ((!firstord) && CLS[mincls].Students[i1rg16].TotalOrder < CLS[mincls].LastOrds[0].Id))
-                    && Math.Abs(CLS[mincls].Students[i1rg16].TotalScore - cstu.TotalScore) < smax)
+                    && Math.Abs(CLS[mincls].Students[i1rg16].TotalScore - cstu.TotalScore) < minGap)
                 {
-                    smax = Math.Abs(CLS[mincls].Students[i1rg16].TotalScore - cstu.TotalScore);
+                    minGap = Math.Abs(CLS[mincls].Students[i1rg16].TotalScore - cstu.TotalScore);
                     indexid = i1rg16;
                 }
             }
@@ -2891,7 +2891,7 @@ namespace TORBENOR.FB.Engine
             BPPosition Minbp = new BPPosition();
             // If no pair was allowed, bpIndex stays 0 and the guard below makes no swap.
             Minbp.value = 99999;
-            double ddd = 0;
+            double bpSum = 0;
             for (int n = 0; n < bpArr.Length; n++)
             {
                 if (!bpArr[n].IsSet)//找出交换未设置
@@ -2900,10 +2900,10 @@ namespace TORBENOR.FB.Engine
                 }
                 else
                 {
-                    ddd = bpArr[n].value;//取得均差
-                    if (ddd < Minbp.value)//更新最小均差为目前最佳方案
+                    bpSum = bpArr[n].value;//取得均差
+                    if (bpSum < Minbp.value)//更新最小均差为目前最佳方案
                     {
-                        Minbp.value = ddd;
+                        Minbp.value = bpSum;
                         Minbp.m = bpArr[n].m;
                         Minbp.n = bpArr[n].n;
                     }
@@ -2955,15 +2955,15 @@ namespace TORBENOR.FB.Engine
             // A final recalculation on the real classes replaces the trial values left in SSToal
             // and SSGradeAvgBp.
             ClassSubjectAvg(ref ClS, ref SSToal, ref SSGradeAvgBp);//班级表重新计算均差 
-            ddd = SSGradeAvgBp.BP;//年级科目均差
+            bpSum = SSGradeAvgBp.BP;//年级科目均差
             if (SSToal != null)
             {
                 for (int n = 0; n < SSToal.Length; n++)
                 {
-                    ddd += SSToal[n].BP;//年级科目均差
+                    bpSum += SSToal[n].BP;//年级科目均差
                 }
             }
-            return ddd;
+            return bpSum;
         }
 
 
@@ -3052,7 +3052,7 @@ namespace TORBENOR.FB.Engine
             //比较每次交换班级对年级均分差的影响
             BPPosition Minbp = new BPPosition();
             Minbp.value = 99999;
-            double ddd = 0;
+            double bpSum = 0;
             for (int n = 0; n < bpArr.Length; n++)
             {
                 if (!bpArr[n].IsSet)//找出交换未设置
@@ -3061,10 +3061,10 @@ namespace TORBENOR.FB.Engine
                 }
                 else
                 {
-                    ddd = bpArr[n].value;//取得均差
-                    if (ddd < Minbp.value)//更新最小均差为目前最佳方案
+                    bpSum = bpArr[n].value;//取得均差
+                    if (bpSum < Minbp.value)//更新最小均差为目前最佳方案
                     {
-                        Minbp.value = ddd;
+                        Minbp.value = bpSum;
                         Minbp.m = bpArr[n].m;
                         Minbp.n = bpArr[n].n;
                     }
@@ -3112,12 +3112,12 @@ namespace TORBENOR.FB.Engine
             }
             ClassSubjectAvg(ref ClS, ref SSToal, ref OthSSToal, ref SSGradeAvgBp, ref OthSSGradeAvgBp);//班级表重新计算均差 
             double dOth = 0;
-            ddd = SSGradeAvgBp.BP;//年级科目均差
+            bpSum = SSGradeAvgBp.BP;//年级科目均差
             if (SSToal != null)
             {
                 for (int n = 0; n < SSToal.Length; n++)
                 {
-                    ddd += SSToal[n].BP;//年级科目均差
+                    bpSum += SSToal[n].BP;//年级科目均差
                 }
             }
             dOth = OthSSGradeAvgBp.BP;//年级统计科目均差
@@ -3130,9 +3130,9 @@ namespace TORBENOR.FB.Engine
             }
             // The split between ordinary and statistic deviation is kept as text in SubjectName,
             // for display.
-            SSGradeAvgBp.SubjectName = ddd.ToString();
+            SSGradeAvgBp.SubjectName = bpSum.ToString();
             OthSSGradeAvgBp.SubjectName = dOth.ToString();
-            return ddd + dOth;//年级科目均差加上年级统计科目均差
+            return bpSum + dOth;//年级科目均差加上年级统计科目均差
         }
 
         #endregion 班级操作方法
