@@ -2551,34 +2551,34 @@ namespace TORBENOR.FB.Engine
             // A width of 0 gives a NaN modulus. The band setup depends on Sparts being positive.
             int lineskip = CConvert.ToInt32((max - min) / Sparts);
             Sp = new ScoreParts[lineskip];
-            for (int i1rg16 = 0; i1rg16 < lineskip; i1rg16++)//每行为三个数字分别是 起始总成绩 结束总成绩 总人数
+            for (int part = 0; part < lineskip; part++)//每行为三个数字分别是 起始总成绩 结束总成绩 总人数
             {
-                Sp[i1rg16].StartS = max - (i1rg16) * Sparts;
-                Sp[i1rg16].EndS = max - (i1rg16 + 1) * Sparts;
-                Sp[i1rg16].SPC = new ScorePartClass[Cls.Length];
+                Sp[part].StartS = max - (part) * Sparts;
+                Sp[part].EndS = max - (part + 1) * Sparts;
+                Sp[part].SPC = new ScorePartClass[Cls.Length];
             }
-            for (int i1rg16 = 0; i1rg16 < Cls.Length; i1rg16++)//班级统计分布情况
+            for (int classIdx = 0; classIdx < Cls.Length; classIdx++)//班级统计分布情况
             {
-                for (int i1rg17 = 0; i1rg17 < Cls[i1rg16].Students.Count; i1rg17++)
+                for (int stuIdx = 0; stuIdx < Cls[classIdx].Students.Count; stuIdx++)
                 {
-                    for (int i1rg18 = 0; i1rg18 < Sp.Length; i1rg18++)
+                    for (int part = 0; part < Sp.Length; part++)
                     {
                         // Bands are half-open, [EndS, StartS), so a score exactly on an edge
                         // counts once, in the lower band.
-                        if (Cls[i1rg16].Students[i1rg17].TotalScore < Sp[i1rg18].StartS
-                            && Cls[i1rg16].Students[i1rg17].TotalScore >= Sp[i1rg18].EndS)
+                        if (Cls[classIdx].Students[stuIdx].TotalScore < Sp[part].StartS
+                            && Cls[classIdx].Students[stuIdx].TotalScore >= Sp[part].EndS)
                         {
-                            Sp[i1rg18].ANum++;//某分值某班人数
-                            Sp[i1rg18].SPC[i1rg16].ANum++;//某分值某班人数
-                            if (Cls[i1rg16].Students[i1rg17].Sex == "女")
+                            Sp[part].ANum++;//某分值某班人数
+                            Sp[part].SPC[classIdx].ANum++;//某分值某班人数
+                            if (Cls[classIdx].Students[stuIdx].Sex == "女")
                             {
-                                Sp[i1rg18].FNum++;
-                                Sp[i1rg18].SPC[i1rg16].FNum++;
+                                Sp[part].FNum++;
+                                Sp[part].SPC[classIdx].FNum++;
                             }
                             else
                             {
-                                Sp[i1rg18].MNum++;
-                                Sp[i1rg18].SPC[i1rg16].MNum++;
+                                Sp[part].MNum++;
+                                Sp[part].SPC[classIdx].MNum++;
                             }
                         }
                     }
@@ -2639,25 +2639,25 @@ namespace TORBENOR.FB.Engine
             if (cstudentid < 0)
                 return false;
             Student cstu = CLS[maxcls].Students[cstudentid];
-            for (int i1rg16 = 0; i1rg16 < CLS[mincls].Students.Count; i1rg16++)//班级统计分布情况
+            for (int i = 0; i < CLS[mincls].Students.Count; i++)//班级统计分布情况
             {
                 // A same-sound match in the target class is taken at once, ignoring sex and rank.
                 // The clashing student moves out in exchange.
-                if (!string.IsNullOrEmpty(CLS[mincls].Students[i1rg16].SamePYCol)
-                    && CLS[mincls].Students[i1rg16].SamePYCol.Equals(cstu.SamePYCol))//如果同音字
+                if (!string.IsNullOrEmpty(CLS[mincls].Students[i].SamePYCol)
+                    && CLS[mincls].Students[i].SamePYCol.Equals(cstu.SamePYCol))//如果同音字
                 {
-                    indexid = i1rg16;
+                    indexid = i;
                     break;
                 }
-                if (CLS[mincls].Students[i1rg16].Sex == cstu.Sex
-                    && CLS[mincls].Students[i1rg16].Flag == false
-                    && string.IsNullOrEmpty(CLS[mincls].Students[i1rg16].SamePYCol)
-                    && ((firstord && CLS[mincls].Students[i1rg16].TotalOrder > CLS[mincls].FirstOrds[0].Id)
-                     || ((!firstord) && CLS[mincls].Students[i1rg16].TotalOrder < CLS[mincls].LastOrds[0].Id))
-                    && Math.Abs(CLS[mincls].Students[i1rg16].TotalScore - cstu.TotalScore) < minGap)
+                if (CLS[mincls].Students[i].Sex == cstu.Sex
+                    && CLS[mincls].Students[i].Flag == false
+                    && string.IsNullOrEmpty(CLS[mincls].Students[i].SamePYCol)
+                    && ((firstord && CLS[mincls].Students[i].TotalOrder > CLS[mincls].FirstOrds[0].Id)
+                     || ((!firstord) && CLS[mincls].Students[i].TotalOrder < CLS[mincls].LastOrds[0].Id))
+                    && Math.Abs(CLS[mincls].Students[i].TotalScore - cstu.TotalScore) < minGap)
                 {
-                    minGap = Math.Abs(CLS[mincls].Students[i1rg16].TotalScore - cstu.TotalScore);
-                    indexid = i1rg16;
+                    minGap = Math.Abs(CLS[mincls].Students[i].TotalScore - cstu.TotalScore);
+                    indexid = i;
                 }
             }
             if (indexid >= 0)
