@@ -28,16 +28,16 @@ namespace TORBENOR.FB.Engine
         public static string Convert(string chinese)
         {
             char[] words = new char[chinese.Length];
-            int iWordsI = 0;
+            int count = 0;
             for (int i = 0; i < chinese.Length; i++) // for循环
             {
                 char ch = Convert(chinese[i]);
                 if (ch != ' ')  // 如果 ch 不是 空格， 
                 {
-                    words[iWordsI] = ch; iWordsI++;
+                    words[count] = ch; count++;
                 }
             }
-            return new string(words, 0, iWordsI);
+            return new string(words, 0, count);
         }
 
         /// <summary>
@@ -51,24 +51,24 @@ namespace TORBENOR.FB.Engine
         /// </remarks>
         public static char Convert(char chinese)
         {
-            System.Text.Encoding default1, unicode;
+            System.Text.Encoding gb2312, unicode;
             // Needs the GB2312 code page to be available. On .NET Framework it is built in.
-            default1 = System.Text.Encoding.GetEncoding("GB2312");
+            gb2312 = System.Text.Encoding.GetEncoding("GB2312");
             unicode = System.Text.Encoding.Unicode;
             byte[] unicodeBytes = unicode.GetBytes(new char[] { chinese });
-            byte[] defaultBytes = System.Text.Encoding.Convert(unicode, default1, unicodeBytes);
+            byte[] gb2312Bytes = System.Text.Encoding.Convert(unicode, gb2312, unicodeBytes);
             int cn;
 
             try
             {
                 // Combines the two GB2312 bytes as high*256 + low, which is the scale used by the
                 // ranges below.
-                cn = (int)defaultBytes[0] << 8;
-                cn += (int)defaultBytes[1];
+                cn = (int)gb2312Bytes[0] << 8;
+                cn += (int)gb2312Bytes[1];
             }
             catch
             {
-                // A single-byte result makes defaultBytes[1] throw IndexOutOfRange, which is how
+                // A single-byte result makes gb2312Bytes[1] throw IndexOutOfRange, which is how
                 // non-Chinese characters are detected.
                 return ' ';
             }
