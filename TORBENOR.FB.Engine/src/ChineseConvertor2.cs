@@ -63,8 +63,8 @@ namespace TORBENOR.FB.Engine
             {
                 // Combines the two GB2312 bytes as high*256 + low, which is the scale used by the
                 // ranges below.
-                cn = (int)gb2312Bytes[0] << 8;
-                cn += (int)gb2312Bytes[1];
+                cn = gb2312Bytes[0] << 8;
+                cn += gb2312Bytes[1];
             }
             catch
             {

@@ -1567,9 +1567,7 @@ namespace TORBENOR.FB.Engine
             }
             // Sorted by label. ChgYSClass later sets the label as the table's primary key, so
             // duplicate labels would fail there.
-            var dt1 = new ORConvertImpl<GetYSClassResult>().ToDataTable(rr.OrderBy(x => x.预设班级).ToList());
-
-            return dt1;
+            return new ORConvertImpl<GetYSClassResult>().ToDataTable(rr.OrderBy(x => x.预设班级).ToList());
         }
         /// <summary>
         /// 按键计数
