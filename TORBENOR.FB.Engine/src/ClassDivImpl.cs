@@ -183,13 +183,13 @@ namespace TORBENOR.FB.Engine
                 // FLAG 9 marks a student whose first preset swap found no partner. This second
                 // pass retries only those students, in label order, against the class that label
                 // now holds.
-                DataRow[] arrDr = dtM.Select("easefx预设班级<>'' and FLAG=9", "easefx预设班级,班级");
-                DataRow[] arrDr2 = dtF.Select("easefx预设班级<>'' and FLAG=9", "easefx预设班级,班级");
-                DataRow[] arrDr3 = new DataRow[arrDr.Length + arrDr2.Length];
-                arrDr.CopyTo(arrDr3, 0);
-                arrDr2.CopyTo(arrDr3, arrDr.Length);
+                DataRow[] failedBoys = dtM.Select("easefx预设班级<>'' and FLAG=9", "easefx预设班级,班级");
+                DataRow[] failedGirls = dtF.Select("easefx预设班级<>'' and FLAG=9", "easefx预设班级,班级");
+                DataRow[] failedRows = new DataRow[failedBoys.Length + failedGirls.Length];
+                failedBoys.CopyTo(failedRows, 0);
+                failedGirls.CopyTo(failedRows, failedBoys.Length);
                 int labelNo = 0;
-                foreach (DataRow dr1 in arrDr3)
+                foreach (DataRow dr1 in failedRows)
                 {
                     // Purely numeric labels name a class directly, so their row in dtYsTmp is left
                     // as it is. Only text labels may be re-pointed at the failed student's current
@@ -198,12 +198,12 @@ namespace TORBENOR.FB.Engine
                         continue;
                     // Rows.Find relies on the primary key that ChgYSClass(ref DataTable ...) set
                     // on dtYsTmp's 预设班级 column. Without that key, Find throws.
-                    DataRow dr1s = dtYsTmp.Rows.Find(dr1["easefx预设班级"]);
+                    DataRow labelRow = dtYsTmp.Rows.Find(dr1["easefx预设班级"]);
                     // Moving the text label to this student's class makes the retry below treat
                     // that class as the label's target. Everyone else sharing the label is then
                     // pulled toward it.
-                    if (dr1s["班级"].ToString() != dr1["班级"].ToString())
-                        dr1s["班级"] = dr1["班级"];
+                    if (labelRow["班级"].ToString() != dr1["班级"].ToString())
+                        labelRow["班级"] = dr1["班级"];
 
                     // The label goes into the filter as a quoted literal. A label containing a
                     // single quote would break the filter expression.
@@ -1087,11 +1087,11 @@ namespace TORBENOR.FB.Engine
                 sr.Close();
                 // Content that is not Base64 throws FormatException. Only the cache readers in
                 // doClassDiv wrap this in try/catch.
-                byte[] binaryData2 = Convert.FromBase64String(sStr.ToString());
-                Stream mem2 = new MemoryStream(binaryData2);
-                IFormatter iform2 = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                if (iform2 != null && mem2 != null)
-                    return iform2.Deserialize(mem2);
+                byte[] binaryData = Convert.FromBase64String(sStr.ToString());
+                Stream mem = new MemoryStream(binaryData);
+                IFormatter iform = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                if (iform != null && mem != null)
+                    return iform.Deserialize(mem);
                 else
                     return null;
             }
@@ -1523,13 +1523,13 @@ namespace TORBENOR.FB.Engine
             IList<Obnotix_StuAll> Lst = new ORConvertImpl<Obnotix_StuAll>().ToEntityList(dt);
             Lst = Lst.Where(x => !string.IsNullOrEmpty(x.easefx预设班级)).ToList();
 
-            List<GetYSClassResult> rr = new List<GetYSClassResult>();
+            List<GetYSClassResult> results = new List<GetYSClassResult>();
 
             // TryCountByKey returns null for a null source, but Lst is never null here.
             foreach(var item in TryCountByKey(Lst, x=> x.easefx预设班级))
-                rr.Add(new GetYSClassResult() { 人数 = item.Value, 预设班级 = item.Key });
+                results.Add(new GetYSClassResult() { 人数 = item.Value, 预设班级 = item.Key });
 
-            foreach (var item in rr)
+            foreach (var item in results)
             {
                 // A numeric label is taken directly as the class number, with no range check.
                 // ChgYSClass later drops out-of-range results.
@@ -1539,11 +1539,11 @@ namespace TORBENOR.FB.Engine
                     item.班级 = itmp;
                     continue;
                 }
-                var its = Lst.Where(x => x.easefx预设班级 == item.预设班级);
+                var labelStudents = Lst.Where(x => x.easefx预设班级 == item.预设班级);
 
                 // Classes are ranked by how many of the label's students the zigzag already put
                 // there. The label prefers the class that needs the fewest moves.
-                List<KeyValuePair<int, int>> lstClsCount = TryCountByKey(its, x => x.班级).OrderByDescending(x => x.Value).ToList();
+                List<KeyValuePair<int, int>> lstClsCount = TryCountByKey(labelStudents, x => x.班级).OrderByDescending(x => x.Value).ToList();
                 // Every class is appended with count 0 as a fallback. Duplicate class keys are
                 // harmless because the first match wins.
                 for(int i = 1; i <= ClassNum; i++)
@@ -1552,7 +1552,7 @@ namespace TORBENOR.FB.Engine
                 {
                     // The condition tests item's own label, not x's. For a text label it is always
                     // true, so this checks whether any label already holds class key+bgnClass-1.
-                    if(!rr.Any(x=> ExConvert.TryToInt32(item.预设班级, 0) == 0 && x.班级 == itemOfCount.Key + bgnClass - 1))
+                    if(!results.Any(x=> ExConvert.TryToInt32(item.预设班级, 0) == 0 && x.班级 == itemOfCount.Key + bgnClass - 1))
                     {
                         // Class numbers here include the starting offset. With bgnClass 7, index 1
                         // becomes class 7.
@@ -1567,7 +1567,7 @@ namespace TORBENOR.FB.Engine
             }
             // Sorted by label. ChgYSClass later sets the label as the table's primary key, so
             // duplicate labels would fail there.
-            return new ORConvertImpl<GetYSClassResult>().ToDataTable(rr.OrderBy(x => x.预设班级).ToList());
+            return new ORConvertImpl<GetYSClassResult>().ToDataTable(results.OrderBy(x => x.预设班级).ToList());
         }
         /// <summary>
         /// 按键计数
