@@ -1087,7 +1087,7 @@ namespace TORBENOR.FB.Engine
                 sr.Close();
                 // Content that is not Base64 throws FormatException. Only the cache readers in
                 // doClassDiv wrap this in try/catch.
-                byte[] binaryData = Convert.FromBase64String(sStr.ToString());
+                byte[] binaryData = Convert.FromBase64String(sStr);
                 Stream mem = new MemoryStream(binaryData);
                 IFormatter iform = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                 if (iform != null && mem != null)
