@@ -189,30 +189,30 @@ namespace TORBENOR.FB.Engine
                 failedBoys.CopyTo(failedRows, 0);
                 failedGirls.CopyTo(failedRows, failedBoys.Length);
                 int labelNo = 0;
-                foreach (DataRow dr1 in failedRows)
+                foreach (DataRow failedRow in failedRows)
                 {
                     // Purely numeric labels name a class directly, so their row in dtYsTmp is left
                     // as it is. Only text labels may be re-pointed at the failed student's current
                     // class.
-                    if (int.TryParse(dr1["easefx预设班级"].ToString(), out labelNo))
+                    if (int.TryParse(failedRow["easefx预设班级"].ToString(), out labelNo))
                         continue;
                     // Rows.Find relies on the primary key that ChgYSClass(ref DataTable ...) set
                     // on dtYsTmp's 预设班级 column. Without that key, Find throws.
-                    DataRow labelRow = dtYsTmp.Rows.Find(dr1["easefx预设班级"]);
+                    DataRow labelRow = dtYsTmp.Rows.Find(failedRow["easefx预设班级"]);
                     // Moving the text label to this student's class makes the retry below treat
                     // that class as the label's target. Everyone else sharing the label is then
                     // pulled toward it.
-                    if (labelRow["班级"].ToString() != dr1["班级"].ToString())
-                        labelRow["班级"] = dr1["班级"];
+                    if (labelRow["班级"].ToString() != failedRow["班级"].ToString())
+                        labelRow["班级"] = failedRow["班级"];
 
                     // The label goes into the filter as a quoted literal. A label containing a
                     // single quote would break the filter expression.
-                    DataRow[] labelRows = dtM.Select("easefx预设班级='" + dr1["easefx预设班级"].ToString() + "'");
+                    DataRow[] labelRows = dtM.Select("easefx预设班级='" + failedRow["easefx预设班级"].ToString() + "'");
                     for (int i1rg1 = 0; i1rg1 < labelRows.Length; i1rg1++)
                     {
                         ChgYSClass(ref labelRows[i1rg1], ref dtM, dtYsTmp);
                     }
-                    labelRows = dtF.Select("easefx预设班级='" + dr1["easefx预设班级"].ToString() + "'");
+                    labelRows = dtF.Select("easefx预设班级='" + failedRow["easefx预设班级"].ToString() + "'");
                     for (int i1rg1 = 0; i1rg1 < labelRows.Length; i1rg1++)
                     {
                         ChgYSClass(ref labelRows[i1rg1], ref dtF, dtYsTmp);
@@ -1319,10 +1319,10 @@ namespace TORBENOR.FB.Engine
                         }
                         if (!ExChanged)
                         {
-                            // sclass collects the distinct classes already checked, as ",1,3,".
-                            // The scan gives up after ClassNum distinct classes.
-                            string sclass = "," + curClass.ToString() + ",";
-                            int indexClass = 1;
+                            // checkedClasses collects the distinct classes already checked, as
+                            // ",1,3,". The scan gives up after ClassNum distinct classes.
+                            string checkedClasses = "," + curClass.ToString() + ",";
+                            int checkedCount = 1;
                             for (int prevRow = n - 1; prevRow >= 0; prevRow--)//在前面得到不重音同性名排班级(前面的名字)
                             {
                                 // Earlier rows are assumed to hold a class already. A 0 or empty
@@ -1339,11 +1339,11 @@ namespace TORBENOR.FB.Engine
                                     HandleDone = true;//非重音名处理正常
                                     break;
                                 }
-                                if (!sclass.Contains("," + prevClass.ToString() + ","))
+                                if (!checkedClasses.Contains("," + prevClass.ToString() + ","))
                                 {
-                                    sclass += prevClass.ToString() + ",";
-                                    indexClass++;
-                                    if (indexClass >= ClassNum)
+                                    checkedClasses += prevClass.ToString() + ",";
+                                    checkedCount++;
+                                    if (checkedCount >= ClassNum)
                                         break;
                                 }
                             }
@@ -1453,8 +1453,8 @@ namespace TORBENOR.FB.Engine
 
                         if (!ExChanged)
                         {
-                            string sclass = "," + curClass.ToString() + ",";
-                            int indexClass = 1;
+                            string checkedClasses = "," + curClass.ToString() + ",";
+                            int checkedCount = 1;
                             for (int prevRow = n - 1; prevRow >= 0; prevRow--)//在前面得到没有重音名字的班级(前面的名字)
                             {
                                 int prevClass = CConvert.ToInt32(dt.Rows[prevRow]["班级"]);
@@ -1466,11 +1466,11 @@ namespace TORBENOR.FB.Engine
                                     HandleDone = true;
                                     break;
                                 }
-                                if (!sclass.Contains("," + prevClass.ToString() + ","))
+                                if (!checkedClasses.Contains("," + prevClass.ToString() + ","))
                                 {
-                                    sclass += prevClass.ToString() + ",";
-                                    indexClass++;
-                                    if (indexClass >= ClassNum)
+                                    checkedClasses += prevClass.ToString() + ",";
+                                    checkedCount++;
+                                    if (checkedCount >= ClassNum)
                                     {
                                         break;
                                     }
