@@ -1609,15 +1609,15 @@ namespace TORBENOR.FB.Engine
                 ListCls.Add(j);
             //班级统计出预设班级有哪些
             DataRow[] YSDrs = dt.Select("easefx预设班级<>''", "班级,easefx预设班级");
-            int x = -1;
-            string y = "";
+            int lastClass = -1;
+            string lastLabel = "";
             for (int i = 0; i < YSDrs.Length; i++)
             {
                 int clsno = CConvert.ToInt32(YSDrs[i]["班级"]);
                 string ysstr = YSDrs[i]["easefx预设班级"].ToString().Trim().ToLower();
                 // Works only because YSDrs is sorted by 班级 then label. Unsorted input would split
                 // a group into several rows.
-                if (x != clsno || y != ysstr)
+                if (lastClass != clsno || lastLabel != ysstr)
                 {
                     DataRow drTmp = dtTmp.NewRow();
                     drTmp["班级"] = YSDrs[i]["班级"];
@@ -1625,8 +1625,8 @@ namespace TORBENOR.FB.Engine
                     drTmp["人数"] = 1;
 
                     dtTmp.Rows.Add(drTmp);
-                    x = CConvert.ToInt32(YSDrs[i]["班级"]);
-                    y = drTmp["预设班级"].ToString();
+                    lastClass = CConvert.ToInt32(YSDrs[i]["班级"]);
+                    lastLabel = drTmp["预设班级"].ToString();
                 }
                 else
                 {
@@ -1635,9 +1635,9 @@ namespace TORBENOR.FB.Engine
             }
 
             //计算出可以安排的预设班级结果
-            y = "";
-            int intVar = 0;//当前非空班级
-            int intVar2 = 0;
+            lastLabel = "";
+            int curClass = 0;//当前非空班级
+            int labelNo = 0;
             // Sorting by label, then head count descending, puts a label's largest current class
             // first, and the label takes that class.
             DataRow[] drArr1 = dtTmp.Select("", "预设班级,人数 desc,班级");//确保文字班级最大优先
@@ -1647,7 +1647,7 @@ namespace TORBENOR.FB.Engine
             dtData.PrimaryKey = dcArr1;//仅针对班级缓存表
             for (int i = 0; i < drArr1.Length; i++)
             {
-                if (y != drArr1[i]["预设班级"].ToString())
+                if (lastLabel != drArr1[i]["预设班级"].ToString())
                 {
                     DataRow drTmp = dtData.NewRow();
                     drTmp["预设班级"] = drArr1[i]["预设班级"];
@@ -1659,41 +1659,41 @@ namespace TORBENOR.FB.Engine
                         // case.
                         iTmp = int.Parse(drArr1[i]["预设班级"].ToString());
                         drTmp["班级"] = iTmp;
-                        intVar = iTmp;
+                        curClass = iTmp;
                     }
                     catch
                     {
                         drTmp["班级"] = drArr1[i]["班级"];
-                        intVar = System.Convert.ToInt32(drArr1[i]["班级"]);
+                        curClass = System.Convert.ToInt32(drArr1[i]["班级"]);
                         // A class taken by a text label is removed from the pool of free classes
                         // handed out to collisions below.
-                        ListCls.Remove(intVar);
+                        ListCls.Remove(curClass);
                     }
                     dtData.Rows.Add(drTmp);
-                    y = drArr1[i]["预设班级"].ToString();
+                    lastLabel = drArr1[i]["预设班级"].ToString();
                     continue;
                 }
-                if (!int.TryParse(y, out intVar2))//是数字的跳过
+                if (!int.TryParse(lastLabel, out labelNo))//是数字的跳过
                 {
                     // If another label already sits in this class, the label moves to its next
                     // largest current class.
-                    if (dtData.Select(" 班级=" + intVar.ToString()).Length > 1)//去除逻辑班级
+                    if (dtData.Select(" 班级=" + curClass.ToString()).Length > 1)//去除逻辑班级
                     {
                         dtData.Rows[dtData.Rows.Count - 1]["班级"] = drArr1[i]["班级"];
                         ListCls.Remove(System.Convert.ToInt32(drArr1[i]["班级"]));
                     }
                 }
             }
-            intVar = 0;
+            curClass = 0;
             // A second pass over labels sorted by class. Any label sharing a class with the
             // previous one gets the lowest free class. Once the pool is empty, collisions stay.
             DataRow[] drArr2 = dtData.Select("", "班级");
             foreach (DataRow dr in drArr2)
             {
                 int itmp = Convert.ToInt32(dr["班级"]);
-                if (intVar != itmp)
+                if (curClass != itmp)
                 {
-                    intVar = itmp;
+                    curClass = itmp;
                     continue;
                 }
                 else
