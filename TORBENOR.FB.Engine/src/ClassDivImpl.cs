@@ -183,39 +183,39 @@ namespace TORBENOR.FB.Engine
                 // FLAG 9 marks a student whose first preset swap found no partner. This second
                 // pass retries only those students, in label order, against the class that label
                 // now holds.
-                DataRow[] arrDr = dtM.Select("easefx预设班级<>'' and FLAG=9", "easefx预设班级,班级");
-                DataRow[] arrDr2 = dtF.Select("easefx预设班级<>'' and FLAG=9", "easefx预设班级,班级");
-                DataRow[] arrDr3 = new DataRow[arrDr.Length + arrDr2.Length];
-                arrDr.CopyTo(arrDr3, 0);
-                arrDr2.CopyTo(arrDr3, arrDr.Length);
-                int ivt = 0;
-                foreach (DataRow dr1 in arrDr3)
+                DataRow[] failedBoys = dtM.Select("easefx预设班级<>'' and FLAG=9", "easefx预设班级,班级");
+                DataRow[] failedGirls = dtF.Select("easefx预设班级<>'' and FLAG=9", "easefx预设班级,班级");
+                DataRow[] failedRows = new DataRow[failedBoys.Length + failedGirls.Length];
+                failedBoys.CopyTo(failedRows, 0);
+                failedGirls.CopyTo(failedRows, failedBoys.Length);
+                int labelNo = 0;
+                foreach (DataRow failedRow in failedRows)
                 {
                     // Purely numeric labels name a class directly, so their row in dtYsTmp is left
                     // as it is. Only text labels may be re-pointed at the failed student's current
                     // class.
-                    if (int.TryParse(dr1["easefx预设班级"].ToString(), out ivt))
+                    if (int.TryParse(failedRow["easefx预设班级"].ToString(), out labelNo))
                         continue;
                     // Rows.Find relies on the primary key that ChgYSClass(ref DataTable ...) set
                     // on dtYsTmp's 预设班级 column. Without that key, Find throws.
-                    DataRow dr1s = dtYsTmp.Rows.Find(dr1["easefx预设班级"]);
+                    DataRow labelRow = dtYsTmp.Rows.Find(failedRow["easefx预设班级"]);
                     // Moving the text label to this student's class makes the retry below treat
                     // that class as the label's target. Everyone else sharing the label is then
                     // pulled toward it.
-                    if (dr1s["班级"].ToString() != dr1["班级"].ToString())
-                        dr1s["班级"] = dr1["班级"];
+                    if (labelRow["班级"].ToString() != failedRow["班级"].ToString())
+                        labelRow["班级"] = failedRow["班级"];
 
                     // The label goes into the filter as a quoted literal. A label containing a
                     // single quote would break the filter expression.
-                    DataRow[] dr2men = dtM.Select("easefx预设班级='" + dr1["easefx预设班级"].ToString() + "'");
-                    for (int i1rg1 = 0; i1rg1 < dr2men.Length; i1rg1++)
+                    DataRow[] labelRows = dtM.Select("easefx预设班级='" + failedRow["easefx预设班级"].ToString() + "'");
+                    for (int i1rg1 = 0; i1rg1 < labelRows.Length; i1rg1++)
                     {
-                        ChgYSClass(ref dr2men[i1rg1], ref dtM, dtYsTmp);
+                        ChgYSClass(ref labelRows[i1rg1], ref dtM, dtYsTmp);
                     }
-                    dr2men = dtF.Select("easefx预设班级='" + dr1["easefx预设班级"].ToString() + "'");
-                    for (int i1rg1 = 0; i1rg1 < dr2men.Length; i1rg1++)
+                    labelRows = dtF.Select("easefx预设班级='" + failedRow["easefx预设班级"].ToString() + "'");
+                    for (int i1rg1 = 0; i1rg1 < labelRows.Length; i1rg1++)
                     {
-                        ChgYSClass(ref dr2men[i1rg1], ref dtF, dtYsTmp);
+                        ChgYSClass(ref labelRows[i1rg1], ref dtF, dtYsTmp);
                     }
                 }
                 dtYsTmp.Dispose();
@@ -257,10 +257,10 @@ namespace TORBENOR.FB.Engine
 
             //5.对班级进行计算
             ScoreParts[] ListSps = new ScoreParts[1];
-            List<double> ListMaxAvgBp = new List<double>();
+            List<double> bestBpSums = new List<double>();
             // 99999 is a sentinel larger than any real summed deviation. Element 0 of the list,
             // after sorting, is always the best score seen so far.
-            ListMaxAvgBp.Add(99999);//目前最大
+            bestBpSums.Add(99999);//目前最大
             Hashtable hsBp = new Hashtable();
             int tryCount = 0;
             // The integer path is used only when no statistic subjects are configured. Any
@@ -284,29 +284,29 @@ namespace TORBENOR.FB.Engine
                 // times. It also stops after 100 passes that neither improve nor repeat the best.
                 while (tryCount < 100)
                 {
-                    double sbpe = Math.Round(AdjustClass(ref ListCLS, ref ListSSToal, ref ListSSGradeAvgBp), 2);
+                    double bpSum = Math.Round(AdjustClass(ref ListCLS, ref ListSSToal, ref ListSSGradeAvgBp), 2);
                     // A new minimum is added and the list re-sorted, so element 0 becomes that
                     // minimum. Its hit count in hsBp starts counting only when it recurs.
-                    if (sbpe < Convert.ToDouble(ListMaxAvgBp[0]))
+                    if (bpSum < bestBpSums[0])
                     {
-                        ListMaxAvgBp.Add(sbpe);
-                        BubbleSortL(ListMaxAvgBp);
+                        bestBpSums.Add(bpSum);
+                        BubbleSortL(bestBpSums);
                     }
                     else
                     {
-                        if (!hsBp.Contains(sbpe))
-                            hsBp.Add(sbpe, 1);
+                        if (!hsBp.Contains(bpSum))
+                            hsBp.Add(bpSum, 1);
                         else
-                            hsBp[sbpe] = Convert.ToInt32(hsBp[sbpe]) + 1;//第n次出现该差值
+                            hsBp[bpSum] = Convert.ToInt32(hsBp[bpSum]) + 1;//第n次出现该差值
                         // Comparing exact doubles works here because both sides were rounded with
                         // Math.Round to 2 places. A re-check of the same swap state yields the
                         // identical value.
-                        if (sbpe == Convert.ToDouble(ListMaxAvgBp[0]))
+                        if (bpSum == bestBpSums[0])
                         {
-                            if (Convert.ToInt32(hsBp[sbpe]) >= 3)//最好值出现3次则终止
+                            if (Convert.ToInt32(hsBp[bpSum]) >= 3)//最好值出现3次则终止
                             {
                                 //就取这个值了
-                                ListSSGradeAvgBp.SubjectName = sbpe.ToString();
+                                ListSSGradeAvgBp.SubjectName = bpSum.ToString();
                                 break;
                             }
                         }
@@ -315,10 +315,10 @@ namespace TORBENOR.FB.Engine
                             // A non-best value seen 5 times means the swaps are cycling among
                             // worse states. The best-so-far history and counts are cleared, and
                             // tryCount restarts from zero.
-                            if (Convert.ToInt32(hsBp[sbpe]) >= 5)//比最好的大出现5次则再从最小找起
+                            if (Convert.ToInt32(hsBp[bpSum]) >= 5)//比最好的大出现5次则再从最小找起
                             {
-                                ListMaxAvgBp = new List<double>();
-                                ListMaxAvgBp.Add(99999);//目前最大
+                                bestBpSums = new List<double>();
+                                bestBpSums.Add(99999);//目前最大
                                 hsBp.Clear();
                                 // Resetting tryCount means the loop has no hard upper bound. It
                                 // ends only through the 3-hit break or 100 consecutive
@@ -339,8 +339,8 @@ namespace TORBENOR.FB.Engine
 
                 // The history is cleared because the fixed top and bottom students change the
                 // reachable states. Deviation values from the first loop no longer apply.
-                ListMaxAvgBp.Clear();
-                ListMaxAvgBp.Add(99999);//目前最大
+                bestBpSums.Clear();
+                bestBpSums.Add(99999);//目前最大
                 hsBp.Clear();
                 //计算班级平均分 年级平均分 均差 
                 ClassSubjectAvg(ref ListCLS, ref ListSSToal, ref ListSSGradeAvgBp);
@@ -348,10 +348,10 @@ namespace TORBENOR.FB.Engine
                 while (tryCount < 100)
                 {
                     double temp = Math.Round(AdjustClass(ref ListCLS, ref ListSSToal, ref ListSSGradeAvgBp), 2);
-                    if (temp < Convert.ToDouble(ListMaxAvgBp[0]))
+                    if (temp < bestBpSums[0])
                     {
-                        ListMaxAvgBp.Add(temp);
-                        BubbleSortL(ListMaxAvgBp);
+                        bestBpSums.Add(temp);
+                        BubbleSortL(bestBpSums);
                     }
                     else
                     {
@@ -359,7 +359,7 @@ namespace TORBENOR.FB.Engine
                             hsBp.Add(temp, 1);
                         else
                             hsBp[temp] = Convert.ToInt32(hsBp[temp]) + 1;//第n次某差值
-                        if (temp == Convert.ToDouble(ListMaxAvgBp[0]))
+                        if (temp == bestBpSums[0])
                         {
                             if (Convert.ToInt32(hsBp[temp]) >= 3)//最好值出现3次则终止
                             {
@@ -372,8 +372,8 @@ namespace TORBENOR.FB.Engine
                         {
                             if (Convert.ToInt32(hsBp[temp]) >= 5)
                             {
-                                ListMaxAvgBp = new List<double>();
-                                ListMaxAvgBp.Add(99999);//目前最大
+                                bestBpSums = new List<double>();
+                                bestBpSums.Add(99999);//目前最大
                                 hsBp.Clear();
                                 tryCount = 0;
                             }
@@ -471,10 +471,10 @@ namespace TORBENOR.FB.Engine
                     ref OthListSSToal,
                     ref ListSSGradeAvgBp,
                     ref OthListSSGradeAvgBp), 2);
-                    if (temp < Convert.ToDouble(ListMaxAvgBp[0]))
+                    if (temp < bestBpSums[0])
                     {
-                        ListMaxAvgBp.Add(temp);
-                        BubbleSortL(ListMaxAvgBp);
+                        bestBpSums.Add(temp);
+                        BubbleSortL(bestBpSums);
                     }
                     else
                     {
@@ -482,7 +482,7 @@ namespace TORBENOR.FB.Engine
                             hsBp.Add(temp, 1);
                         else
                             hsBp[temp] = Convert.ToInt32(hsBp[temp]) + 1;//第n次出现该差值
-                        if (temp == Convert.ToDouble(ListMaxAvgBp[0]))
+                        if (temp == bestBpSums[0])
                         {
                             if (Convert.ToInt32(hsBp[temp]) >= 3)//最好值出现3次则终止
                             {
@@ -493,8 +493,8 @@ namespace TORBENOR.FB.Engine
                         {
                             if (Convert.ToInt32(hsBp[temp]) >= 5)
                             {
-                                ListMaxAvgBp = new List<double>();
-                                ListMaxAvgBp.Add(99999);//目前最大
+                                bestBpSums = new List<double>();
+                                bestBpSums.Add(99999);//目前最大
                                 hsBp.Clear();
                                 tryCount = 0;
                             }
@@ -508,8 +508,8 @@ namespace TORBENOR.FB.Engine
                 //处理固定头尾数
                 HandleOrdsNum(ref ListCLS, dtALL.Rows.Count);
 
-                ListMaxAvgBp.Clear();
-                ListMaxAvgBp.Add(99999);//目前最大
+                bestBpSums.Clear();
+                bestBpSums.Add(99999);//目前最大
                 hsBp.Clear();
                 tryCount = 0;
                 s += 10;
@@ -527,10 +527,10 @@ namespace TORBENOR.FB.Engine
                     ref OthListSSToal,
                     ref ListSSGradeAvgBp,
                     ref OthListSSGradeAvgBp), 2);
-                    if (temp < Convert.ToDouble(ListMaxAvgBp[0]))
+                    if (temp < bestBpSums[0])
                     {
-                        ListMaxAvgBp.Add(temp);
-                        BubbleSortL(ListMaxAvgBp);
+                        bestBpSums.Add(temp);
+                        BubbleSortL(bestBpSums);
                     }
                     else
                     {
@@ -538,7 +538,7 @@ namespace TORBENOR.FB.Engine
                             hsBp.Add(temp, 1);
                         else
                             hsBp[temp] = Convert.ToInt32(hsBp[temp]) + 1;//第n次出现该差值
-                        if (temp == Convert.ToDouble(ListMaxAvgBp[0]))
+                        if (temp == bestBpSums[0])
                         {
                             if (Convert.ToInt32(hsBp[temp]) >= 3)//最好值出现3次则终止
                             {
@@ -550,8 +550,8 @@ namespace TORBENOR.FB.Engine
                         {
                             if (Convert.ToInt32(hsBp[temp]) >= 5)
                             {
-                                ListMaxAvgBp = new List<double>();
-                                ListMaxAvgBp.Add(99999);//目前最大
+                                bestBpSums = new List<double>();
+                                bestBpSums.Add(99999);//目前最大
                                 hsBp.Clear();
                                 tryCount = 0;
                             }
@@ -581,7 +581,7 @@ namespace TORBENOR.FB.Engine
 
             //输出班级表到缓存
 
-            ListSSGradeAvgBp = NewMethod(ListCLS, ListSSToal, ListSSGradeAvgBp);
+            ListSSGradeAvgBp = WriteClassAvgTable(ListCLS, ListSSToal, ListSSGradeAvgBp);
 
             s += 10;
             if (onDivProgress != null) { onDivProgress(n, s); }
@@ -592,21 +592,21 @@ namespace TORBENOR.FB.Engine
         /// as dtAdvScores. Column layout follows class 0, so every class must share class 0's
         /// subject list.
         /// </summary>
-        private SubjectScore NewMethod(ClassScore[] ListCLS, SubjectScore[] ListSSToal, SubjectScore ListSSGradeAvgBp)
+        private SubjectScore WriteClassAvgTable(ClassScore[] ListCLS, SubjectScore[] ListSSToal, SubjectScore ListSSGradeAvgBp)
         {
             List<SubjectScore> ListMaxAvgBp = new List<SubjectScore>();
             // Max and min hold one slot per subject plus a last slot for the overall class
             // average.
             if (ListCLS.Length > 0)
             {
-                double[] maxe = new double[ListCLS[0].Subjects.Length + 1];
-                double[] mine = new double[ListCLS[0].Subjects.Length + 1];
-                for (int i1rg1 = 0; i1rg1 < maxe.Length; i1rg1++)
+                double[] maxAvg = new double[ListCLS[0].Subjects.Length + 1];
+                double[] minAvg = new double[ListCLS[0].Subjects.Length + 1];
+                for (int i1rg1 = 0; i1rg1 < maxAvg.Length; i1rg1++)
                 {
-                    maxe[i1rg1] = 0;
+                    maxAvg[i1rg1] = 0;
                     // 99999 serves as a min sentinel, so a class average of 99999 or more would
                     // never be recorded as a minimum.
-                    mine[i1rg1] = 99999;
+                    minAvg[i1rg1] = 99999;
                 }
                 SubjectScore ssc1 = new SubjectScore();
                 for (int i1rg1 = 0; i1rg1 < ListCLS[0].Subjects.Length; i1rg1++)
@@ -624,18 +624,18 @@ namespace TORBENOR.FB.Engine
                 {
                     for (int i1rg2 = 0; i1rg2 < ListCLS[i1rg1].Subjects.Length; i1rg2++)
                     {
-                        if (ListCLS[i1rg1].Subjects[i1rg2].AvgSc > maxe[i1rg2]) //最大均分
-                            maxe[i1rg2] = ListCLS[i1rg1].Subjects[i1rg2].AvgSc;
-                        if (ListCLS[i1rg1].Subjects[i1rg2].AvgSc < mine[i1rg2])//最小均分
-                            mine[i1rg2] = ListCLS[i1rg1].Subjects[i1rg2].AvgSc;
+                        if (ListCLS[i1rg1].Subjects[i1rg2].AvgSc > maxAvg[i1rg2]) //最大均分
+                            maxAvg[i1rg2] = ListCLS[i1rg1].Subjects[i1rg2].AvgSc;
+                        if (ListCLS[i1rg1].Subjects[i1rg2].AvgSc < minAvg[i1rg2])//最小均分
+                            minAvg[i1rg2] = ListCLS[i1rg1].Subjects[i1rg2].AvgSc;
                     }
-                    if (ListCLS[i1rg1].AvgSc > maxe[ListCLS[i1rg1].Subjects.Length])//总分最大均分
-                        maxe[ListCLS[i1rg1].Subjects.Length] = ListCLS[i1rg1].AvgSc;
-                    if (ListCLS[i1rg1].AvgSc < mine[ListCLS[i1rg1].Subjects.Length])//总分最小均分
-                        mine[ListCLS[i1rg1].Subjects.Length] = ListCLS[i1rg1].AvgSc;
+                    if (ListCLS[i1rg1].AvgSc > maxAvg[ListCLS[i1rg1].Subjects.Length])//总分最大均分
+                        maxAvg[ListCLS[i1rg1].Subjects.Length] = ListCLS[i1rg1].AvgSc;
+                    if (ListCLS[i1rg1].AvgSc < minAvg[ListCLS[i1rg1].Subjects.Length])//总分最小均分
+                        minAvg[ListCLS[i1rg1].Subjects.Length] = ListCLS[i1rg1].AvgSc;
                 }
                 //写入班级均分差额统计表
-                for (int i1rg2 = 0; i1rg2 < maxe.Length - 1; i1rg2++)
+                for (int i1rg2 = 0; i1rg2 < maxAvg.Length - 1; i1rg2++)
                 {
                     SubjectScore ssc2 = new SubjectScore();
                     // SubjectScore is a value type, used with fields on default array elements.
@@ -644,13 +644,13 @@ namespace TORBENOR.FB.Engine
                     ssc2 = ListMaxAvgBp[i1rg2];
                     // Spread is highest minus lowest class average. Averages of 82.4 and 79.1 give
                     // a BP of 3.3.
-                    ssc2.BP = Math.Round(maxe[i1rg2] - mine[i1rg2], 2);
+                    ssc2.BP = Math.Round(maxAvg[i1rg2] - minAvg[i1rg2], 2);
                     ListMaxAvgBp[i1rg2] = ssc2;
                 }
                 //总分差额
                 SubjectScore ssc3 = new SubjectScore();
                 ssc3 = ListMaxAvgBp[ListMaxAvgBp.Count - 1];
-                ssc3.BP = Math.Round(maxe[maxe.Length - 1] - mine[mine.Length - 1], 2);
+                ssc3.BP = Math.Round(maxAvg[maxAvg.Length - 1] - minAvg[minAvg.Length - 1], 2);
                 ListMaxAvgBp[ListMaxAvgBp.Count - 1] = ssc3;
             }
 
@@ -686,9 +686,9 @@ namespace TORBENOR.FB.Engine
                     }
                 }
                 //对班级名次进行处理
-                bool isW = ListCLS[0].Students[0].TotalOrder == 0 ? false : true;
+                bool hasRanks = ListCLS[0].Students[0].TotalOrder == 0 ? false : true;
 
-                if (isW)
+                if (hasRanks)
                 {
                     dtCLS.Columns.Add(new DataColumn(ListCLS[0].FirstOrds[0].Title, System.Type.GetType("System.Int32")));
                     dtCLS.Columns.Add(new DataColumn(ListCLS[0].LastOrds[0].Title, System.Type.GetType("System.Int32")));
@@ -729,14 +729,14 @@ namespace TORBENOR.FB.Engine
                     {
                         for (int i1rg2 = 0; i1rg2 < ListCLS[i1rg1].OthSubjectsNum.Length; i1rg2++)
                         {
-                            double dbtmps = Convert.ToDouble(ListCLS[i1rg1].OthSubjectsNum[i1rg2].TotalSc);
-                            newrow[ListCLS[i1rg1].OthSubjectsNum[i1rg2].SubjectName.Replace("obnotix", "") + "人数"] = dbtmps.ToString();
+                            double othCount = ListCLS[i1rg1].OthSubjectsNum[i1rg2].TotalSc;
+                            newrow[ListCLS[i1rg1].OthSubjectsNum[i1rg2].SubjectName.Replace("obnotix", "") + "人数"] = othCount.ToString();
                             // Grade-level statistic counts are running sums of the per-class
                             // counts.
-                            SSttToTal[i1rg2].TotalSc += dbtmps;
+                            SSttToTal[i1rg2].TotalSc += othCount;
                         }
                     }
-                    if (isW)
+                    if (hasRanks)
                     {
                         newrow[ListCLS[i1rg1].FirstOrds[0].Title] = ListCLS[i1rg1].FirstOrds[0].Num;
                         newrow[ListCLS[i1rg1].LastOrds[0].Title] = ListCLS[i1rg1].LastOrds[0].Num;
@@ -838,9 +838,9 @@ namespace TORBENOR.FB.Engine
                     {
                         for (int i1rg2 = 0; i1rg2 < ListCLS[i1rg1].OthSubjectsNum.Length; i1rg2++)
                         {
-                            double dbtmps = Convert.ToDouble(ListCLS[i1rg1].OthSubjectsNum[i1rg2].TotalSc);
-                            newrow[ListCLS[i1rg1].OthSubjectsNum[i1rg2].SubjectName.Replace("obnotix", "") + "人数"] = dbtmps.ToString();
-                            SSttToTal[i1rg2].TotalSc += dbtmps;
+                            double othCount = ListCLS[i1rg1].OthSubjectsNum[i1rg2].TotalSc;
+                            newrow[ListCLS[i1rg1].OthSubjectsNum[i1rg2].SubjectName.Replace("obnotix", "") + "人数"] = othCount.ToString();
+                            SSttToTal[i1rg2].TotalSc += othCount;
                         }
                     }
                     dtCLS.Rows.Add(newrow);
@@ -1087,11 +1087,11 @@ namespace TORBENOR.FB.Engine
                 sr.Close();
                 // Content that is not Base64 throws FormatException. Only the cache readers in
                 // doClassDiv wrap this in try/catch.
-                byte[] binaryData2 = Convert.FromBase64String(sStr.ToString());
-                Stream mem2 = new MemoryStream(binaryData2);
-                IFormatter iform2 = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                if (iform2 != null && mem2 != null)
-                    return iform2.Deserialize(mem2);
+                byte[] binaryData = Convert.FromBase64String(sStr);
+                Stream mem = new MemoryStream(binaryData);
+                IFormatter iform = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                if (iform != null && mem != null)
+                    return iform.Deserialize(mem);
                 else
                     return null;
             }
@@ -1111,7 +1111,7 @@ namespace TORBENOR.FB.Engine
             string[] FArr = null;
             if (!System.IO.Directory.Exists(FPath)) return;
             FArr = System.IO.Directory.GetFiles(FPath);
-            WArray(Minutes, FArr);
+            DeleteOldFiles(Minutes, FArr);
             string[] FPArr = System.IO.Directory.GetDirectories(FPath);
             if (FPArr != null && FPArr.Length != 0)
             {
@@ -1153,7 +1153,7 @@ namespace TORBENOR.FB.Engine
         /// </summary>
         /// <param name="minutes"></param>
         /// <param name="mArr"></param>
-        protected void WArray(int minutes, string[] mArr)
+        protected void DeleteOldFiles(int minutes, string[] mArr)
         {
             if (mArr == null) return;
             // Every deletion is appended to Datalog.txt in the cache root. The file is opened even
@@ -1252,7 +1252,7 @@ namespace TORBENOR.FB.Engine
             // 1,2,3,3,2,1,1,2,3, so each class gets one top and one lower student per pair of
             // rounds.
             int curClass = 1;//第一班
-            int Cls = 1;//前向1,后向是-1
+            int step = 1;//前向1,后向是-1
             if (htClass == null || htClass.Length == 0)
             {
                 htClass = new Hashtable[ClassNum];
@@ -1273,12 +1273,12 @@ namespace TORBENOR.FB.Engine
                 if (curClass > ClassNum)//固定班级如果等于总班级 下次就减
                 {
                     curClass = ClassNum;
-                    Cls = -1;
+                    step = -1;
                 }
                 else if (curClass < 1)//固定班级如果等于1 下次就加
                 {
                     curClass = 1;
-                    Cls = 1;
+                    step = 1;
                 }
                 bool HandleDone = false;
                 if (!string.IsNullOrEmpty(dt.Rows[n][samepyclmName].ToString()))
@@ -1296,54 +1296,54 @@ namespace TORBENOR.FB.Engine
                     else
                     {
                         string samepystr = dt.Rows[n][samepyclmName].ToString();
-                        int i2rg1 = n;
+                        int nextRow = n;
                         bool ExChanged = false;
                         // The first fix looks for the next later same-sex student without the
                         // clashing key. It moves that student's row into this slot, so the
                         // clashing student is dealt later.
-                        while (i2rg1 < dt.Rows.Count - 1)//在后面得到不重音同性名排班级(后面的名字)
+                        while (nextRow < dt.Rows.Count - 1)//在后面得到不重音同性名排班级(后面的名字)
                         {
-                            i2rg1++;
-                            if (dt.Rows[i2rg1][samepyclmName].ToString() != samepystr //当前记录不是重音名
-                                && (!htClass[curClass - 1].Contains(dt.Rows[i2rg1][samepyclmName].ToString())//当前班级没有重音名字
-                                   || CConvert.ToInt32(htClass[curClass - 1][dt.Rows[i2rg1][samepyclmName].ToString()]) == 0)//没有给班级的名字
-                                && dt.Rows[n]["性别"].ToString() == dt.Rows[i2rg1]["性别"].ToString()//性别相同
+                            nextRow++;
+                            if (dt.Rows[nextRow][samepyclmName].ToString() != samepystr //当前记录不是重音名
+                                && (!htClass[curClass - 1].Contains(dt.Rows[nextRow][samepyclmName].ToString())//当前班级没有重音名字
+                                   || CConvert.ToInt32(htClass[curClass - 1][dt.Rows[nextRow][samepyclmName].ToString()]) == 0)//没有给班级的名字
+                                && dt.Rows[n]["性别"].ToString() == dt.Rows[nextRow]["性别"].ToString()//性别相同
                                 )
                             {
                                 // ExchangeDataRow swaps whole row contents, so the class is
                                 // decided for the swapped-in student on the retry.
-                                ExchangeDataRow(dt, i2rg1, n);//交换内容
+                                ExchangeDataRow(dt, nextRow, n);//交换内容
                                 ExChanged = true;
                                 break;
                             }
                         }
                         if (!ExChanged)
                         {
-                            // sclass collects the distinct classes already checked, as ",1,3,".
-                            // The scan gives up after ClassNum distinct classes.
-                            string sclass = "," + curClass.ToString() + ",";
-                            int indexClass = 1;
-                            for (int i2rg2 = n - 1; i2rg2 >= 0; i2rg2--)//在前面得到不重音同性名排班级(前面的名字)
+                            // checkedClasses collects the distinct classes already checked, as
+                            // ",1,3,". The scan gives up after ClassNum distinct classes.
+                            string checkedClasses = "," + curClass.ToString() + ",";
+                            int checkedCount = 1;
+                            for (int prevRow = n - 1; prevRow >= 0; prevRow--)//在前面得到不重音同性名排班级(前面的名字)
                             {
                                 // Earlier rows are assumed to hold a class already. A 0 or empty
                                 // 班级 would index htClass[-1] and throw.
-                                int tempn = CConvert.ToInt32(dt.Rows[i2rg2]["班级"]);
-                                if (!htClass[tempn - 1].Contains(samepystr)//某班级没有重音名字
-                                    || CConvert.ToInt32(htClass[tempn - 1][samepystr]) == 0)//没有给班级的名字
+                                int prevClass = CConvert.ToInt32(dt.Rows[prevRow]["班级"]);
+                                if (!htClass[prevClass - 1].Contains(samepystr)//某班级没有重音名字
+                                    || CConvert.ToInt32(htClass[prevClass - 1][samepystr]) == 0)//没有给班级的名字
                                 {
                                     // The two students trade classes. The earlier student takes
                                     // curClass, and this one goes where its key is absent. The key
                                     // is not registered in the new class.
-                                    dt.Rows[i2rg2]["班级"] = curClass;//修改前面的名字班级
-                                    dt.Rows[n]["班级"] = tempn;//修改当前名字班级
+                                    dt.Rows[prevRow]["班级"] = curClass;//修改前面的名字班级
+                                    dt.Rows[n]["班级"] = prevClass;//修改当前名字班级
                                     HandleDone = true;//非重音名处理正常
                                     break;
                                 }
-                                if (!sclass.Contains("," + tempn.ToString() + ","))
+                                if (!checkedClasses.Contains("," + prevClass.ToString() + ","))
                                 {
-                                    sclass += tempn.ToString() + ",";
-                                    indexClass++;
-                                    if (indexClass >= ClassNum)
+                                    checkedClasses += prevClass.ToString() + ",";
+                                    checkedCount++;
+                                    if (checkedCount >= ClassNum)
                                         break;
                                 }
                             }
@@ -1362,7 +1362,7 @@ namespace TORBENOR.FB.Engine
                 // stays.
                 if (!HandleDone)
                     dt.Rows[n]["班级"] = curClass;
-                curClass += Cls;
+                curClass += step;
             }
         }
         /// <summary>
@@ -1370,16 +1370,16 @@ namespace TORBENOR.FB.Engine
         /// </summary>
         /// <param name="dt"></param>
         /// <param name="ClassNum">分班总数</param>
-        /// <param name="ForeNum">男生尾部人数</param>
+        /// <param name="MaleBackNum">男生尾部人数</param>
         /// <param name="BackNum"> 最后一轮逆班人数</param>
         /// <param name="htClass">班级同拼音计数哈希表</param>
-        public void DoClassB(ref DataTable dt, int ClassNum, int ForeNum, int BackNum, ref Hashtable[] htClass)
+        public void DoClassB(ref DataTable dt, int ClassNum, int MaleBackNum, int BackNum, ref Hashtable[] htClass)
         {
             // Reverse-zigzag deal for girls, starting from the last class, so girls' rounds mirror
             // the boys'. The value set here is recomputed below once pivotOffset is known.
-            int pivotIndex2 = dt.Rows.Count - BackNum;//枢轴
+            int pivotIndex = dt.Rows.Count - BackNum;//枢轴
             int curClass = ClassNum;//最后一班
-            int Cls = -1;//刚开始须逆向
+            int step = -1;//刚开始须逆向
             int PickUp;
             int pivotOffset = 0;
             if (htClass == null || htClass.Length == 0)
@@ -1391,19 +1391,19 @@ namespace TORBENOR.FB.Engine
                 }
             }
             // pivotOffset is how far the girls' tail spills past the classes left empty by the
-            // boys' remainder. With 5 classes, ForeNum 3 and BackNum 4, it is 4 - (5 - 3) = 2.
-            pivotOffset = BackNum - (ClassNum - ForeNum);
+            // boys' remainder. With 5 classes, MaleBackNum 3 and BackNum 4, it is 4 - (5 - 3) = 2.
+            pivotOffset = BackNum - (ClassNum - MaleBackNum);
 
             if (pivotOffset < 0)
                 pivotOffset = 0;
             // From the example, with 22 girls the pivot is 22 - 4 + 2 = 20. After row index 19,
             // the remaining girls are dealt from a shifted class.
-            pivotIndex2 = dt.Rows.Count - BackNum + pivotOffset;//枢轴
+            pivotIndex = dt.Rows.Count - BackNum + pivotOffset;//枢轴
             curClass = ClassNum;//最后一班
-            Cls = -1;//刚开始须逆向
+            step = -1;//刚开始须逆向
             // PickUp is the number of classes skipped at the pivot: 3 - 2 = 1 in the example. The
             // tail then starts past classes that already got an extra boy.
-            PickUp = ForeNum - pivotOffset;//到达枢轴后跳过的班级数
+            PickUp = MaleBackNum - pivotOffset;//到达枢轴后跳过的班级数
             for (int n = 0; n < dt.Rows.Count; n++)
             {
                 // Fixed rows are skipped without advancing curClass, as for boys.
@@ -1413,12 +1413,12 @@ namespace TORBENOR.FB.Engine
                 if (curClass < 1)//固定班级递增
                 {
                     curClass = 1;
-                    Cls = 1;
+                    step = 1;
                 }
                 else if (curClass > ClassNum)//固定班级递减
                 {
                     curClass = ClassNum;
-                    Cls = -1;
+                    step = -1;
                 }
                 bool HandleDone = false;
                 if (!string.IsNullOrEmpty(dt.Rows[n][samepyclmName].ToString()))
@@ -1434,18 +1434,18 @@ namespace TORBENOR.FB.Engine
                     else
                     {
                         string samepystr = dt.Rows[n][samepyclmName].ToString();
-                        int i2rg1 = n;
+                        int nextRow = n;
                         bool ExChanged = false;
-                        while (i2rg1 < dt.Rows.Count - 1)//在后面得到不重音同性名排班级(后面的名字)
+                        while (nextRow < dt.Rows.Count - 1)//在后面得到不重音同性名排班级(后面的名字)
                         {
-                            i2rg1++;
-                            if (dt.Rows[i2rg1][samepyclmName].ToString() != samepystr
-                                && (!htClass[curClass - 1].Contains(dt.Rows[i2rg1][samepyclmName].ToString())
-                                   || (htClass[curClass - 1].Contains(dt.Rows[i2rg1][samepyclmName].ToString())
-                                   && CConvert.ToInt32(htClass[curClass - 1][dt.Rows[i2rg1][samepyclmName].ToString()]) == 0))
-                                && dt.Rows[n]["性别"].ToString() == dt.Rows[i2rg1]["性别"].ToString())
+                            nextRow++;
+                            if (dt.Rows[nextRow][samepyclmName].ToString() != samepystr
+                                && (!htClass[curClass - 1].Contains(dt.Rows[nextRow][samepyclmName].ToString())
+                                   || (htClass[curClass - 1].Contains(dt.Rows[nextRow][samepyclmName].ToString())
+                                   && CConvert.ToInt32(htClass[curClass - 1][dt.Rows[nextRow][samepyclmName].ToString()]) == 0))
+                                && dt.Rows[n]["性别"].ToString() == dt.Rows[nextRow]["性别"].ToString())
                             {
-                                ExchangeDataRow(dt, i2rg1, n);
+                                ExchangeDataRow(dt, nextRow, n);
                                 ExChanged = true;
                                 break;
                             }
@@ -1453,24 +1453,24 @@ namespace TORBENOR.FB.Engine
 
                         if (!ExChanged)
                         {
-                            string sclass = "," + curClass.ToString() + ",";
-                            int indexClass = 1;
-                            for (int i2rg2 = n - 1; i2rg2 >= 0; i2rg2--)//在前面得到没有重音名字的班级(前面的名字)
+                            string checkedClasses = "," + curClass.ToString() + ",";
+                            int checkedCount = 1;
+                            for (int prevRow = n - 1; prevRow >= 0; prevRow--)//在前面得到没有重音名字的班级(前面的名字)
                             {
-                                int tempn = CConvert.ToInt32(dt.Rows[i2rg2]["班级"]);
-                                if (!htClass[tempn - 1].Contains(samepystr)
-                                    || (htClass[tempn - 1].Contains(samepystr) && CConvert.ToInt32(htClass[tempn - 1][samepystr]) == 0))
+                                int prevClass = CConvert.ToInt32(dt.Rows[prevRow]["班级"]);
+                                if (!htClass[prevClass - 1].Contains(samepystr)
+                                    || (htClass[prevClass - 1].Contains(samepystr) && CConvert.ToInt32(htClass[prevClass - 1][samepystr]) == 0))
                                 {
-                                    dt.Rows[i2rg2]["班级"] = curClass;
-                                    dt.Rows[n]["班级"] = tempn;
+                                    dt.Rows[prevRow]["班级"] = curClass;
+                                    dt.Rows[n]["班级"] = prevClass;
                                     HandleDone = true;
                                     break;
                                 }
-                                if (!sclass.Contains("," + tempn.ToString() + ","))
+                                if (!checkedClasses.Contains("," + prevClass.ToString() + ","))
                                 {
-                                    sclass += tempn.ToString() + ",";
-                                    indexClass++;
-                                    if (indexClass >= ClassNum)
+                                    checkedClasses += prevClass.ToString() + ",";
+                                    checkedCount++;
+                                    if (checkedCount >= ClassNum)
                                     {
                                         break;
                                     }
@@ -1486,25 +1486,25 @@ namespace TORBENOR.FB.Engine
                 }
                 if (!HandleDone)
                     dt.Rows[n]["班级"] = curClass;
-                curClass += Cls;
+                curClass += step;
                 // The pivot jump applies only when a reverse tail exists, and only once, right
                 // after the row before the pivot. Before jumping, curClass is clamped as at a
                 // bounce, so the jump starts from a valid class.
-                if (BackNum > 0 && n == pivotIndex2 - 1)//<--当前决定是倒班的班级需要重新调整
+                if (BackNum > 0 && n == pivotIndex - 1)//<--当前决定是倒班的班级需要重新调整
                 {
                     if (curClass < 1)//均衡调整下班级
                     {
                         curClass = 1;
-                        Cls = 1;
+                        step = 1;
                     }
                     else if (curClass > ClassNum)
                     {
                         curClass = ClassNum;
-                        Cls = -1;
+                        step = -1;
                     }
                     // The jump follows the current direction. Moving down from class 4 with PickUp
                     // 1 lands on class 3. Values outside 1..N are clamped at the next row.
-                    curClass = curClass + Cls * PickUp;
+                    curClass = curClass + step * PickUp;
                 }
             }
         }
@@ -1523,13 +1523,13 @@ namespace TORBENOR.FB.Engine
             IList<Obnotix_StuAll> Lst = new ORConvertImpl<Obnotix_StuAll>().ToEntityList(dt);
             Lst = Lst.Where(x => !string.IsNullOrEmpty(x.easefx预设班级)).ToList();
 
-            List<GetYSClassResult> rr = new List<GetYSClassResult>();
+            List<GetYSClassResult> results = new List<GetYSClassResult>();
 
             // TryCountByKey returns null for a null source, but Lst is never null here.
             foreach(var item in TryCountByKey(Lst, x=> x.easefx预设班级))
-                rr.Add(new GetYSClassResult() { 人数 = item.Value, 预设班级 = item.Key });
+                results.Add(new GetYSClassResult() { 人数 = item.Value, 预设班级 = item.Key });
 
-            foreach (var item in rr)
+            foreach (var item in results)
             {
                 // A numeric label is taken directly as the class number, with no range check.
                 // ChgYSClass later drops out-of-range results.
@@ -1539,11 +1539,11 @@ namespace TORBENOR.FB.Engine
                     item.班级 = itmp;
                     continue;
                 }
-                var its = Lst.Where(x => x.easefx预设班级 == item.预设班级);
+                var labelStudents = Lst.Where(x => x.easefx预设班级 == item.预设班级);
 
                 // Classes are ranked by how many of the label's students the zigzag already put
                 // there. The label prefers the class that needs the fewest moves.
-                List<KeyValuePair<int, int>> lstClsCount = TryCountByKey(its, x => x.班级).OrderByDescending(x => x.Value).ToList();
+                List<KeyValuePair<int, int>> lstClsCount = TryCountByKey(labelStudents, x => x.班级).OrderByDescending(x => x.Value).ToList();
                 // Every class is appended with count 0 as a fallback. Duplicate class keys are
                 // harmless because the first match wins.
                 for(int i = 1; i <= ClassNum; i++)
@@ -1552,7 +1552,7 @@ namespace TORBENOR.FB.Engine
                 {
                     // The condition tests item's own label, not x's. For a text label it is always
                     // true, so this checks whether any label already holds class key+bgnClass-1.
-                    if(!rr.Any(x=> ExConvert.TryToInt32(item.预设班级, 0) == 0 && x.班级 == itemOfCount.Key + bgnClass - 1))
+                    if(!results.Any(x=> ExConvert.TryToInt32(item.预设班级, 0) == 0 && x.班级 == itemOfCount.Key + bgnClass - 1))
                     {
                         // Class numbers here include the starting offset. With bgnClass 7, index 1
                         // becomes class 7.
@@ -1567,9 +1567,7 @@ namespace TORBENOR.FB.Engine
             }
             // Sorted by label. ChgYSClass later sets the label as the table's primary key, so
             // duplicate labels would fail there.
-            var dt1 = new ORConvertImpl<GetYSClassResult>().ToDataTable(rr.OrderBy(x => x.预设班级).ToList());
-
-            return dt1;
+            return new ORConvertImpl<GetYSClassResult>().ToDataTable(results.OrderBy(x => x.预设班级).ToList());
         }
         /// <summary>
         /// 按键计数
@@ -1611,15 +1609,15 @@ namespace TORBENOR.FB.Engine
                 ListCls.Add(j);
             //班级统计出预设班级有哪些
             DataRow[] YSDrs = dt.Select("easefx预设班级<>''", "班级,easefx预设班级");
-            int x = -1;
-            string y = "";
+            int lastClass = -1;
+            string lastLabel = "";
             for (int i = 0; i < YSDrs.Length; i++)
             {
                 int clsno = CConvert.ToInt32(YSDrs[i]["班级"]);
                 string ysstr = YSDrs[i]["easefx预设班级"].ToString().Trim().ToLower();
                 // Works only because YSDrs is sorted by 班级 then label. Unsorted input would split
                 // a group into several rows.
-                if (x != clsno || y != ysstr)
+                if (lastClass != clsno || lastLabel != ysstr)
                 {
                     DataRow drTmp = dtTmp.NewRow();
                     drTmp["班级"] = YSDrs[i]["班级"];
@@ -1627,8 +1625,8 @@ namespace TORBENOR.FB.Engine
                     drTmp["人数"] = 1;
 
                     dtTmp.Rows.Add(drTmp);
-                    x = CConvert.ToInt32(YSDrs[i]["班级"]);
-                    y = drTmp["预设班级"].ToString();
+                    lastClass = CConvert.ToInt32(YSDrs[i]["班级"]);
+                    lastLabel = drTmp["预设班级"].ToString();
                 }
                 else
                 {
@@ -1637,9 +1635,9 @@ namespace TORBENOR.FB.Engine
             }
 
             //计算出可以安排的预设班级结果
-            y = "";
-            int intVar = 0;//当前非空班级
-            int intVar2 = 0;
+            lastLabel = "";
+            int curClass = 0;//当前非空班级
+            int labelNo = 0;
             // Sorting by label, then head count descending, puts a label's largest current class
             // first, and the label takes that class.
             DataRow[] drArr1 = dtTmp.Select("", "预设班级,人数 desc,班级");//确保文字班级最大优先
@@ -1649,7 +1647,7 @@ namespace TORBENOR.FB.Engine
             dtData.PrimaryKey = dcArr1;//仅针对班级缓存表
             for (int i = 0; i < drArr1.Length; i++)
             {
-                if (y != drArr1[i]["预设班级"].ToString())
+                if (lastLabel != drArr1[i]["预设班级"].ToString())
                 {
                     DataRow drTmp = dtData.NewRow();
                     drTmp["预设班级"] = drArr1[i]["预设班级"];
@@ -1661,41 +1659,41 @@ namespace TORBENOR.FB.Engine
                         // case.
                         iTmp = int.Parse(drArr1[i]["预设班级"].ToString());
                         drTmp["班级"] = iTmp;
-                        intVar = iTmp;
+                        curClass = iTmp;
                     }
                     catch
                     {
                         drTmp["班级"] = drArr1[i]["班级"];
-                        intVar = System.Convert.ToInt32(drArr1[i]["班级"]);
+                        curClass = System.Convert.ToInt32(drArr1[i]["班级"]);
                         // A class taken by a text label is removed from the pool of free classes
                         // handed out to collisions below.
-                        ListCls.Remove(intVar);
+                        ListCls.Remove(curClass);
                     }
                     dtData.Rows.Add(drTmp);
-                    y = drArr1[i]["预设班级"].ToString();
+                    lastLabel = drArr1[i]["预设班级"].ToString();
                     continue;
                 }
-                if (!int.TryParse(y, out intVar2))//是数字的跳过
+                if (!int.TryParse(lastLabel, out labelNo))//是数字的跳过
                 {
                     // If another label already sits in this class, the label moves to its next
                     // largest current class.
-                    if (dtData.Select(" 班级=" + intVar.ToString()).Length > 1)//去除逻辑班级
+                    if (dtData.Select(" 班级=" + curClass.ToString()).Length > 1)//去除逻辑班级
                     {
                         dtData.Rows[dtData.Rows.Count - 1]["班级"] = drArr1[i]["班级"];
                         ListCls.Remove(System.Convert.ToInt32(drArr1[i]["班级"]));
                     }
                 }
             }
-            intVar = 0;
+            curClass = 0;
             // A second pass over labels sorted by class. Any label sharing a class with the
             // previous one gets the lowest free class. Once the pool is empty, collisions stay.
             DataRow[] drArr2 = dtData.Select("", "班级");
             foreach (DataRow dr in drArr2)
             {
                 int itmp = Convert.ToInt32(dr["班级"]);
-                if (intVar != itmp)
+                if (curClass != itmp)
                 {
-                    intVar = itmp;
+                    curClass = itmp;
                     continue;
                 }
                 else
@@ -1776,10 +1774,10 @@ namespace TORBENOR.FB.Engine
                 ClS[i1rg1].htClass = htClass[i1rg1];
             }
             //班级值统计结束开始综合处理
-            double maxe2 = 0;
-            // Sentinels for the observed score range. A score of 0 never raises maxe2, and no
-            // score of 99999 or more lowers mine2.
-            double mine2 = 99999;
+            double maxScore = 0;
+            // Sentinels for the observed score range. A score of 0 never raises maxScore, and no
+            // score of 99999 or more lowers minScore.
+            double minScore = 99999;
             for (int i1rg1 = 0; i1rg1 < dt.Rows.Count; i1rg1++)//从综合表添加学生
             {
                 Student stu = new Student();
@@ -1795,13 +1793,13 @@ namespace TORBENOR.FB.Engine
                     stu.SamePYCol = dt.Rows[i1rg1][samepyclmName].ToString();
                 if (ExistTOTALORDER)
                     stu.TotalOrder = CConvert.ToInt32(dt.Rows[i1rg1]["TOTALORDER"]);
-                if (stu.TotalScore > maxe2)//找出学生成绩最大最小值
+                if (stu.TotalScore > maxScore)//找出学生成绩最大最小值
                 {
-                    maxe2 = stu.TotalScore;
+                    maxScore = stu.TotalScore;
                 }
-                if (stu.TotalScore < mine2)
+                if (stu.TotalScore < minScore)
                 {
-                    mine2 = stu.TotalScore;
+                    minScore = stu.TotalScore;
                 }
                 //添加学生各科成绩 添加学生平均分
                 if (SubjArr != null && SubjArr.Length != 0)
@@ -1816,7 +1814,7 @@ namespace TORBENOR.FB.Engine
                     stu.Subjects = sss;
                     // The per-student average is the total divided by the number of configured
                     // subjects. 450 over 5 subjects gives 90.
-                    stu.AvgScore = Math.Round(CConvert.ToDouble(stu.TotalScore / SubjArr.Length), 2);
+                    stu.AvgScore = Math.Round(stu.TotalScore / SubjArr.Length, 2);
                 }
                 else
                 {
@@ -1852,13 +1850,13 @@ namespace TORBENOR.FB.Engine
 
             // Only widens the configured range. A range left from an earlier run is never
             // narrowed.
-            if (Config.MaxGradeScore < maxe2)//找出各班级中最大值成绩
+            if (Config.MaxGradeScore < maxScore)//找出各班级中最大值成绩
             {
-                Config.MaxGradeScore = maxe2;
+                Config.MaxGradeScore = maxScore;
             }
-            if (Config.MinGradeScore > mine2)//找出各班级中最小值成绩
+            if (Config.MinGradeScore > minScore)//找出各班级中最小值成绩
             {
-                Config.MinGradeScore = mine2;
+                Config.MinGradeScore = minScore;
             }
         }
 
@@ -1918,8 +1916,8 @@ namespace TORBENOR.FB.Engine
             }
 
             //班级值统计结束开始综合处理
-            double maxe2 = 0;
-            double mine2 = 99999;
+            double maxScore = 0;
+            double minScore = 99999;
             for (int i1rg1 = 0; i1rg1 < dt.Rows.Count; i1rg1++)//从综合表添加学生
             {
                 Student stu = new Student();
@@ -1933,13 +1931,13 @@ namespace TORBENOR.FB.Engine
                     stu.SamePYCol = dt.Rows[i1rg1][samepyclmName].ToString();
                 if (ExistTOTALORDER)
                     stu.TotalOrder = CConvert.ToInt32(dt.Rows[i1rg1]["TOTALORDER"]);
-                if (stu.TotalScore > maxe2)//找出学生成绩最大最小值
+                if (stu.TotalScore > maxScore)//找出学生成绩最大最小值
                 {
-                    maxe2 = stu.TotalScore;
+                    maxScore = stu.TotalScore;
                 }
-                if (stu.TotalScore < mine2)
+                if (stu.TotalScore < minScore)
                 {
-                    mine2 = stu.TotalScore;
+                    minScore = stu.TotalScore;
                 }
                 //添加学生各科成绩 添加学生平均分 
                 if (SubjArr != null && SubjArr.Length != 0)
@@ -1952,7 +1950,7 @@ namespace TORBENOR.FB.Engine
                         sss[i1rg2].ScNum = CConvert.ToDouble(dt.Rows[i1rg1][SubjArr[i1rg2]]);
                     }
                     stu.Subjects = sss;
-                    stu.AvgScore = Math.Round(CConvert.ToDouble(stu.TotalScore / SubjArr.Length), 2);
+                    stu.AvgScore = Math.Round(stu.TotalScore / SubjArr.Length, 2);
                 }
                 else
                 {
@@ -1999,13 +1997,13 @@ namespace TORBENOR.FB.Engine
                 ClS[clsi].Students.Add(stu);
             }
 
-            if (Config.MaxGradeScore < maxe2)//找出各班级中最大值成绩
+            if (Config.MaxGradeScore < maxScore)//找出各班级中最大值成绩
             {
-                Config.MaxGradeScore = maxe2;
+                Config.MaxGradeScore = maxScore;
             }
-            if (Config.MinGradeScore > mine2)//找出各班级中最小值成绩
+            if (Config.MinGradeScore > minScore)//找出各班级中最小值成绩
             {
-                Config.MinGradeScore = mine2;
+                Config.MinGradeScore = minScore;
             }
         }
 
@@ -2052,7 +2050,7 @@ namespace TORBENOR.FB.Engine
                     {
                         Cls[i1rg2].TotalSc += subjArr[i1rg3].TotalSc;//计算班级总分
                         if (stuArr.Count > 0)
-                            subjArr[i1rg3].AvgSc = Math.Round(CConvert.ToDouble(subjArr[i1rg3].TotalSc / stuArr.Count), 2);//计算班级科目均分
+                            subjArr[i1rg3].AvgSc = Math.Round(subjArr[i1rg3].TotalSc / stuArr.Count, 2);//计算班级科目均分
                         if (SSToal != null
                             && SSToal.Length > i1rg3
                             && SSToal[i1rg3].AvgSc != 0)//如果年级平均分等于0则跳过
@@ -2065,13 +2063,13 @@ namespace TORBENOR.FB.Engine
                         }
                     }
                     if (Cls[i1rg2].ALLNum != 0)
-                        Cls[i1rg2].AvgSc = Math.Round(CConvert.ToDouble(Cls[i1rg2].TotalSc) / Cls[i1rg2].ALLNum, 2);//计算班级平均分
+                        Cls[i1rg2].AvgSc = Math.Round(Cls[i1rg2].TotalSc / Cls[i1rg2].ALLNum, 2);//计算班级平均分
                     AllNum += Cls[i1rg2].ALLNum;
                     SSGradeAvgBp.TotalSc += Cls[i1rg2].TotalSc;
                 }
             }
             if (AllNum > 0)
-                SSGradeAvgBp.AvgSc = Math.Round(CConvert.ToDouble(SSGradeAvgBp.TotalSc / AllNum), 2);
+                SSGradeAvgBp.AvgSc = Math.Round(SSGradeAvgBp.TotalSc / AllNum, 2);
             for (int i1rg4 = 0; i1rg4 < Cls.Length; i1rg4++)
             {
                 // The sum of absolute rounded deviations: classes at +1.2, -0.5 and -0.7 give a BP
@@ -2148,7 +2146,7 @@ namespace TORBENOR.FB.Engine
                     {
                         Cls[i1rg2].OthTotalSc += subjsttArr[i1rg3].TotalSc;//计算班级总分
                         if (stuArr.Count > 0)
-                            subjsttArr[i1rg3].AvgSc = Math.Round(CConvert.ToDouble(subjsttArr[i1rg3].TotalSc / stuArr.Count), 2);//计算班级科目均分
+                            subjsttArr[i1rg3].AvgSc = Math.Round(subjsttArr[i1rg3].TotalSc / stuArr.Count, 2);//计算班级科目均分
                         if (OthSSToal != null
                             && OthSSToal.Length != 0
                             && OthSSToal[i1rg3].AvgSc != 0)
@@ -2161,7 +2159,7 @@ namespace TORBENOR.FB.Engine
                     {
                         Cls[i1rg2].TotalSc += subjArr[i1rg3].TotalSc;//计算班级总分
                         if (stuArr.Count > 0)
-                            subjArr[i1rg3].AvgSc = Math.Round(CConvert.ToDouble(subjArr[i1rg3].TotalSc / stuArr.Count), 2);//计算班级科目均分
+                            subjArr[i1rg3].AvgSc = Math.Round(subjArr[i1rg3].TotalSc / stuArr.Count, 2);//计算班级科目均分
                         if (SSToal != null
                             && SSToal.Length != 0
                             && SSToal[i1rg3].AvgSc != 0)
@@ -2172,8 +2170,8 @@ namespace TORBENOR.FB.Engine
                     }
                     if (Cls[i1rg2].ALLNum != 0)
                     {
-                        Cls[i1rg2].AvgSc = Math.Round(CConvert.ToDouble(Cls[i1rg2].TotalSc) / Cls[i1rg2].ALLNum, 2);
-                        Cls[i1rg2].OthAvgSc = Math.Round(CConvert.ToDouble(Cls[i1rg2].OthTotalSc) / Cls[i1rg2].ALLNum, 2);
+                        Cls[i1rg2].AvgSc = Math.Round(Cls[i1rg2].TotalSc / Cls[i1rg2].ALLNum, 2);
+                        Cls[i1rg2].OthAvgSc = Math.Round(Cls[i1rg2].OthTotalSc / Cls[i1rg2].ALLNum, 2);
                     }
                     AllNum += Cls[i1rg2].ALLNum;
                     SSGradeAvgBp.TotalSc += Cls[i1rg2].TotalSc;
@@ -2182,8 +2180,8 @@ namespace TORBENOR.FB.Engine
             }
             if (AllNum > 0)
             {
-                SSGradeAvgBp.AvgSc = Math.Round(CConvert.ToDouble(SSGradeAvgBp.TotalSc / AllNum), 2);
-                OthSSGradeAvgBp.AvgSc = Math.Round(CConvert.ToDouble(OthSSGradeAvgBp.TotalSc / AllNum), 2);
+                SSGradeAvgBp.AvgSc = Math.Round(SSGradeAvgBp.TotalSc / AllNum, 2);
+                OthSSGradeAvgBp.AvgSc = Math.Round(OthSSGradeAvgBp.TotalSc / AllNum, 2);
             }
             for (int i1rg4 = 0; i1rg4 < Cls.Length; i1rg4++)
             {
@@ -2551,34 +2549,34 @@ namespace TORBENOR.FB.Engine
             // A width of 0 gives a NaN modulus. The band setup depends on Sparts being positive.
             int lineskip = CConvert.ToInt32((max - min) / Sparts);
             Sp = new ScoreParts[lineskip];
-            for (int i1rg16 = 0; i1rg16 < lineskip; i1rg16++)//每行为三个数字分别是 起始总成绩 结束总成绩 总人数
+            for (int part = 0; part < lineskip; part++)//每行为三个数字分别是 起始总成绩 结束总成绩 总人数
             {
-                Sp[i1rg16].StartS = max - (i1rg16) * Sparts;
-                Sp[i1rg16].EndS = max - (i1rg16 + 1) * Sparts;
-                Sp[i1rg16].SPC = new ScorePartClass[Cls.Length];
+                Sp[part].StartS = max - (part) * Sparts;
+                Sp[part].EndS = max - (part + 1) * Sparts;
+                Sp[part].SPC = new ScorePartClass[Cls.Length];
             }
-            for (int i1rg16 = 0; i1rg16 < Cls.Length; i1rg16++)//班级统计分布情况
+            for (int classIdx = 0; classIdx < Cls.Length; classIdx++)//班级统计分布情况
             {
-                for (int i1rg17 = 0; i1rg17 < Cls[i1rg16].Students.Count; i1rg17++)
+                for (int stuIdx = 0; stuIdx < Cls[classIdx].Students.Count; stuIdx++)
                 {
-                    for (int i1rg18 = 0; i1rg18 < Sp.Length; i1rg18++)
+                    for (int part = 0; part < Sp.Length; part++)
                     {
                         // Bands are half-open, [EndS, StartS), so a score exactly on an edge
                         // counts once, in the lower band.
-                        if (Cls[i1rg16].Students[i1rg17].TotalScore < Sp[i1rg18].StartS
-                            && Cls[i1rg16].Students[i1rg17].TotalScore >= Sp[i1rg18].EndS)
+                        if (Cls[classIdx].Students[stuIdx].TotalScore < Sp[part].StartS
+                            && Cls[classIdx].Students[stuIdx].TotalScore >= Sp[part].EndS)
                         {
-                            Sp[i1rg18].ANum++;//某分值某班人数
-                            Sp[i1rg18].SPC[i1rg16].ANum++;//某分值某班人数
-                            if (Cls[i1rg16].Students[i1rg17].Sex == "女")
+                            Sp[part].ANum++;//某分值某班人数
+                            Sp[part].SPC[classIdx].ANum++;//某分值某班人数
+                            if (Cls[classIdx].Students[stuIdx].Sex == "女")
                             {
-                                Sp[i1rg18].FNum++;
-                                Sp[i1rg18].SPC[i1rg16].FNum++;
+                                Sp[part].FNum++;
+                                Sp[part].SPC[classIdx].FNum++;
                             }
                             else
                             {
-                                Sp[i1rg18].MNum++;
-                                Sp[i1rg18].SPC[i1rg16].MNum++;
+                                Sp[part].MNum++;
+                                Sp[part].SPC[classIdx].MNum++;
                             }
                         }
                     }
@@ -2634,30 +2632,30 @@ namespace TORBENOR.FB.Engine
         {
             // 9000 is the starting closest-score gap, so partners whose total differs by 9000 or
             // more are never picked.
-            double smax = 9000;
+            double minGap = 9000;
             int indexid = -1;
             if (cstudentid < 0)
                 return false;
             Student cstu = CLS[maxcls].Students[cstudentid];
-            for (int i1rg16 = 0; i1rg16 < CLS[mincls].Students.Count; i1rg16++)//班级统计分布情况
+            for (int i = 0; i < CLS[mincls].Students.Count; i++)//班级统计分布情况
             {
                 // A same-sound match in the target class is taken at once, ignoring sex and rank.
                 // The clashing student moves out in exchange.
-                if (!string.IsNullOrEmpty(CLS[mincls].Students[i1rg16].SamePYCol)
-                    && CLS[mincls].Students[i1rg16].SamePYCol.Equals(cstu.SamePYCol))//如果同音字
+                if (!string.IsNullOrEmpty(CLS[mincls].Students[i].SamePYCol)
+                    && CLS[mincls].Students[i].SamePYCol.Equals(cstu.SamePYCol))//如果同音字
                 {
-                    indexid = i1rg16;
+                    indexid = i;
                     break;
                 }
-                if (CLS[mincls].Students[i1rg16].Sex == cstu.Sex
-                    && CLS[mincls].Students[i1rg16].Flag == false
-                    && string.IsNullOrEmpty(CLS[mincls].Students[i1rg16].SamePYCol)
-                    && ((firstord && CLS[mincls].Students[i1rg16].TotalOrder > CLS[mincls].FirstOrds[0].Id)
-                     || ((!firstord) && CLS[mincls].Students[i1rg16].TotalOrder < CLS[mincls].LastOrds[0].Id))
-                    && Math.Abs(CLS[mincls].Students[i1rg16].TotalScore - cstu.TotalScore) < smax)
+                if (CLS[mincls].Students[i].Sex == cstu.Sex
+                    && CLS[mincls].Students[i].Flag == false
+                    && string.IsNullOrEmpty(CLS[mincls].Students[i].SamePYCol)
+                    && ((firstord && CLS[mincls].Students[i].TotalOrder > CLS[mincls].FirstOrds[0].Id)
+                     || ((!firstord) && CLS[mincls].Students[i].TotalOrder < CLS[mincls].LastOrds[0].Id))
+                    && Math.Abs(CLS[mincls].Students[i].TotalScore - cstu.TotalScore) < minGap)
                 {
-                    smax = Math.Abs(CLS[mincls].Students[i1rg16].TotalScore - cstu.TotalScore);
-                    indexid = i1rg16;
+                    minGap = Math.Abs(CLS[mincls].Students[i].TotalScore - cstu.TotalScore);
+                    indexid = i;
                 }
             }
             if (indexid >= 0)
@@ -2891,7 +2889,7 @@ namespace TORBENOR.FB.Engine
             BPPosition Minbp = new BPPosition();
             // If no pair was allowed, bpIndex stays 0 and the guard below makes no swap.
             Minbp.value = 99999;
-            double ddd = 0;
+            double bpSum = 0;
             for (int n = 0; n < bpArr.Length; n++)
             {
                 if (!bpArr[n].IsSet)//找出交换未设置
@@ -2900,10 +2898,10 @@ namespace TORBENOR.FB.Engine
                 }
                 else
                 {
-                    ddd = bpArr[n].value;//取得均差
-                    if (ddd < Minbp.value)//更新最小均差为目前最佳方案
+                    bpSum = bpArr[n].value;//取得均差
+                    if (bpSum < Minbp.value)//更新最小均差为目前最佳方案
                     {
-                        Minbp.value = ddd;
+                        Minbp.value = bpSum;
                         Minbp.m = bpArr[n].m;
                         Minbp.n = bpArr[n].n;
                     }
@@ -2955,15 +2953,15 @@ namespace TORBENOR.FB.Engine
             // A final recalculation on the real classes replaces the trial values left in SSToal
             // and SSGradeAvgBp.
             ClassSubjectAvg(ref ClS, ref SSToal, ref SSGradeAvgBp);//班级表重新计算均差 
-            ddd = SSGradeAvgBp.BP;//年级科目均差
+            bpSum = SSGradeAvgBp.BP;//年级科目均差
             if (SSToal != null)
             {
                 for (int n = 0; n < SSToal.Length; n++)
                 {
-                    ddd += SSToal[n].BP;//年级科目均差
+                    bpSum += SSToal[n].BP;//年级科目均差
                 }
             }
-            return ddd;
+            return bpSum;
         }
 
 
@@ -3052,7 +3050,7 @@ namespace TORBENOR.FB.Engine
             //比较每次交换班级对年级均分差的影响
             BPPosition Minbp = new BPPosition();
             Minbp.value = 99999;
-            double ddd = 0;
+            double bpSum = 0;
             for (int n = 0; n < bpArr.Length; n++)
             {
                 if (!bpArr[n].IsSet)//找出交换未设置
@@ -3061,10 +3059,10 @@ namespace TORBENOR.FB.Engine
                 }
                 else
                 {
-                    ddd = bpArr[n].value;//取得均差
-                    if (ddd < Minbp.value)//更新最小均差为目前最佳方案
+                    bpSum = bpArr[n].value;//取得均差
+                    if (bpSum < Minbp.value)//更新最小均差为目前最佳方案
                     {
-                        Minbp.value = ddd;
+                        Minbp.value = bpSum;
                         Minbp.m = bpArr[n].m;
                         Minbp.n = bpArr[n].n;
                     }
@@ -3112,12 +3110,12 @@ namespace TORBENOR.FB.Engine
             }
             ClassSubjectAvg(ref ClS, ref SSToal, ref OthSSToal, ref SSGradeAvgBp, ref OthSSGradeAvgBp);//班级表重新计算均差 
             double dOth = 0;
-            ddd = SSGradeAvgBp.BP;//年级科目均差
+            bpSum = SSGradeAvgBp.BP;//年级科目均差
             if (SSToal != null)
             {
                 for (int n = 0; n < SSToal.Length; n++)
                 {
-                    ddd += SSToal[n].BP;//年级科目均差
+                    bpSum += SSToal[n].BP;//年级科目均差
                 }
             }
             dOth = OthSSGradeAvgBp.BP;//年级统计科目均差
@@ -3130,9 +3128,9 @@ namespace TORBENOR.FB.Engine
             }
             // The split between ordinary and statistic deviation is kept as text in SubjectName,
             // for display.
-            SSGradeAvgBp.SubjectName = ddd.ToString();
+            SSGradeAvgBp.SubjectName = bpSum.ToString();
             OthSSGradeAvgBp.SubjectName = dOth.ToString();
-            return ddd + dOth;//年级科目均差加上年级统计科目均差
+            return bpSum + dOth;//年级科目均差加上年级统计科目均差
         }
 
         #endregion 班级操作方法
@@ -4006,9 +4004,9 @@ namespace TORBENOR.FB.Engine
                         double drChgVal = CConvert.ToDouble(dt.Rows[i]["总成绩"]);
                         for (int iCk = 0; iCk < dtTmp.Rows.Count; iCk++)//查找合适的换班学生
                         {
-                            int itmp = CConvert.ToInt32(dtTmp.Rows[iCk]["FLAG"]);
+                            int partnerFlag = CConvert.ToInt32(dtTmp.Rows[iCk]["FLAG"]);
                             //未固定的同音名学生且预设班级不同,直接交换
-                            if (itmp < 1
+                            if (partnerFlag < 1
                                 && !dtTmp.Rows[iCk][samepyclmName].ToString().Equals("")
                                 && dtTmp.Rows[iCk][samepyclmName].ToString().Equals(dt.Rows[i][samepyclmName].ToString())
                                 && !dt.Rows[i]["easefx预设班级"].ToString().Equals(dtTmp.Rows[iCk]["easefx预设班级"]))
@@ -4016,18 +4014,18 @@ namespace TORBENOR.FB.Engine
                                 chgRow = iCk;
                                 break;
                             }
-                            double dbvtmp = CConvert.ToDouble(dtTmp.Rows[iCk]["总成绩"]);
-                            string seftly = dtTmp.Rows[iCk]["easefx预设班级"].ToString();
+                            double partnerScore = CConvert.ToDouble(dtTmp.Rows[iCk]["总成绩"]);
+                            string partnerLabel = dtTmp.Rows[iCk]["easefx预设班级"].ToString();
                             // A labelled partner's own target is compared in bgnClass-shifted
                             // numbers, so the current class is shifted the same way before
                             // comparing.
-                            string eftly = string.IsNullOrEmpty(seftly) ? null : dtYSClass.Rows.Find(dtTmp.Rows[iCk]["easefx预设班级"])["班级"].ToString();
-                            if (Math.Abs(dbvtmp - drChgVal) < chgval)
-                                if (itmp < 1
-                                    || eftly == (iChgClass + bgnClass - 1).ToString()
+                            string partnerTarget = string.IsNullOrEmpty(partnerLabel) ? null : dtYSClass.Rows.Find(dtTmp.Rows[iCk]["easefx预设班级"])["班级"].ToString();
+                            if (Math.Abs(partnerScore - drChgVal) < chgval)
+                                if (partnerFlag < 1
+                                    || partnerTarget == (iChgClass + bgnClass - 1).ToString()
                                     )//成绩差值最小
                                 {
-                                    chgval = Math.Abs(dbvtmp - drChgVal);
+                                    chgval = Math.Abs(partnerScore - drChgVal);
                                     chgRow = iCk;
                                 }
                         }
@@ -4037,13 +4035,13 @@ namespace TORBENOR.FB.Engine
                         {
                             for (int iCk = 0; iCk < dtTmp.Rows.Count; iCk++)
                             {
-                                int itmp = CConvert.ToInt32(dtTmp.Rows[iCk]["FLAG"]);
-                                double dbvtmp = CConvert.ToDouble(dtTmp.Rows[iCk]["总成绩"]);
-                                string seftly = dtTmp.Rows[iCk]["easefx预设班级"].ToString();
-                                if (Math.Abs(dbvtmp - drChgVal) < chgval)
-                                    if (itmp == 1 && string.IsNullOrEmpty(seftly))//已固定但无预设班级的人
+                                int partnerFlag = CConvert.ToInt32(dtTmp.Rows[iCk]["FLAG"]);
+                                double partnerScore = CConvert.ToDouble(dtTmp.Rows[iCk]["总成绩"]);
+                                string partnerLabel = dtTmp.Rows[iCk]["easefx预设班级"].ToString();
+                                if (Math.Abs(partnerScore - drChgVal) < chgval)
+                                    if (partnerFlag == 1 && string.IsNullOrEmpty(partnerLabel))//已固定但无预设班级的人
                                     {
-                                        chgval = Math.Abs(dbvtmp - drChgVal);
+                                        chgval = Math.Abs(partnerScore - drChgVal);
                                         chgRow = iCk;
                                     }
                             }
