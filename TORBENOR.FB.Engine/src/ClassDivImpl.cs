@@ -208,14 +208,14 @@ namespace TORBENOR.FB.Engine
                     // The label goes into the filter as a quoted literal. A label containing a
                     // single quote would break the filter expression.
                     DataRow[] labelRows = dtM.Select("easefx预设班级='" + failedRow["easefx预设班级"].ToString() + "'");
-                    for (int i1rg1 = 0; i1rg1 < labelRows.Length; i1rg1++)
+                    for (int rowIdx = 0; rowIdx < labelRows.Length; rowIdx++)
                     {
-                        ChgYSClass(ref labelRows[i1rg1], ref dtM, dtYsTmp);
+                        ChgYSClass(ref labelRows[rowIdx], ref dtM, dtYsTmp);
                     }
                     labelRows = dtF.Select("easefx预设班级='" + failedRow["easefx预设班级"].ToString() + "'");
-                    for (int i1rg1 = 0; i1rg1 < labelRows.Length; i1rg1++)
+                    for (int rowIdx = 0; rowIdx < labelRows.Length; rowIdx++)
                     {
-                        ChgYSClass(ref labelRows[i1rg1], ref dtF, dtYsTmp);
+                        ChgYSClass(ref labelRows[rowIdx], ref dtF, dtYsTmp);
                     }
                 }
                 dtYsTmp.Dispose();
@@ -415,30 +415,30 @@ namespace TORBENOR.FB.Engine
                     {
                         // If OthStSSToal was absent, OthListSSToal is null. Reaching here throws,
                         // the catch swallows it, and both scaling loops are skipped.
-                        for (int i1rg1 = 0; i1rg1 < OthListSSToal.Length; i1rg1++)
+                        for (int subjIdx = 0; subjIdx < OthListSSToal.Length; subjIdx++)
                         {
-                            OthListSSToal[i1rg1].TotalSc = Math.Round(OthListSSToal[i1rg1].TotalSc * easeokv, 2);
-                            OthListSSToal[i1rg1].AvgSc = Math.Round(OthListSSToal[i1rg1].AvgSc * easeokv, 2);
+                            OthListSSToal[subjIdx].TotalSc = Math.Round(OthListSSToal[subjIdx].TotalSc * easeokv, 2);
+                            OthListSSToal[subjIdx].AvgSc = Math.Round(OthListSSToal[subjIdx].AvgSc * easeokv, 2);
                         }
-                        for (int i1rg1 = 0; i1rg1 < dtM.Rows.Count; i1rg1++)
+                        for (int rowIdx = 0; rowIdx < dtM.Rows.Count; rowIdx++)
                         {
-                            for (int i1rg2 = 0; i1rg2 < dtM.Columns.Count; i1rg2++)
+                            for (int colIdx = 0; colIdx < dtM.Columns.Count; colIdx++)
                             {
                                 // A column is scaled when its name, ignoring case, is one of the
                                 // comma-separated names in OTHSUBJECTNAME.
-                                if (("," + Config.OTHSUBJECTNAME + ",").ToLower().IndexOf("," + dtM.Columns[i1rg2].ColumnName.ToLower() + ",") >= 0)
+                                if (("," + Config.OTHSUBJECTNAME + ",").ToLower().IndexOf("," + dtM.Columns[colIdx].ColumnName.ToLower() + ",") >= 0)
                                 {
-                                    dtM.Rows[i1rg1][i1rg2] = CConvert.ToDouble(dtM.Rows[i1rg1][i1rg2]) * easeokv;
+                                    dtM.Rows[rowIdx][colIdx] = CConvert.ToDouble(dtM.Rows[rowIdx][colIdx]) * easeokv;
                                 }
                             }
                         }
-                        for (int i1rg1 = 0; i1rg1 < dtF.Rows.Count; i1rg1++)
+                        for (int rowIdx = 0; rowIdx < dtF.Rows.Count; rowIdx++)
                         {
-                            for (int i1rg2 = 0; i1rg2 < dtF.Columns.Count; i1rg2++)
+                            for (int colIdx = 0; colIdx < dtF.Columns.Count; colIdx++)
                             {
-                                if (("," + Config.OTHSUBJECTNAME + ",").ToLower().IndexOf("," + dtF.Columns[i1rg2].ColumnName.ToLower() + ",") >= 0)
+                                if (("," + Config.OTHSUBJECTNAME + ",").ToLower().IndexOf("," + dtF.Columns[colIdx].ColumnName.ToLower() + ",") >= 0)
                                 {
-                                    dtF.Rows[i1rg1][i1rg2] = CConvert.ToDouble(dtF.Rows[i1rg1][i1rg2]) * easeokv;
+                                    dtF.Rows[rowIdx][colIdx] = CConvert.ToDouble(dtF.Rows[rowIdx][colIdx]) * easeokv;
                                 }
                             }
                         }
@@ -601,18 +601,18 @@ namespace TORBENOR.FB.Engine
             {
                 double[] maxAvg = new double[ListCLS[0].Subjects.Length + 1];
                 double[] minAvg = new double[ListCLS[0].Subjects.Length + 1];
-                for (int i1rg1 = 0; i1rg1 < maxAvg.Length; i1rg1++)
+                for (int subjIdx = 0; subjIdx < maxAvg.Length; subjIdx++)
                 {
-                    maxAvg[i1rg1] = 0;
+                    maxAvg[subjIdx] = 0;
                     // 99999 serves as a min sentinel, so a class average of 99999 or more would
                     // never be recorded as a minimum.
-                    minAvg[i1rg1] = 99999;
+                    minAvg[subjIdx] = 99999;
                 }
                 SubjectScore ssc1 = new SubjectScore();
-                for (int i1rg1 = 0; i1rg1 < ListCLS[0].Subjects.Length; i1rg1++)
+                for (int subjIdx = 0; subjIdx < ListCLS[0].Subjects.Length; subjIdx++)
                 {
                     ssc1 = new SubjectScore();
-                    ssc1.SubjectName = ListCLS[0].Subjects[i1rg1].SubjectName;
+                    ssc1.SubjectName = ListCLS[0].Subjects[subjIdx].SubjectName;
                     ssc1.BP = 0;
                     ListMaxAvgBp.Add(ssc1);
                 }
@@ -620,32 +620,32 @@ namespace TORBENOR.FB.Engine
                 ssc1.SubjectName = "总成绩";
                 ssc1.BP = 0;
                 ListMaxAvgBp.Add(ssc1);
-                for (int i1rg1 = 0; i1rg1 < ListCLS.Length; i1rg1++)
+                for (int classIdx = 0; classIdx < ListCLS.Length; classIdx++)
                 {
-                    for (int i1rg2 = 0; i1rg2 < ListCLS[i1rg1].Subjects.Length; i1rg2++)
+                    for (int subjIdx = 0; subjIdx < ListCLS[classIdx].Subjects.Length; subjIdx++)
                     {
-                        if (ListCLS[i1rg1].Subjects[i1rg2].AvgSc > maxAvg[i1rg2]) //最大均分
-                            maxAvg[i1rg2] = ListCLS[i1rg1].Subjects[i1rg2].AvgSc;
-                        if (ListCLS[i1rg1].Subjects[i1rg2].AvgSc < minAvg[i1rg2])//最小均分
-                            minAvg[i1rg2] = ListCLS[i1rg1].Subjects[i1rg2].AvgSc;
+                        if (ListCLS[classIdx].Subjects[subjIdx].AvgSc > maxAvg[subjIdx]) //最大均分
+                            maxAvg[subjIdx] = ListCLS[classIdx].Subjects[subjIdx].AvgSc;
+                        if (ListCLS[classIdx].Subjects[subjIdx].AvgSc < minAvg[subjIdx])//最小均分
+                            minAvg[subjIdx] = ListCLS[classIdx].Subjects[subjIdx].AvgSc;
                     }
-                    if (ListCLS[i1rg1].AvgSc > maxAvg[ListCLS[i1rg1].Subjects.Length])//总分最大均分
-                        maxAvg[ListCLS[i1rg1].Subjects.Length] = ListCLS[i1rg1].AvgSc;
-                    if (ListCLS[i1rg1].AvgSc < minAvg[ListCLS[i1rg1].Subjects.Length])//总分最小均分
-                        minAvg[ListCLS[i1rg1].Subjects.Length] = ListCLS[i1rg1].AvgSc;
+                    if (ListCLS[classIdx].AvgSc > maxAvg[ListCLS[classIdx].Subjects.Length])//总分最大均分
+                        maxAvg[ListCLS[classIdx].Subjects.Length] = ListCLS[classIdx].AvgSc;
+                    if (ListCLS[classIdx].AvgSc < minAvg[ListCLS[classIdx].Subjects.Length])//总分最小均分
+                        minAvg[ListCLS[classIdx].Subjects.Length] = ListCLS[classIdx].AvgSc;
                 }
                 //写入班级均分差额统计表
-                for (int i1rg2 = 0; i1rg2 < maxAvg.Length - 1; i1rg2++)
+                for (int subjIdx = 0; subjIdx < maxAvg.Length - 1; subjIdx++)
                 {
                     SubjectScore ssc2 = new SubjectScore();
                     // SubjectScore is a value type, used with fields on default array elements.
                     // The copy is edited and then written back, otherwise the BP change would be
                     // lost.
-                    ssc2 = ListMaxAvgBp[i1rg2];
+                    ssc2 = ListMaxAvgBp[subjIdx];
                     // Spread is highest minus lowest class average. Averages of 82.4 and 79.1 give
                     // a BP of 3.3.
-                    ssc2.BP = Math.Round(maxAvg[i1rg2] - minAvg[i1rg2], 2);
-                    ListMaxAvgBp[i1rg2] = ssc2;
+                    ssc2.BP = Math.Round(maxAvg[subjIdx] - minAvg[subjIdx], 2);
+                    ListMaxAvgBp[subjIdx] = ssc2;
                 }
                 //总分差额
                 SubjectScore ssc3 = new SubjectScore();
@@ -706,45 +706,45 @@ namespace TORBENOR.FB.Engine
                     // Struct array elements start out defaulted. SubjectName and TotalSc are set
                     // in place through the index.
                     SSttToTal = new SubjectScore[ListCLS[0].OthSubjectsNum.Length];
-                    for (int i1rg1 = 0; i1rg1 < SSttToTal.Length; i1rg1++)
+                    for (int subjIdx = 0; subjIdx < SSttToTal.Length; subjIdx++)
                     {
-                        SSttToTal[i1rg1].SubjectName = ListCLS[0].OthSubjectsNum[i1rg1].SubjectName.Replace("obnotix", "") + "人数";
-                        SSttToTal[i1rg1].TotalSc = 0;
+                        SSttToTal[subjIdx].SubjectName = ListCLS[0].OthSubjectsNum[subjIdx].SubjectName.Replace("obnotix", "") + "人数";
+                        SSttToTal[subjIdx].TotalSc = 0;
                     }
                 }
                 //写入班级均分
-                for (int i1rg1 = 0; i1rg1 < ListCLS.Length; i1rg1++)
+                for (int classIdx = 0; classIdx < ListCLS.Length; classIdx++)
                 {
                     DataRow newrow = dtCLS.NewRow();
-                    newrow["班级"] = ListCLS[i1rg1].ID.ToString();
-                    newrow["总成绩"] = ListCLS[i1rg1].AvgSc;
-                    for (int i1rg2 = 0; i1rg2 < ListCLS[i1rg1].Subjects.Length; i1rg2++)
+                    newrow["班级"] = ListCLS[classIdx].ID.ToString();
+                    newrow["总成绩"] = ListCLS[classIdx].AvgSc;
+                    for (int subjIdx = 0; subjIdx < ListCLS[classIdx].Subjects.Length; subjIdx++)
                     {
-                        newrow[ListCLS[i1rg1].Subjects[i1rg2].SubjectName] = ListCLS[i1rg1].Subjects[i1rg2].AvgSc;
+                        newrow[ListCLS[classIdx].Subjects[subjIdx].SubjectName] = ListCLS[classIdx].Subjects[subjIdx].AvgSc;
                     }
-                    newrow["总人数"] = ListCLS[i1rg1].ALLNum;
-                    newrow["男生数"] = ListCLS[i1rg1].MNum;
-                    newrow["女生数"] = ListCLS[i1rg1].FNum;
-                    if (ListCLS[i1rg1].OthSubjects != null)
+                    newrow["总人数"] = ListCLS[classIdx].ALLNum;
+                    newrow["男生数"] = ListCLS[classIdx].MNum;
+                    newrow["女生数"] = ListCLS[classIdx].FNum;
+                    if (ListCLS[classIdx].OthSubjects != null)
                     {
-                        for (int i1rg2 = 0; i1rg2 < ListCLS[i1rg1].OthSubjectsNum.Length; i1rg2++)
+                        for (int subjIdx = 0; subjIdx < ListCLS[classIdx].OthSubjectsNum.Length; subjIdx++)
                         {
-                            double othCount = ListCLS[i1rg1].OthSubjectsNum[i1rg2].TotalSc;
-                            newrow[ListCLS[i1rg1].OthSubjectsNum[i1rg2].SubjectName.Replace("obnotix", "") + "人数"] = othCount.ToString();
+                            double othCount = ListCLS[classIdx].OthSubjectsNum[subjIdx].TotalSc;
+                            newrow[ListCLS[classIdx].OthSubjectsNum[subjIdx].SubjectName.Replace("obnotix", "") + "人数"] = othCount.ToString();
                             // Grade-level statistic counts are running sums of the per-class
                             // counts.
-                            SSttToTal[i1rg2].TotalSc += othCount;
+                            SSttToTal[subjIdx].TotalSc += othCount;
                         }
                     }
                     if (hasRanks)
                     {
-                        newrow[ListCLS[i1rg1].FirstOrds[0].Title] = ListCLS[i1rg1].FirstOrds[0].Num;
-                        newrow[ListCLS[i1rg1].LastOrds[0].Title] = ListCLS[i1rg1].LastOrds[0].Num;
+                        newrow[ListCLS[classIdx].FirstOrds[0].Title] = ListCLS[classIdx].FirstOrds[0].Num;
+                        newrow[ListCLS[classIdx].LastOrds[0].Title] = ListCLS[classIdx].LastOrds[0].Num;
                     }
                     dtCLS.Rows.Add(newrow);
-                    TotalNum += ListCLS[i1rg1].ALLNum;
-                    FNum += ListCLS[i1rg1].FNum;
-                    MNum += ListCLS[i1rg1].MNum;
+                    TotalNum += ListCLS[classIdx].ALLNum;
+                    FNum += ListCLS[classIdx].FNum;
+                    MNum += ListCLS[classIdx].MNum;
                 }
                 //对统计科目处理 结束
                 //写入年级均分
@@ -755,22 +755,22 @@ namespace TORBENOR.FB.Engine
                     // The overall grade average comes from ClassSubjectAvg, which divides total
                     // points by the head count.
                     newrow["总成绩"] = ListSSGradeAvgBp.AvgSc;
-                    for (int i1rg1 = 0; i1rg1 < ListSSToal.Length; i1rg1++)
+                    for (int subjIdx = 0; subjIdx < ListSSToal.Length; subjIdx++)
                     {
                         // Grade subjects with no matching column are skipped, for example the "-"
                         // placeholder.
-                        if (dtCLS.Columns.Contains(ListSSToal[i1rg1].SubjectName))
-                            newrow[ListSSToal[i1rg1].SubjectName] = ListSSToal[i1rg1].AvgSc;
+                        if (dtCLS.Columns.Contains(ListSSToal[subjIdx].SubjectName))
+                            newrow[ListSSToal[subjIdx].SubjectName] = ListSSToal[subjIdx].AvgSc;
                     }
                     newrow["总人数"] = TotalNum;
                     newrow["男生数"] = MNum;
                     newrow["女生数"] = FNum;
                     if (SSttToTal != null && SSttToTal.Length != 0)
                     {
-                        for (int i1rg1 = 0; i1rg1 < SSttToTal.Length; i1rg1++)
+                        for (int subjIdx = 0; subjIdx < SSttToTal.Length; subjIdx++)
                         {
-                            if (dtCLS.Columns.Contains(SSttToTal[i1rg1].SubjectName))
-                                newrow[SSttToTal[i1rg1].SubjectName] = SSttToTal[i1rg1].TotalSc;
+                            if (dtCLS.Columns.Contains(SSttToTal[subjIdx].SubjectName))
+                                newrow[SSttToTal[subjIdx].SubjectName] = SSttToTal[subjIdx].TotalSc;
                         }
                     }
                     dtCLS.Rows.Add(newrow);
@@ -783,10 +783,10 @@ namespace TORBENOR.FB.Engine
 
                     // The last entry of ListMaxAvgBp is the overall spread, which goes under 总成绩.
                     newrow["总成绩"] = ListMaxAvgBp[ListMaxAvgBp.Count - 1].BP;
-                    for (int i1rg1 = 0; i1rg1 < ListMaxAvgBp.Count; i1rg1++)
+                    for (int subjIdx = 0; subjIdx < ListMaxAvgBp.Count; subjIdx++)
                     {
-                        if (dtCLS.Columns.Contains(ListMaxAvgBp[i1rg1].SubjectName))
-                            newrow[ListMaxAvgBp[i1rg1].SubjectName] = ListMaxAvgBp[i1rg1].BP;
+                        if (dtCLS.Columns.Contains(ListMaxAvgBp[subjIdx].SubjectName))
+                            newrow[ListMaxAvgBp[subjIdx].SubjectName] = ListMaxAvgBp[subjIdx].BP;
                     }
                     dtCLS.Rows.Add(newrow);
                 }
@@ -820,33 +820,33 @@ namespace TORBENOR.FB.Engine
                 if (ListCLS[0].OthSubjectsNum != null)
                 {
                     SSttToTal = new SubjectScore[ListCLS[0].OthSubjectsNum.Length];
-                    for (int i1rg1 = 0; i1rg1 < SSttToTal.Length; i1rg1++)
+                    for (int subjIdx = 0; subjIdx < SSttToTal.Length; subjIdx++)
                     {
-                        SSttToTal[i1rg1].SubjectName = ListCLS[0].OthSubjectsNum[i1rg1].SubjectName.Replace("obnotix", "") + "人数";
-                        SSttToTal[i1rg1].TotalSc = 0;
+                        SSttToTal[subjIdx].SubjectName = ListCLS[0].OthSubjectsNum[subjIdx].SubjectName.Replace("obnotix", "") + "人数";
+                        SSttToTal[subjIdx].TotalSc = 0;
                     }
                 }
                 //写入班级均分
-                for (int i1rg1 = 0; i1rg1 < ListCLS.Length; i1rg1++)
+                for (int classIdx = 0; classIdx < ListCLS.Length; classIdx++)
                 {
                     DataRow newrow = dtCLS.NewRow();
-                    newrow["班级"] = ListCLS[i1rg1].ID.ToString();
-                    newrow["总人数"] = ListCLS[i1rg1].ALLNum;
-                    newrow["男生数"] = ListCLS[i1rg1].MNum;
-                    newrow["女生数"] = ListCLS[i1rg1].FNum;
-                    if (ListCLS[i1rg1].OthSubjects != null)
+                    newrow["班级"] = ListCLS[classIdx].ID.ToString();
+                    newrow["总人数"] = ListCLS[classIdx].ALLNum;
+                    newrow["男生数"] = ListCLS[classIdx].MNum;
+                    newrow["女生数"] = ListCLS[classIdx].FNum;
+                    if (ListCLS[classIdx].OthSubjects != null)
                     {
-                        for (int i1rg2 = 0; i1rg2 < ListCLS[i1rg1].OthSubjectsNum.Length; i1rg2++)
+                        for (int subjIdx = 0; subjIdx < ListCLS[classIdx].OthSubjectsNum.Length; subjIdx++)
                         {
-                            double othCount = ListCLS[i1rg1].OthSubjectsNum[i1rg2].TotalSc;
-                            newrow[ListCLS[i1rg1].OthSubjectsNum[i1rg2].SubjectName.Replace("obnotix", "") + "人数"] = othCount.ToString();
-                            SSttToTal[i1rg2].TotalSc += othCount;
+                            double othCount = ListCLS[classIdx].OthSubjectsNum[subjIdx].TotalSc;
+                            newrow[ListCLS[classIdx].OthSubjectsNum[subjIdx].SubjectName.Replace("obnotix", "") + "人数"] = othCount.ToString();
+                            SSttToTal[subjIdx].TotalSc += othCount;
                         }
                     }
                     dtCLS.Rows.Add(newrow);
-                    TotalNum += ListCLS[i1rg1].ALLNum;
-                    FNum += ListCLS[i1rg1].FNum;
-                    MNum += ListCLS[i1rg1].MNum;
+                    TotalNum += ListCLS[classIdx].ALLNum;
+                    FNum += ListCLS[classIdx].FNum;
+                    MNum += ListCLS[classIdx].MNum;
                 }
                 //对统计科目处理 结束
                 //写入总计
@@ -857,9 +857,9 @@ namespace TORBENOR.FB.Engine
                 newrow1["女生数"] = FNum;
                 if (SSttToTal != null)
                 {
-                    for (int i1rg1 = 0; i1rg1 < SSttToTal.Length; i1rg1++)
+                    for (int subjIdx = 0; subjIdx < SSttToTal.Length; subjIdx++)
                     {
-                        newrow1[SSttToTal[i1rg1].SubjectName] = SSttToTal[i1rg1].TotalSc;
+                        newrow1[SSttToTal[subjIdx].SubjectName] = SSttToTal[subjIdx].TotalSc;
                     }
                 }
                 dtCLS.Rows.Add(newrow1);
@@ -1246,8 +1246,8 @@ namespace TORBENOR.FB.Engine
             // which works on dt rows directly.
             IList<Obnotix_StuAll> Lst = new ORConvertImpl<Obnotix_StuAll>().ToEntityList(dt);
 
-            for (int i1rg1 = 0; i1rg1 < Lst.Count; i1rg1++)
-                Lst[i1rg1].RowIdx = i1rg1;
+            for (int rowIdx = 0; rowIdx < Lst.Count; rowIdx++)
+                Lst[rowIdx].RowIdx = rowIdx;
             // Zigzag deal: classes 1..N, then N..1, and so on. With 3 classes the order is
             // 1,2,3,3,2,1,1,2,3, so each class gets one top and one lower student per pair of
             // rounds.
@@ -1256,9 +1256,9 @@ namespace TORBENOR.FB.Engine
             if (htClass == null || htClass.Length == 0)
             {
                 htClass = new Hashtable[ClassNum];
-                for (int i1rg1 = 0; i1rg1 < ClassNum; i1rg1++)
+                for (int classIdx = 0; classIdx < ClassNum; classIdx++)
                 {
-                    htClass[i1rg1] = new Hashtable();
+                    htClass[classIdx] = new Hashtable();
                 }
             }
             // Row order is taken as ranking order. The caller must pass the rows sorted, typically
@@ -1385,9 +1385,9 @@ namespace TORBENOR.FB.Engine
             if (htClass == null || htClass.Length == 0)
             {
                 htClass = new Hashtable[ClassNum];
-                for (int i1rg1 = 0; i1rg1 < ClassNum; i1rg1++)
+                for (int classIdx = 0; classIdx < ClassNum; classIdx++)
                 {
-                    htClass[i1rg1] = new Hashtable();
+                    htClass[classIdx] = new Hashtable();
                 }
             }
             // pivotOffset is how far the girls' tail spills past the classes left empty by the
@@ -1745,54 +1745,54 @@ namespace TORBENOR.FB.Engine
             string[] SubjArr = Config.SUBJECTNAME.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             string[] OthColsArr = Config.OTHCOL.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             bool ExistTOTALORDER = dt.Columns.Contains("TOTALORDER");
-            for (int i1rg1 = 0; i1rg1 < ClS.Length; i1rg1++)
+            for (int classIdx = 0; classIdx < ClS.Length; classIdx++)
             {
                 // Called once for girls and once for boys on the same array. Students lists are
                 // kept, but Subjects is rebuilt on each call.
-                ClS[i1rg1].ID = i1rg1 + 1;
-                if (ClS[i1rg1].Students == null)
-                    ClS[i1rg1].Students = new List<Student>();
+                ClS[classIdx].ID = classIdx + 1;
+                if (ClS[classIdx].Students == null)
+                    ClS[classIdx].Students = new List<Student>();
                 if (SubjArr != null && SubjArr.Length != 0)
                 {
                     SubjectScore[] ss = new SubjectScore[SubjArr.Length];
-                    for (int i1rg2 = 0; i1rg2 < SubjArr.Length; i1rg2++)
+                    for (int subjIdx = 0; subjIdx < SubjArr.Length; subjIdx++)
                     {
-                        ss[i1rg2].ID = i1rg2;
-                        ss[i1rg2].SubjectName = SubjArr[i1rg2];
+                        ss[subjIdx].ID = subjIdx;
+                        ss[subjIdx].SubjectName = SubjArr[subjIdx];
                     }
-                    ClS[i1rg1].Subjects = ss;
+                    ClS[classIdx].Subjects = ss;
                 }
                 else
                 {
                     SubjectScore[] ss = new SubjectScore[1];
                     ss[0].ID = 0;
                     ss[0].SubjectName = "-";
-                    ClS[i1rg1].Subjects = ss;
+                    ClS[classIdx].Subjects = ss;
                 }
                 // The class shares the same Hashtable object as DoClass. Updates in AdjustClass
                 // are visible in htClass too.
-                ClS[i1rg1].htClass = htClass[i1rg1];
+                ClS[classIdx].htClass = htClass[classIdx];
             }
             //班级值统计结束开始综合处理
             double maxScore = 0;
             // Sentinels for the observed score range. A score of 0 never raises maxScore, and no
             // score of 99999 or more lowers minScore.
             double minScore = 99999;
-            for (int i1rg1 = 0; i1rg1 < dt.Rows.Count; i1rg1++)//从综合表添加学生
+            for (int rowIdx = 0; rowIdx < dt.Rows.Count; rowIdx++)//从综合表添加学生
             {
                 Student stu = new Student();
-                stu.ID = CConvert.ToInt32(dt.Rows[i1rg1]["序号"]);
-                stu.Name = dt.Rows[i1rg1]["姓名"].ToString();
-                stu.Sex = dt.Rows[i1rg1]["性别"].ToString();
-                stu.ClassIndex = CConvert.ToInt32(dt.Rows[i1rg1]["班级"]);
-                stu.TotalScore = CConvert.ToDouble(dt.Rows[i1rg1]["总成绩"]);
+                stu.ID = CConvert.ToInt32(dt.Rows[rowIdx]["序号"]);
+                stu.Name = dt.Rows[rowIdx]["姓名"].ToString();
+                stu.Sex = dt.Rows[rowIdx]["性别"].ToString();
+                stu.ClassIndex = CConvert.ToInt32(dt.Rows[rowIdx]["班级"]);
+                stu.TotalScore = CConvert.ToDouble(dt.Rows[rowIdx]["总成绩"]);
                 // Any positive FLAG, both 1 (fixed) and 9 (preset failed), marks the student as
                 // not swappable.
-                stu.Flag = CConvert.ToInt32(dt.Rows[i1rg1]["FLAG"]) > 0 ? true : false;
-                if (!string.IsNullOrEmpty(dt.Rows[i1rg1][samepyclmName].ToString()))
-                    stu.SamePYCol = dt.Rows[i1rg1][samepyclmName].ToString();
+                stu.Flag = CConvert.ToInt32(dt.Rows[rowIdx]["FLAG"]) > 0 ? true : false;
+                if (!string.IsNullOrEmpty(dt.Rows[rowIdx][samepyclmName].ToString()))
+                    stu.SamePYCol = dt.Rows[rowIdx][samepyclmName].ToString();
                 if (ExistTOTALORDER)
-                    stu.TotalOrder = CConvert.ToInt32(dt.Rows[i1rg1]["TOTALORDER"]);
+                    stu.TotalOrder = CConvert.ToInt32(dt.Rows[rowIdx]["TOTALORDER"]);
                 if (stu.TotalScore > maxScore)//找出学生成绩最大最小值
                 {
                     maxScore = stu.TotalScore;
@@ -1805,11 +1805,11 @@ namespace TORBENOR.FB.Engine
                 if (SubjArr != null && SubjArr.Length != 0)
                 {
                     StuSubjectScore[] sss = new StuSubjectScore[SubjArr.Length];
-                    for (int i1rg2 = 0; i1rg2 < SubjArr.Length; i1rg2++)
+                    for (int subjIdx = 0; subjIdx < SubjArr.Length; subjIdx++)
                     {
-                        sss[i1rg2].ID = i1rg2;
-                        sss[i1rg2].SubjectName = SubjArr[i1rg2]; 
-                        sss[i1rg2].ScNum = CConvert.ToDouble(dt.Rows[i1rg1][SubjArr[i1rg2]]);
+                        sss[subjIdx].ID = subjIdx;
+                        sss[subjIdx].SubjectName = SubjArr[subjIdx]; 
+                        sss[subjIdx].ScNum = CConvert.ToDouble(dt.Rows[rowIdx][SubjArr[subjIdx]]);
                     }
                     stu.Subjects = sss;
                     // The per-student average is the total divided by the number of configured
@@ -1830,16 +1830,16 @@ namespace TORBENOR.FB.Engine
                 if (OthColsArr != null && OthColsArr.Length != 0)
                 {
                     OthCols[] ss = new OthCols[OthColsArr.Length];
-                    for (int i1rg2 = 0; i1rg2 < OthColsArr.Length; i1rg2++)
+                    for (int colIdx = 0; colIdx < OthColsArr.Length; colIdx++)
                     {
-                        ss[i1rg2].ID = i1rg2;
-                        ss[i1rg2].ColName = OthColsArr[i1rg2];
-                        ss[i1rg2].ColValue = CConvert.ToString(dt.Rows[i1rg1][OthColsArr[i1rg2]]);
+                        ss[colIdx].ID = colIdx;
+                        ss[colIdx].ColName = OthColsArr[colIdx];
+                        ss[colIdx].ColValue = CConvert.ToString(dt.Rows[rowIdx][OthColsArr[colIdx]]);
                     }
                     stu.OthColsn = ss;
                 }
                 //把学生对象写入班级
-                int clsi = CConvert.ToInt32(dt.Rows[i1rg1]["班级"]) - 1;
+                int clsi = CConvert.ToInt32(dt.Rows[rowIdx]["班级"]) - 1;
                 ClS[clsi].ALLNum++;
                 if (stu.Sex == "女")
                     ClS[clsi].FNum++;
@@ -1874,63 +1874,63 @@ namespace TORBENOR.FB.Engine
             string[] OthArr = Config.OTHSUBJECTNAME.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             string[] OthColsArr = Config.OTHCOL.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             bool ExistTOTALORDER = dt.Columns.Contains("TOTALORDER");
-            for (int i1rg1 = 0; i1rg1 < ClS.Length; i1rg1++)
+            for (int classIdx = 0; classIdx < ClS.Length; classIdx++)
             {
-                ClS[i1rg1].ID = i1rg1 + 1;
-                if (ClS[i1rg1].Students == null)
-                    ClS[i1rg1].Students = new List<Student>();
+                ClS[classIdx].ID = classIdx + 1;
+                if (ClS[classIdx].Students == null)
+                    ClS[classIdx].Students = new List<Student>();
                 if (SubjArr != null && SubjArr.Length != 0)
                 {
                     SubjectScore[] ss = new SubjectScore[SubjArr.Length];
-                    for (int i1rg2 = 0; i1rg2 < SubjArr.Length; i1rg2++)
+                    for (int subjIdx = 0; subjIdx < SubjArr.Length; subjIdx++)
                     {
-                        ss[i1rg2].ID = i1rg2;
-                        ss[i1rg2].SubjectName = SubjArr[i1rg2];
+                        ss[subjIdx].ID = subjIdx;
+                        ss[subjIdx].SubjectName = SubjArr[subjIdx];
                     }
-                    ClS[i1rg1].Subjects = ss;//普通科目
+                    ClS[classIdx].Subjects = ss;//普通科目
                 }
                 else
                 {
                     SubjectScore[] ss = new SubjectScore[1];
                     ss[0].ID = 0;
                     ss[0].SubjectName = "-";
-                    ClS[i1rg1].Subjects = ss;
+                    ClS[classIdx].Subjects = ss;
                 }
                 if (OthArr != null && OthArr.Length != 0)
                 {
                     SubjectScore[] ssStt = new SubjectScore[OthArr.Length];
                     SubjectScore[] ssSttNum = new SubjectScore[OthArr.Length];
-                    for (int i1rg2 = 0; i1rg2 < OthArr.Length; i1rg2++)
+                    for (int subjIdx = 0; subjIdx < OthArr.Length; subjIdx++)
                     {
-                        ssStt[i1rg2].ID = i1rg2;
-                        ssStt[i1rg2].SubjectName = OthArr[i1rg2];
-                        ssSttNum[i1rg2].ID = i1rg2;
-                        ssSttNum[i1rg2].SubjectName = OthArr[i1rg2];
+                        ssStt[subjIdx].ID = subjIdx;
+                        ssStt[subjIdx].SubjectName = OthArr[subjIdx];
+                        ssSttNum[subjIdx].ID = subjIdx;
+                        ssSttNum[subjIdx].SubjectName = OthArr[subjIdx];
                     }
-                    ClS[i1rg1].OthSubjects = ssStt;////用于计算统计科目的均分
+                    ClS[classIdx].OthSubjects = ssStt;////用于计算统计科目的均分
                     // The head-count slot counts students with a score above 0. CLSToTable and the
                     // summary table export it.
-                    ClS[i1rg1].OthSubjectsNum = ssSttNum;//用于计算统计科目的人数
+                    ClS[classIdx].OthSubjectsNum = ssSttNum;//用于计算统计科目的人数
                 }
-                ClS[i1rg1].htClass = htClass[i1rg1];
+                ClS[classIdx].htClass = htClass[classIdx];
             }
 
             //班级值统计结束开始综合处理
             double maxScore = 0;
             double minScore = 99999;
-            for (int i1rg1 = 0; i1rg1 < dt.Rows.Count; i1rg1++)//从综合表添加学生
+            for (int rowIdx = 0; rowIdx < dt.Rows.Count; rowIdx++)//从综合表添加学生
             {
                 Student stu = new Student();
-                stu.ID = CConvert.ToInt32(dt.Rows[i1rg1]["序号"]);
-                stu.Name = dt.Rows[i1rg1]["姓名"].ToString();
-                stu.Sex = dt.Rows[i1rg1]["性别"].ToString();
-                stu.ClassIndex = CConvert.ToInt32(dt.Rows[i1rg1]["班级"]);
-                stu.TotalScore = CConvert.ToDouble(dt.Rows[i1rg1]["总成绩"]);
-                stu.Flag = CConvert.ToInt32(dt.Rows[i1rg1]["FLAG"]) > 0 ? true : false;
-                if (!string.IsNullOrEmpty(dt.Rows[i1rg1][samepyclmName].ToString()))
-                    stu.SamePYCol = dt.Rows[i1rg1][samepyclmName].ToString();
+                stu.ID = CConvert.ToInt32(dt.Rows[rowIdx]["序号"]);
+                stu.Name = dt.Rows[rowIdx]["姓名"].ToString();
+                stu.Sex = dt.Rows[rowIdx]["性别"].ToString();
+                stu.ClassIndex = CConvert.ToInt32(dt.Rows[rowIdx]["班级"]);
+                stu.TotalScore = CConvert.ToDouble(dt.Rows[rowIdx]["总成绩"]);
+                stu.Flag = CConvert.ToInt32(dt.Rows[rowIdx]["FLAG"]) > 0 ? true : false;
+                if (!string.IsNullOrEmpty(dt.Rows[rowIdx][samepyclmName].ToString()))
+                    stu.SamePYCol = dt.Rows[rowIdx][samepyclmName].ToString();
                 if (ExistTOTALORDER)
-                    stu.TotalOrder = CConvert.ToInt32(dt.Rows[i1rg1]["TOTALORDER"]);
+                    stu.TotalOrder = CConvert.ToInt32(dt.Rows[rowIdx]["TOTALORDER"]);
                 if (stu.TotalScore > maxScore)//找出学生成绩最大最小值
                 {
                     maxScore = stu.TotalScore;
@@ -1943,11 +1943,11 @@ namespace TORBENOR.FB.Engine
                 if (SubjArr != null && SubjArr.Length != 0)
                 {
                     StuSubjectScore[] sss = new StuSubjectScore[SubjArr.Length];
-                    for (int i1rg2 = 0; i1rg2 < SubjArr.Length; i1rg2++)
+                    for (int subjIdx = 0; subjIdx < SubjArr.Length; subjIdx++)
                     {
-                        sss[i1rg2].ID = i1rg2;
-                        sss[i1rg2].SubjectName = SubjArr[i1rg2];
-                        sss[i1rg2].ScNum = CConvert.ToDouble(dt.Rows[i1rg1][SubjArr[i1rg2]]);
+                        sss[subjIdx].ID = subjIdx;
+                        sss[subjIdx].SubjectName = SubjArr[subjIdx];
+                        sss[subjIdx].ScNum = CConvert.ToDouble(dt.Rows[rowIdx][SubjArr[subjIdx]]);
                     }
                     stu.Subjects = sss;
                     stu.AvgScore = Math.Round(stu.TotalScore / SubjArr.Length, 2);
@@ -1965,13 +1965,13 @@ namespace TORBENOR.FB.Engine
                 if (OthArr != null && OthArr.Length != 0)
                 {
                     StuSubjectScore[] sss = new StuSubjectScore[OthArr.Length];
-                    for (int i1rg2 = 0; i1rg2 < OthArr.Length; i1rg2++)
+                    for (int subjIdx = 0; subjIdx < OthArr.Length; subjIdx++)
                     {
-                        sss[i1rg2].ID = i1rg2;
-                        sss[i1rg2].SubjectName = OthArr[i1rg2];
+                        sss[subjIdx].ID = subjIdx;
+                        sss[subjIdx].SubjectName = OthArr[subjIdx];
                         // Statistic values come from the same columns that doClassDiv may have
                         // multiplied by easeokv.
-                        sss[i1rg2].ScNum = CConvert.ToDouble(dt.Rows[i1rg1][OthArr[i1rg2]]);
+                        sss[subjIdx].ScNum = CConvert.ToDouble(dt.Rows[rowIdx][OthArr[subjIdx]]);
                     }
                     stu.OthSubjects = sss;
                 }
@@ -1979,16 +1979,16 @@ namespace TORBENOR.FB.Engine
                 if (OthColsArr != null && OthColsArr.Length != 0)
                 {
                     OthCols[] ss = new OthCols[OthColsArr.Length];
-                    for (int i1rg2 = 0; i1rg2 < OthColsArr.Length; i1rg2++)
+                    for (int colIdx = 0; colIdx < OthColsArr.Length; colIdx++)
                     {
-                        ss[i1rg2].ID = i1rg2;
-                        ss[i1rg2].ColName = OthColsArr[i1rg2];
-                        ss[i1rg2].ColValue = CConvert.ToString(dt.Rows[i1rg1][OthColsArr[i1rg2]]);
+                        ss[colIdx].ID = colIdx;
+                        ss[colIdx].ColName = OthColsArr[colIdx];
+                        ss[colIdx].ColValue = CConvert.ToString(dt.Rows[rowIdx][OthColsArr[colIdx]]);
                     }
                     stu.OthColsn = ss;
                 }
                 //把学生对象写入班级
-                int clsi = CConvert.ToInt32(dt.Rows[i1rg1]["班级"]) - 1;
+                int clsi = CConvert.ToInt32(dt.Rows[rowIdx]["班级"]) - 1;
                 ClS[clsi].ALLNum++;
                 if (stu.Sex == "女")
                     ClS[clsi].FNum++;
@@ -2018,64 +2018,64 @@ namespace TORBENOR.FB.Engine
             // deviations from the grade, and their sum is the value the balancer minimises.
             int AllNum = 0;
             if (SSToal != null)
-                for (int i1rg3 = 0; i1rg3 < SSToal.Length; i1rg3++)
+                for (int subjIdx = 0; subjIdx < SSToal.Length; subjIdx++)
                 {
                     // Grade subject BP is rebuilt as a sum over classes, so it must start at zero
                     // on every call.
-                    SSToal[i1rg3].BP = 0;
+                    SSToal[subjIdx].BP = 0;
                 }
             // A new struct each call, so any earlier SubjectName used as a marker is discarded.
             SSGradeAvgBp = new SubjectScore();
-            for (int i1rg2 = 0; i1rg2 < Cls.Length; i1rg2++)//对班级进行处理
+            for (int classIdx = 0; classIdx < Cls.Length; classIdx++)//对班级进行处理
             {
-                List<Student> stuArr = Cls[i1rg2].Students;
-                SubjectScore[] subjArr = Cls[i1rg2].Subjects;
+                List<Student> stuArr = Cls[classIdx].Students;
+                SubjectScore[] subjArr = Cls[classIdx].Subjects;
                 if (subjArr != null && stuArr != null)
                 {
-                    Cls[i1rg2].TotalSc = 0;
-                    for (int i1rg3 = 0; i1rg3 < subjArr.Length; i1rg3++)
+                    Cls[classIdx].TotalSc = 0;
+                    for (int subjIdx = 0; subjIdx < subjArr.Length; subjIdx++)
                     {
-                        subjArr[i1rg3].TotalSc = 0;
+                        subjArr[subjIdx].TotalSc = 0;
                     }
-                    for (int i1rg3 = 0; i1rg3 < stuArr.Count; i1rg3++)//对班级学生循环
+                    for (int stuIdx = 0; stuIdx < stuArr.Count; stuIdx++)//对班级学生循环
                     {
-                        for (int i1rg4 = 0; i1rg4 < subjArr.Length; i1rg4++)//对学生所有科目循环
+                        for (int subjIdx = 0; subjIdx < subjArr.Length; subjIdx++)//对学生所有科目循环
                         {
                             // Students' Subjects must be in the same order as the class Subjects.
                             // Both are built from the same split of SUBJECTNAME.
-                            subjArr[i1rg4].TotalSc += stuArr[i1rg3].Subjects[i1rg4].ScNum;
+                            subjArr[subjIdx].TotalSc += stuArr[stuIdx].Subjects[subjIdx].ScNum;
                         }
                     }
-                    for (int i1rg3 = 0; i1rg3 < subjArr.Length; i1rg3++)//计算科目平均分
+                    for (int subjIdx = 0; subjIdx < subjArr.Length; subjIdx++)//计算科目平均分
                     {
-                        Cls[i1rg2].TotalSc += subjArr[i1rg3].TotalSc;//计算班级总分
+                        Cls[classIdx].TotalSc += subjArr[subjIdx].TotalSc;//计算班级总分
                         if (stuArr.Count > 0)
-                            subjArr[i1rg3].AvgSc = Math.Round(subjArr[i1rg3].TotalSc / stuArr.Count, 2);//计算班级科目均分
+                            subjArr[subjIdx].AvgSc = Math.Round(subjArr[subjIdx].TotalSc / stuArr.Count, 2);//计算班级科目均分
                         if (SSToal != null
-                            && SSToal.Length > i1rg3
-                            && SSToal[i1rg3].AvgSc != 0)//如果年级平均分等于0则跳过
+                            && SSToal.Length > subjIdx
+                            && SSToal[subjIdx].AvgSc != 0)//如果年级平均分等于0则跳过
                         {
                             // Signed deviation. A class at 81.3 against a grade average of 80.0
                             // gets +1.3, which GetMaxBPClass uses to pick the highest and lowest
                             // class.
-                            subjArr[i1rg3].BP = subjArr[i1rg3].AvgSc - SSToal[i1rg3].AvgSc;
-                            SSToal[i1rg3].BP += Math.Abs(Math.Round(subjArr[i1rg3].BP, 2));
+                            subjArr[subjIdx].BP = subjArr[subjIdx].AvgSc - SSToal[subjIdx].AvgSc;
+                            SSToal[subjIdx].BP += Math.Abs(Math.Round(subjArr[subjIdx].BP, 2));
                         }
                     }
-                    if (Cls[i1rg2].ALLNum != 0)
-                        Cls[i1rg2].AvgSc = Math.Round(Cls[i1rg2].TotalSc / Cls[i1rg2].ALLNum, 2);//计算班级平均分
-                    AllNum += Cls[i1rg2].ALLNum;
-                    SSGradeAvgBp.TotalSc += Cls[i1rg2].TotalSc;
+                    if (Cls[classIdx].ALLNum != 0)
+                        Cls[classIdx].AvgSc = Math.Round(Cls[classIdx].TotalSc / Cls[classIdx].ALLNum, 2);//计算班级平均分
+                    AllNum += Cls[classIdx].ALLNum;
+                    SSGradeAvgBp.TotalSc += Cls[classIdx].TotalSc;
                 }
             }
             if (AllNum > 0)
                 SSGradeAvgBp.AvgSc = Math.Round(SSGradeAvgBp.TotalSc / AllNum, 2);
-            for (int i1rg4 = 0; i1rg4 < Cls.Length; i1rg4++)
+            for (int classIdx = 0; classIdx < Cls.Length; classIdx++)
             {
                 // The sum of absolute rounded deviations: classes at +1.2, -0.5 and -0.7 give a BP
                 // of 2.4.
-                Cls[i1rg4].AvgScBP = Cls[i1rg4].AvgSc - SSGradeAvgBp.AvgSc;
-                SSGradeAvgBp.BP += Math.Abs(Math.Round(Cls[i1rg4].AvgScBP, 2));
+                Cls[classIdx].AvgScBP = Cls[classIdx].AvgSc - SSGradeAvgBp.AvgSc;
+                SSGradeAvgBp.BP += Math.Abs(Math.Round(Cls[classIdx].AvgScBP, 2));
             }
         }
 
@@ -2092,90 +2092,90 @@ namespace TORBENOR.FB.Engine
         {
             int AllNum = 0;
             if (SSToal != null)
-                for (int i1rg3 = 0; i1rg3 < SSToal.Length; i1rg3++)
+                for (int subjIdx = 0; subjIdx < SSToal.Length; subjIdx++)
                 {
-                    SSToal[i1rg3].BP = 0;
+                    SSToal[subjIdx].BP = 0;
                 }
             if (OthSSToal != null)
-                for (int i1rg3 = 0; i1rg3 < OthSSToal.Length; i1rg3++)
+                for (int subjIdx = 0; subjIdx < OthSSToal.Length; subjIdx++)
                 {
-                    OthSSToal[i1rg3].BP = 0;
+                    OthSSToal[subjIdx].BP = 0;
                 }
             SSGradeAvgBp = new SubjectScore();//年级科目均分差    最大均差  科目均差
             OthSSGradeAvgBp = new SubjectScore();//年级科目均分差    最大均差  科目均差
-            for (int i1rg2 = 0; i1rg2 < Cls.Length; i1rg2++)//对班级进行处理
+            for (int classIdx = 0; classIdx < Cls.Length; classIdx++)//对班级进行处理
             {
-                List<Student> stuArr = Cls[i1rg2].Students;
-                SubjectScore[] subjArr = Cls[i1rg2].Subjects;
-                SubjectScore[] subjsttArr = Cls[i1rg2].OthSubjects;
-                SubjectScore[] subjsttNumArr = Cls[i1rg2].OthSubjectsNum;
+                List<Student> stuArr = Cls[classIdx].Students;
+                SubjectScore[] subjArr = Cls[classIdx].Subjects;
+                SubjectScore[] subjsttArr = Cls[classIdx].OthSubjects;
+                SubjectScore[] subjsttNumArr = Cls[classIdx].OthSubjectsNum;
                 if (subjArr != null && stuArr != null)
                 {
-                    Cls[i1rg2].TotalSc = 0;
-                    Cls[i1rg2].OthTotalSc = 0;
-                    for (int i1rg3 = 0; i1rg3 < subjArr.Length; i1rg3++)
+                    Cls[classIdx].TotalSc = 0;
+                    Cls[classIdx].OthTotalSc = 0;
+                    for (int subjIdx = 0; subjIdx < subjArr.Length; subjIdx++)
                     {
-                        subjArr[i1rg3].TotalSc = 0;
+                        subjArr[subjIdx].TotalSc = 0;
                     }
                     // Statistic arrays must exist whenever Subjects does, so this overload only
                     // suits classes built by ClassAssign2.
-                    for (int i1rg3 = 0; i1rg3 < subjsttArr.Length; i1rg3++)
+                    for (int subjIdx = 0; subjIdx < subjsttArr.Length; subjIdx++)
                     {
-                        subjsttArr[i1rg3].TotalSc = 0;
-                        subjsttNumArr[i1rg3].TotalSc = 0;
+                        subjsttArr[subjIdx].TotalSc = 0;
+                        subjsttNumArr[subjIdx].TotalSc = 0;
                     }
-                    for (int i1rg3 = 0; i1rg3 < stuArr.Count; i1rg3++)//对班级学生循环
+                    for (int stuIdx = 0; stuIdx < stuArr.Count; stuIdx++)//对班级学生循环
                     {
-                        for (int i1rg4 = 0; i1rg4 < subjArr.Length; i1rg4++)//对学生所有科目循环
+                        for (int subjIdx = 0; subjIdx < subjArr.Length; subjIdx++)//对学生所有科目循环
                         {
-                            subjArr[i1rg4].TotalSc += stuArr[i1rg3].Subjects[i1rg4].ScNum;
+                            subjArr[subjIdx].TotalSc += stuArr[stuIdx].Subjects[subjIdx].ScNum;
                         }
-                        for (int i1rg4 = 0; i1rg4 < subjsttArr.Length; i1rg4++)//对学生所有统计科目循环
+                        for (int subjIdx = 0; subjIdx < subjsttArr.Length; subjIdx++)//对学生所有统计科目循环
                         {
-                            double stv = stuArr[i1rg3].OthSubjects[i1rg4].ScNum;
+                            double stv = stuArr[stuIdx].OthSubjects[subjIdx].ScNum;
                             // Only positive statistic values count, so zero or negative values
                             // never add to totals or head counts.
                             if (stv > 0)//有成绩的才加进去
                             {
-                                subjsttArr[i1rg4].TotalSc += stuArr[i1rg3].OthSubjects[i1rg4].ScNum;//科目总分
-                                subjsttNumArr[i1rg4].TotalSc++;//统计个数
+                                subjsttArr[subjIdx].TotalSc += stuArr[stuIdx].OthSubjects[subjIdx].ScNum;//科目总分
+                                subjsttNumArr[subjIdx].TotalSc++;//统计个数
                             }
                         }
                     }
-                    for (int i1rg3 = 0; i1rg3 < subjsttArr.Length; i1rg3++)//统计计算科目平均分
+                    for (int subjIdx = 0; subjIdx < subjsttArr.Length; subjIdx++)//统计计算科目平均分
                     {
-                        Cls[i1rg2].OthTotalSc += subjsttArr[i1rg3].TotalSc;//计算班级总分
+                        Cls[classIdx].OthTotalSc += subjsttArr[subjIdx].TotalSc;//计算班级总分
                         if (stuArr.Count > 0)
-                            subjsttArr[i1rg3].AvgSc = Math.Round(subjsttArr[i1rg3].TotalSc / stuArr.Count, 2);//计算班级科目均分
+                            subjsttArr[subjIdx].AvgSc = Math.Round(subjsttArr[subjIdx].TotalSc / stuArr.Count, 2);//计算班级科目均分
                         if (OthSSToal != null
                             && OthSSToal.Length != 0
-                            && OthSSToal[i1rg3].AvgSc != 0)
+                            && OthSSToal[subjIdx].AvgSc != 0)
                         {
-                            subjsttArr[i1rg3].BP = subjsttArr[i1rg3].AvgSc - OthSSToal[i1rg3].AvgSc;
-                            OthSSToal[i1rg3].BP += Math.Abs(Math.Round(subjsttArr[i1rg3].BP, 2));//班级科目个数均差统计 目标是减小该值
+                            subjsttArr[subjIdx].BP = subjsttArr[subjIdx].AvgSc - OthSSToal[subjIdx].AvgSc;
+                            OthSSToal[subjIdx].BP += Math.Abs(Math.Round(subjsttArr[subjIdx].BP, 2));//班级科目个数均差统计 目标是减小该值
                         }
                     }
-                    for (int i1rg3 = 0; i1rg3 < subjArr.Length; i1rg3++)//普通科目计算科目平均分
+                    for (int subjIdx = 0; subjIdx < subjArr.Length; subjIdx++)//普通科目计算科目平均分
                     {
-                        Cls[i1rg2].TotalSc += subjArr[i1rg3].TotalSc;//计算班级总分
+                        Cls[classIdx].TotalSc += subjArr[subjIdx].TotalSc;//计算班级总分
                         if (stuArr.Count > 0)
-                            subjArr[i1rg3].AvgSc = Math.Round(subjArr[i1rg3].TotalSc / stuArr.Count, 2);//计算班级科目均分
+                            subjArr[subjIdx].AvgSc = Math.Round(subjArr[subjIdx].TotalSc / stuArr.Count, 2);//计算班级科目均分
                         if (SSToal != null
                             && SSToal.Length != 0
-                            && SSToal[i1rg3].AvgSc != 0)
+                            && SSToal[subjIdx].AvgSc != 0)
                         {
-                            subjArr[i1rg3].BP = subjArr[i1rg3].AvgSc - SSToal[i1rg3].AvgSc;
-                            SSToal[i1rg3].BP += Math.Abs(Math.Round(subjArr[i1rg3].BP, 2));//班级科目均差统计 目标是减小该值
+                            subjArr[subjIdx].BP = subjArr[subjIdx].AvgSc - SSToal[subjIdx].AvgSc;
+                            SSToal[subjIdx].BP += Math.Abs(Math.Round(subjArr[subjIdx].BP, 2));//班级科目均差统计 目标是减小该值
                         }
                     }
-                    if (Cls[i1rg2].ALLNum != 0)
+                    if (Cls[classIdx].ALLNum != 0)
                     {
-                        Cls[i1rg2].AvgSc = Math.Round(Cls[i1rg2].TotalSc / Cls[i1rg2].ALLNum, 2);
-                        Cls[i1rg2].OthAvgSc = Math.Round(Cls[i1rg2].OthTotalSc / Cls[i1rg2].ALLNum, 2);
+                        Cls[classIdx].AvgSc = Math.Round(Cls[classIdx].TotalSc / Cls[classIdx].ALLNum, 2);
+                        Cls[classIdx].OthAvgSc = Math.Round(Cls[classIdx].OthTotalSc / Cls[classIdx].ALLNum, 2);
                     }
-                    AllNum += Cls[i1rg2].ALLNum;
-                    SSGradeAvgBp.TotalSc += Cls[i1rg2].TotalSc;
-                    OthSSGradeAvgBp.TotalSc += Cls[i1rg2].OthTotalSc;
+                    AllNum += Cls[classIdx].ALLNum;
+                    SSGradeAvgBp.TotalSc += Cls[classIdx].TotalSc;
+                    OthSSGradeAvgBp.TotalSc += Cls[classIdx].OthTotalSc;
                 }
             }
             if (AllNum > 0)
@@ -2183,15 +2183,15 @@ namespace TORBENOR.FB.Engine
                 SSGradeAvgBp.AvgSc = Math.Round(SSGradeAvgBp.TotalSc / AllNum, 2);
                 OthSSGradeAvgBp.AvgSc = Math.Round(OthSSGradeAvgBp.TotalSc / AllNum, 2);
             }
-            for (int i1rg4 = 0; i1rg4 < Cls.Length; i1rg4++)
+            for (int classIdx = 0; classIdx < Cls.Length; classIdx++)
             {
                 //班级均分差
-                Cls[i1rg4].AvgScBP = Cls[i1rg4].AvgSc - SSGradeAvgBp.AvgSc;
-                SSGradeAvgBp.BP += Math.Abs(Math.Round(Cls[i1rg4].AvgScBP, 2));//班级均分差相对年级均分差 目标是减小该值
+                Cls[classIdx].AvgScBP = Cls[classIdx].AvgSc - SSGradeAvgBp.AvgSc;
+                SSGradeAvgBp.BP += Math.Abs(Math.Round(Cls[classIdx].AvgScBP, 2));//班级均分差相对年级均分差 目标是减小该值
 
                 //班级统计分均分差
-                Cls[i1rg4].OthAvgScBP = Cls[i1rg4].OthAvgSc - OthSSGradeAvgBp.AvgSc;
-                OthSSGradeAvgBp.BP += Math.Abs(Math.Round(Cls[i1rg4].OthAvgScBP, 2));//班级统计分均分差相对年级均分差 目标是减小该值
+                Cls[classIdx].OthAvgScBP = Cls[classIdx].OthAvgSc - OthSSGradeAvgBp.AvgSc;
+                OthSSGradeAvgBp.BP += Math.Abs(Math.Round(Cls[classIdx].OthAvgScBP, 2));//班级统计分均分差相对年级均分差 目标是减小该值
             }
         }
 
@@ -2214,12 +2214,12 @@ namespace TORBENOR.FB.Engine
             double minb = 0;
             int tmpindex = 0;
             if (SSToal != null)
-                for (int i1rg2 = 0; i1rg2 < SSToal.Length; i1rg2++)
+                for (int subjIdx = 0; subjIdx < SSToal.Length; subjIdx++)
                 {
-                    if (maxb < SSToal[i1rg2].BP)
+                    if (maxb < SSToal[subjIdx].BP)
                     {
-                        maxb = SSToal[i1rg2].BP;
-                        tmpindex = i1rg2;
+                        maxb = SSToal[subjIdx].BP;
+                        tmpindex = subjIdx;
                     }
                 }
             // Ties go to the subject. The overall average is chosen only when strictly larger.
@@ -2239,33 +2239,33 @@ namespace TORBENOR.FB.Engine
 
             if (tmpindex == -1)//总分均分问题太大
             {
-                for (int i1rg3 = 0; i1rg3 < Cls.Length; i1rg3++)
+                for (int classIdx = 0; classIdx < Cls.Length; classIdx++)
                 {
-                    if (maxb < Cls[i1rg3].AvgScBP)
+                    if (maxb < Cls[classIdx].AvgScBP)
                     {
-                        maxb = Cls[i1rg3].AvgScBP;
-                        MaxClass = i1rg3;//最大均分班级
+                        maxb = Cls[classIdx].AvgScBP;
+                        MaxClass = classIdx;//最大均分班级
                     }
-                    if (minb > Cls[i1rg3].AvgScBP)
+                    if (minb > Cls[classIdx].AvgScBP)
                     {
-                        minb = Cls[i1rg3].AvgScBP;
-                        MinClass = i1rg3;//最小均分班级
+                        minb = Cls[classIdx].AvgScBP;
+                        MinClass = classIdx;//最小均分班级
                     }
                 }
             }
             else//该科目均分问题太大
             {
-                for (int i1rg3 = 0; i1rg3 < Cls.Length; i1rg3++)
+                for (int classIdx = 0; classIdx < Cls.Length; classIdx++)
                 {
-                    if (maxb < Cls[i1rg3].Subjects[tmpindex].BP)
+                    if (maxb < Cls[classIdx].Subjects[tmpindex].BP)
                     {
-                        maxb = Cls[i1rg3].Subjects[tmpindex].BP;
-                        MaxClass = i1rg3;//最大均分班级
+                        maxb = Cls[classIdx].Subjects[tmpindex].BP;
+                        MaxClass = classIdx;//最大均分班级
                     }
-                    if (minb > Cls[i1rg3].Subjects[tmpindex].BP)
+                    if (minb > Cls[classIdx].Subjects[tmpindex].BP)
                     {
-                        minb = Cls[i1rg3].Subjects[tmpindex].BP;
-                        MinClass = i1rg3;//最小均分班级
+                        minb = Cls[classIdx].Subjects[tmpindex].BP;
+                        MinClass = classIdx;//最小均分班级
                     }
                 }
             }
@@ -2299,12 +2299,12 @@ namespace TORBENOR.FB.Engine
             int tmpindex = 0;
             #region default
             if (SSToal != null)
-                for (int i1rg2 = 0; i1rg2 < SSToal.Length; i1rg2++)
+                for (int subjIdx = 0; subjIdx < SSToal.Length; subjIdx++)
                 {
-                    if (maxb < SSToal[i1rg2].BP)
+                    if (maxb < SSToal[subjIdx].BP)
                     {
-                        maxb = SSToal[i1rg2].BP;
-                        tmpindex = i1rg2;
+                        maxb = SSToal[subjIdx].BP;
+                        tmpindex = subjIdx;
                     }
                 }
             if (maxb < SSGradeAvgBp.BP)
@@ -2317,12 +2317,12 @@ namespace TORBENOR.FB.Engine
             // OthSSToal is null when the statistic cache is absent; then only the statistic total
             // can win below.
             if (OthSSToal != null)
-                for (int i1rg2 = 0; i1rg2 < OthSSToal.Length; i1rg2++)
+                for (int subjIdx = 0; subjIdx < OthSSToal.Length; subjIdx++)
                 {
-                    if (maxb2 < OthSSToal[i1rg2].BP)
+                    if (maxb2 < OthSSToal[subjIdx].BP)
                     {
-                        maxb2 = OthSSToal[i1rg2].BP;
-                        tmpindex2 = i1rg2;
+                        maxb2 = OthSSToal[subjIdx].BP;
+                        tmpindex2 = subjIdx;
                     }
                 }
             if (maxb2 < OthSSGradeAvgBp.BP)
@@ -2364,33 +2364,33 @@ namespace TORBENOR.FB.Engine
             {
                 if (tmpindex == -1)//总分均分问题太大
                 {
-                    for (int i1rg3 = 0; i1rg3 < Cls.Length; i1rg3++)
+                    for (int classIdx = 0; classIdx < Cls.Length; classIdx++)
                     {
-                        if (maxb < Cls[i1rg3].AvgScBP)
+                        if (maxb < Cls[classIdx].AvgScBP)
                         {
-                            maxb = Cls[i1rg3].AvgScBP;
-                            MaxClass = i1rg3;//最大均分班级
+                            maxb = Cls[classIdx].AvgScBP;
+                            MaxClass = classIdx;//最大均分班级
                         }
-                        if (minb > Cls[i1rg3].AvgScBP)
+                        if (minb > Cls[classIdx].AvgScBP)
                         {
-                            minb = Cls[i1rg3].AvgScBP;
-                            MinClass = i1rg3;//最小均分班级
+                            minb = Cls[classIdx].AvgScBP;
+                            MinClass = classIdx;//最小均分班级
                         }
                     }
                 }
                 else//该科目均分问题太大
                 {
-                    for (int i1rg3 = 0; i1rg3 < Cls.Length; i1rg3++)
+                    for (int classIdx = 0; classIdx < Cls.Length; classIdx++)
                     {
-                        if (maxb < Cls[i1rg3].Subjects[tmpindex].BP)
+                        if (maxb < Cls[classIdx].Subjects[tmpindex].BP)
                         {
-                            maxb = Cls[i1rg3].Subjects[tmpindex].BP;
-                            MaxClass = i1rg3;//最大均分班级
+                            maxb = Cls[classIdx].Subjects[tmpindex].BP;
+                            MaxClass = classIdx;//最大均分班级
                         }
-                        if (minb > Cls[i1rg3].Subjects[tmpindex].BP)
+                        if (minb > Cls[classIdx].Subjects[tmpindex].BP)
                         {
-                            minb = Cls[i1rg3].Subjects[tmpindex].BP;
-                            MinClass = i1rg3;//最小均分班级
+                            minb = Cls[classIdx].Subjects[tmpindex].BP;
+                            MinClass = classIdx;//最小均分班级
                         }
                     }
                 }
@@ -2399,33 +2399,33 @@ namespace TORBENOR.FB.Engine
             {
                 if (tmpindex2 == -1)//统计科目总分均分问题太大
                 {
-                    for (int i1rg3 = 0; i1rg3 < Cls.Length; i1rg3++)
+                    for (int classIdx = 0; classIdx < Cls.Length; classIdx++)
                     {
-                        if (maxb < Cls[i1rg3].OthAvgScBP)
+                        if (maxb < Cls[classIdx].OthAvgScBP)
                         {
-                            maxb = Cls[i1rg3].OthAvgScBP;
-                            MaxClass = i1rg3;//最大均分班级
+                            maxb = Cls[classIdx].OthAvgScBP;
+                            MaxClass = classIdx;//最大均分班级
                         }
-                        if (minb > Cls[i1rg3].OthAvgScBP)
+                        if (minb > Cls[classIdx].OthAvgScBP)
                         {
-                            minb = Cls[i1rg3].OthAvgScBP;
-                            MinClass = i1rg3;//最小均分班级
+                            minb = Cls[classIdx].OthAvgScBP;
+                            MinClass = classIdx;//最小均分班级
                         }
                     }
                 }
                 else//该统计科目的均分问题太大
                 {
-                    for (int i1rg3 = 0; i1rg3 < Cls.Length; i1rg3++)
+                    for (int classIdx = 0; classIdx < Cls.Length; classIdx++)
                     {
-                        if (maxb < Cls[i1rg3].OthSubjects[tmpindex2].BP)
+                        if (maxb < Cls[classIdx].OthSubjects[tmpindex2].BP)
                         {
-                            maxb = Cls[i1rg3].OthSubjects[tmpindex2].BP;
-                            MaxClass = i1rg3;//最大均分班级
+                            maxb = Cls[classIdx].OthSubjects[tmpindex2].BP;
+                            MaxClass = classIdx;//最大均分班级
                         }
-                        if (minb > Cls[i1rg3].OthSubjects[tmpindex2].BP)
+                        if (minb > Cls[classIdx].OthSubjects[tmpindex2].BP)
                         {
-                            minb = Cls[i1rg3].OthSubjects[tmpindex2].BP;
-                            MinClass = i1rg3;//最小均分班级
+                            minb = Cls[classIdx].OthSubjects[tmpindex2].BP;
+                            MinClass = classIdx;//最小均分班级
                         }
                     }
                 }
@@ -2442,36 +2442,36 @@ namespace TORBENOR.FB.Engine
         {
             // Copies class state into Cls2 for trial swaps. Students is a new list, so reordering
             // it leaves Cls alone. htClass is the same shared object.
-            for (int i1rg1 = 0; i1rg1 < Cls.Length; i1rg1++)
+            for (int classIdx = 0; classIdx < Cls.Length; classIdx++)
             {
-                Cls2[i1rg1].Subjects = new SubjectScore[Cls[i1rg1].Subjects.Length];
+                Cls2[classIdx].Subjects = new SubjectScore[Cls[classIdx].Subjects.Length];
                 // Subjects is copied as an array of structs, so trial recalculation of averages
                 // and BP does not touch the real class.
-                Cls[i1rg1].Subjects.CopyTo(Cls2[i1rg1].Subjects, 0);
-                Cls2[i1rg1].Students = new List<Student>();
-                for (int i1rg2 = 0; i1rg2 < Cls[i1rg1].Students.Count; i1rg2++)
+                Cls[classIdx].Subjects.CopyTo(Cls2[classIdx].Subjects, 0);
+                Cls2[classIdx].Students = new List<Student>();
+                for (int stuIdx = 0; stuIdx < Cls[classIdx].Students.Count; stuIdx++)
                 {
-                    Cls2[i1rg1].Students.Add(Cls[i1rg1].Students[i1rg2]);
+                    Cls2[classIdx].Students.Add(Cls[classIdx].Students[stuIdx]);
                 }
-                Cls2[i1rg1].ALLNum = Cls[i1rg1].ALLNum;
-                Cls2[i1rg1].AvgSc = Cls[i1rg1].AvgSc;
-                Cls2[i1rg1].AvgScBP = Cls[i1rg1].AvgScBP;
-                Cls2[i1rg1].FNum = Cls[i1rg1].FNum;
-                Cls2[i1rg1].ID = Cls[i1rg1].ID;
-                Cls2[i1rg1].MNum = Cls[i1rg1].MNum;
-                Cls2[i1rg1].TotalSc = Cls[i1rg1].TotalSc;
-                Cls2[i1rg1].TotalSubjectBP = Cls[i1rg1].TotalSubjectBP;
-                if (Cls[i1rg1].FirstOrds != null)
+                Cls2[classIdx].ALLNum = Cls[classIdx].ALLNum;
+                Cls2[classIdx].AvgSc = Cls[classIdx].AvgSc;
+                Cls2[classIdx].AvgScBP = Cls[classIdx].AvgScBP;
+                Cls2[classIdx].FNum = Cls[classIdx].FNum;
+                Cls2[classIdx].ID = Cls[classIdx].ID;
+                Cls2[classIdx].MNum = Cls[classIdx].MNum;
+                Cls2[classIdx].TotalSc = Cls[classIdx].TotalSc;
+                Cls2[classIdx].TotalSubjectBP = Cls[classIdx].TotalSubjectBP;
+                if (Cls[classIdx].FirstOrds != null)
                 {
-                    Cls2[i1rg1].FirstOrds = new ClassOrdNums[Cls[i1rg1].FirstOrds.Length];
-                    Cls[i1rg1].FirstOrds.CopyTo(Cls2[i1rg1].FirstOrds, 0);
+                    Cls2[classIdx].FirstOrds = new ClassOrdNums[Cls[classIdx].FirstOrds.Length];
+                    Cls[classIdx].FirstOrds.CopyTo(Cls2[classIdx].FirstOrds, 0);
                 }
-                if (Cls[i1rg1].LastOrds != null)
+                if (Cls[classIdx].LastOrds != null)
                 {
-                    Cls2[i1rg1].LastOrds = new ClassOrdNums[Cls[i1rg1].LastOrds.Length];
-                    Cls[i1rg1].LastOrds.CopyTo(Cls2[i1rg1].LastOrds, 0);
+                    Cls2[classIdx].LastOrds = new ClassOrdNums[Cls[classIdx].LastOrds.Length];
+                    Cls[classIdx].LastOrds.CopyTo(Cls2[classIdx].LastOrds, 0);
                 }
-                Cls2[i1rg1].htClass = Cls[i1rg1].htClass;
+                Cls2[classIdx].htClass = Cls[classIdx].htClass;
             }
         }
 
@@ -2482,44 +2482,44 @@ namespace TORBENOR.FB.Engine
         /// <param name="Cls2"></param>
         public void ClassCopy2(ref ClassScore[] Cls, ref ClassScore[] Cls2)
         {
-            for (int i1rg1 = 0; i1rg1 < Cls.Length; i1rg1++)
+            for (int classIdx = 0; classIdx < Cls.Length; classIdx++)
             {
-                Cls2[i1rg1].Subjects = new SubjectScore[Cls[i1rg1].Subjects.Length];
-                Cls[i1rg1].Subjects.CopyTo(Cls2[i1rg1].Subjects, 0);
+                Cls2[classIdx].Subjects = new SubjectScore[Cls[classIdx].Subjects.Length];
+                Cls[classIdx].Subjects.CopyTo(Cls2[classIdx].Subjects, 0);
                 // This copy expects both statistic arrays to be non-null on every class.
-                Cls2[i1rg1].OthSubjects = new SubjectScore[Cls[i1rg1].OthSubjects.Length];
-                Cls[i1rg1].OthSubjects.CopyTo(Cls2[i1rg1].OthSubjects, 0);
-                Cls2[i1rg1].OthSubjectsNum = new SubjectScore[Cls[i1rg1].OthSubjectsNum.Length];
-                Cls[i1rg1].OthSubjectsNum.CopyTo(Cls2[i1rg1].OthSubjectsNum, 0);
+                Cls2[classIdx].OthSubjects = new SubjectScore[Cls[classIdx].OthSubjects.Length];
+                Cls[classIdx].OthSubjects.CopyTo(Cls2[classIdx].OthSubjects, 0);
+                Cls2[classIdx].OthSubjectsNum = new SubjectScore[Cls[classIdx].OthSubjectsNum.Length];
+                Cls[classIdx].OthSubjectsNum.CopyTo(Cls2[classIdx].OthSubjectsNum, 0);
 
-                Cls2[i1rg1].Students = new List<Student>();
-                for (int i1rg2 = 0; i1rg2 < Cls[i1rg1].Students.Count; i1rg2++)
+                Cls2[classIdx].Students = new List<Student>();
+                for (int stuIdx = 0; stuIdx < Cls[classIdx].Students.Count; stuIdx++)
                 {
-                    Cls2[i1rg1].Students.Add(Cls[i1rg1].Students[i1rg2]);
+                    Cls2[classIdx].Students.Add(Cls[classIdx].Students[stuIdx]);
                 }
-                Cls2[i1rg1].ALLNum = Cls[i1rg1].ALLNum;
-                Cls2[i1rg1].AvgSc = Cls[i1rg1].AvgSc;
-                Cls2[i1rg1].AvgScBP = Cls[i1rg1].AvgScBP;
-                Cls2[i1rg1].FNum = Cls[i1rg1].FNum;
-                Cls2[i1rg1].ID = Cls[i1rg1].ID;
-                Cls2[i1rg1].MNum = Cls[i1rg1].MNum;
-                Cls2[i1rg1].TotalSc = Cls[i1rg1].TotalSc;
-                Cls2[i1rg1].TotalSubjectBP = Cls[i1rg1].TotalSubjectBP;
-                Cls2[i1rg1].OthAvgSc = Cls[i1rg1].OthAvgSc;
-                Cls2[i1rg1].OthAvgScBP = Cls[i1rg1].OthAvgScBP;
-                Cls2[i1rg1].OthTotalSc = Cls[i1rg1].OthTotalSc;
-                Cls2[i1rg1].OthTotalSubjectBP = Cls[i1rg1].OthTotalSubjectBP;
-                if (Cls[i1rg1].FirstOrds != null)
+                Cls2[classIdx].ALLNum = Cls[classIdx].ALLNum;
+                Cls2[classIdx].AvgSc = Cls[classIdx].AvgSc;
+                Cls2[classIdx].AvgScBP = Cls[classIdx].AvgScBP;
+                Cls2[classIdx].FNum = Cls[classIdx].FNum;
+                Cls2[classIdx].ID = Cls[classIdx].ID;
+                Cls2[classIdx].MNum = Cls[classIdx].MNum;
+                Cls2[classIdx].TotalSc = Cls[classIdx].TotalSc;
+                Cls2[classIdx].TotalSubjectBP = Cls[classIdx].TotalSubjectBP;
+                Cls2[classIdx].OthAvgSc = Cls[classIdx].OthAvgSc;
+                Cls2[classIdx].OthAvgScBP = Cls[classIdx].OthAvgScBP;
+                Cls2[classIdx].OthTotalSc = Cls[classIdx].OthTotalSc;
+                Cls2[classIdx].OthTotalSubjectBP = Cls[classIdx].OthTotalSubjectBP;
+                if (Cls[classIdx].FirstOrds != null)
                 {
-                    Cls2[i1rg1].FirstOrds = new ClassOrdNums[Cls[i1rg1].FirstOrds.Length];
-                    Cls[i1rg1].FirstOrds.CopyTo(Cls2[i1rg1].FirstOrds, 0);
+                    Cls2[classIdx].FirstOrds = new ClassOrdNums[Cls[classIdx].FirstOrds.Length];
+                    Cls[classIdx].FirstOrds.CopyTo(Cls2[classIdx].FirstOrds, 0);
                 }
-                if (Cls[i1rg1].LastOrds != null)
+                if (Cls[classIdx].LastOrds != null)
                 {
-                    Cls2[i1rg1].LastOrds = new ClassOrdNums[Cls[i1rg1].LastOrds.Length];
-                    Cls[i1rg1].LastOrds.CopyTo(Cls2[i1rg1].LastOrds, 0);
+                    Cls2[classIdx].LastOrds = new ClassOrdNums[Cls[classIdx].LastOrds.Length];
+                    Cls[classIdx].LastOrds.CopyTo(Cls2[classIdx].LastOrds, 0);
                 }
-                Cls2[i1rg1].htClass = Cls[i1rg1].htClass;
+                Cls2[classIdx].htClass = Cls[classIdx].htClass;
             }
         }
 
@@ -2592,28 +2592,28 @@ namespace TORBENOR.FB.Engine
         /// <param name="GradeNums"></param>
         public void HandleOrdsNum(ref ClassScore[] CLS, int GradeNums)
         {
-            for (int i1rg1 = 0; i1rg1 < CLS.Length; i1rg1++)
+            for (int classIdx = 0; classIdx < CLS.Length; classIdx++)
             {
-                CLS[i1rg1].FirstOrds = new ClassOrdNums[1];
+                CLS[classIdx].FirstOrds = new ClassOrdNums[1];
                 // Id holds the rank cut-off. With 5 classes, ranks 1..5 are the "top" group.
-                CLS[i1rg1].FirstOrds[0].Id = CLS.Length;
-                CLS[i1rg1].FirstOrds[0].Num = 0;//某班的前ClassNum个数
-                CLS[i1rg1].FirstOrds[0].Title = "前" + CLS.Length.ToString() + "人";
+                CLS[classIdx].FirstOrds[0].Id = CLS.Length;
+                CLS[classIdx].FirstOrds[0].Num = 0;//某班的前ClassNum个数
+                CLS[classIdx].FirstOrds[0].Title = "前" + CLS.Length.ToString() + "人";
 
-                CLS[i1rg1].LastOrds = new ClassOrdNums[1];
+                CLS[classIdx].LastOrds = new ClassOrdNums[1];
                 // With 200 students and 5 classes, the bottom cut-off is 200 - 5 + 1 = 196,
                 // covering ranks 196..200.
-                CLS[i1rg1].LastOrds[0].Id = GradeNums - CLS.Length + 1;
-                CLS[i1rg1].LastOrds[0].Num = 0;//某班的后ClassNum个数
-                CLS[i1rg1].LastOrds[0].Title = "后" + CLS.Length.ToString() + "人";
-                for (int n = 0; n < CLS[i1rg1].Students.Count; n++)
+                CLS[classIdx].LastOrds[0].Id = GradeNums - CLS.Length + 1;
+                CLS[classIdx].LastOrds[0].Num = 0;//某班的后ClassNum个数
+                CLS[classIdx].LastOrds[0].Title = "后" + CLS.Length.ToString() + "人";
+                for (int n = 0; n < CLS[classIdx].Students.Count; n++)
                 {
                     // Students without a rank (TotalOrder 0) count toward the top group, since 0
                     // <= Id.
-                    if (CLS[i1rg1].Students[n].TotalOrder <= CLS[i1rg1].FirstOrds[0].Id)
-                        CLS[i1rg1].FirstOrds[0].Num++;
-                    if (CLS[i1rg1].Students[n].TotalOrder >= CLS[i1rg1].LastOrds[0].Id)
-                        CLS[i1rg1].LastOrds[0].Num++;
+                    if (CLS[classIdx].Students[n].TotalOrder <= CLS[classIdx].FirstOrds[0].Id)
+                        CLS[classIdx].FirstOrds[0].Num++;
+                    if (CLS[classIdx].Students[n].TotalOrder >= CLS[classIdx].LastOrds[0].Id)
+                        CLS[classIdx].LastOrds[0].Num++;
                 }
             }
             // Counts are taken first because HandleOrds evens them out by swapping between the
@@ -2713,17 +2713,17 @@ namespace TORBENOR.FB.Engine
                 mini = -1;
                 max = 0;
                 min = 99999;
-                for (int i1rg1 = 0; i1rg1 < CLS.Length; i1rg1++)
+                for (int classIdx = 0; classIdx < CLS.Length; classIdx++)
                 {
-                    if (CLS[i1rg1].FirstOrds[0].Num > max)
+                    if (CLS[classIdx].FirstOrds[0].Num > max)
                     {
-                        max = CLS[i1rg1].FirstOrds[0].Num;
-                        maxi = i1rg1;//最大班级
+                        max = CLS[classIdx].FirstOrds[0].Num;
+                        maxi = classIdx;//最大班级
                     }
-                    if (CLS[i1rg1].FirstOrds[0].Num < min)
+                    if (CLS[classIdx].FirstOrds[0].Num < min)
                     {
-                        min = CLS[i1rg1].FirstOrds[0].Num;
-                        mini = i1rg1;//最小班级
+                        min = CLS[classIdx].FirstOrds[0].Num;
+                        mini = classIdx;//最小班级
                     }
                 }
                 // Stops once the largest class has at most one top student, or no distinct min/max
@@ -2746,17 +2746,17 @@ namespace TORBENOR.FB.Engine
                 mini = -1;
                 max = 0;
                 min = 99999;
-                for (int i1rg1 = 0; i1rg1 < CLS.Length; i1rg1++)
+                for (int classIdx = 0; classIdx < CLS.Length; classIdx++)
                 {
-                    if (CLS[i1rg1].LastOrds[0].Num > max)
+                    if (CLS[classIdx].LastOrds[0].Num > max)
                     {
-                        max = CLS[i1rg1].LastOrds[0].Num;
-                        maxi = i1rg1;//最大班级
+                        max = CLS[classIdx].LastOrds[0].Num;
+                        maxi = classIdx;//最大班级
                     }
-                    if (CLS[i1rg1].LastOrds[0].Num < min)
+                    if (CLS[classIdx].LastOrds[0].Num < min)
                     {
-                        min = CLS[i1rg1].LastOrds[0].Num;
-                        mini = i1rg1;//最小班级
+                        min = CLS[classIdx].LastOrds[0].Num;
+                        mini = classIdx;//最小班级
                     }
                 }
                 if (maxi >= 0 && mini >= 0 && maxi != mini && max > 1)//最大的班级和最小的班级  交换一名同性别并且在后面同成绩最接近的学生
